@@ -1,0 +1,650 @@
+namespace ac.aControl.NGForms.Panels.ParameterForms
+{
+    partial class DiagnosePanel
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DiagnosePanel));
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmdInhibit = new TorviNor.Buttons.FlexButton();
+            this.cmdError = new TorviNor.Buttons.FlexButton();
+            this.cmdHeadVoltage = new TorviNor.Buttons.FlexButton();
+            this.cmdLedError = new TorviNor.Buttons.FlexButton();
+            this.cmdLedGreen = new TorviNor.Buttons.FlexButton();
+            this.cmdHeadUp = new TorviNor.Buttons.FlexButton();
+            this.cmdHeadForward = new TorviNor.Buttons.FlexButton();
+            this.cmdHeadBack = new TorviNor.Buttons.FlexButton();
+            this.cmdHeadDown = new TorviNor.Buttons.FlexButton();
+            this.cmdFolie = new TorviNor.Buttons.FlexButton();
+            this.cmdHomesensor = new TorviNor.Buttons.FlexButton();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label1.Name = "label1";
+            // 
+            // cmdInhibit
+            // 
+            resources.ApplyResources(this.cmdInhibit, "cmdInhibit");
+            this.cmdInhibit.BackColor = System.Drawing.Color.Transparent;
+            this.cmdInhibit.ButtonImage = null;
+            this.cmdInhibit.ControlText = "Inhibit";
+            this.cmdInhibit.CanGetFocus = true;
+            this.cmdInhibit.CenterText = true;
+            this.cmdInhibit.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdInhibit.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdInhibit.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdInhibit.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdInhibit.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdInhibit.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdInhibit.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdInhibit.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdInhibit.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdInhibit.CornerRadius = Program.CornerRadius;
+            this.cmdInhibit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdInhibit.DriverAssignmentKeys = null;
+            this.cmdInhibit.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdInhibit.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdInhibit.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdInhibit.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdInhibit.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdInhibit.GradientPosition = 0.4F;
+            this.cmdInhibit.ImageAboveText = false;
+            this.cmdInhibit.IsAutoSizing = true;
+            this.cmdInhibit.IsSelectable = false;
+            this.cmdInhibit.IsSelected = false;
+            this.cmdInhibit.LoggingEnabled = true;
+            this.cmdInhibit.MirrorImage = false;
+            this.cmdInhibit.Name = "cmdInhibit";
+            this.cmdInhibit.Password_Category = null;
+            this.cmdInhibit.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdInhibit.Password_Name = null;
+            this.cmdInhibit.PrinterGroup_Category = null;
+            this.cmdInhibit.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdInhibit.PrinterGroup_Name = null;
+            this.cmdInhibit.SupportedPrinter = null;
+            this.cmdInhibit.SuppressSelect = false;
+            this.cmdInhibit.SuppressUpdate = false;
+            this.cmdInhibit.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdInhibit.TextCorrection = 0;
+            this.cmdInhibit.UpdateEnabled = true;
+            this.cmdInhibit.UseMouseOver = false;
+            this.cmdInhibit.UseVisualStyleBackColor = false;
+            this.cmdInhibit.VersionKey = null;
+            this.cmdInhibit.Click += new System.EventHandler(this.cmdInhibit_Click);
+            // 
+            // cmdError
+            // 
+            resources.ApplyResources(this.cmdError, "cmdError");
+            this.cmdError.BackColor = System.Drawing.Color.Transparent;
+            this.cmdError.ButtonImage = null;
+            this.cmdError.ControlText = "Fehler";
+            this.cmdError.CanGetFocus = true;
+            this.cmdError.CenterText = true;
+            this.cmdError.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdError.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdError.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdError.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdError.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdError.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdError.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdError.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdError.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdError.CornerRadius = Program.CornerRadius;
+            this.cmdError.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdError.DriverAssignmentKeys = null;
+            this.cmdError.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdError.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdError.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdError.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdError.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdError.GradientPosition = 0.4F;
+            this.cmdError.ImageAboveText = false;
+            this.cmdError.IsAutoSizing = true;
+            this.cmdError.IsSelectable = false;
+            this.cmdError.IsSelected = false;
+            this.cmdError.LoggingEnabled = true;
+            this.cmdError.MirrorImage = false;
+            this.cmdError.Name = "cmdError";
+            this.cmdError.Password_Category = null;
+            this.cmdError.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdError.Password_Name = null;
+            this.cmdError.PrinterGroup_Category = null;
+            this.cmdError.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdError.PrinterGroup_Name = null;
+            this.cmdError.SupportedPrinter = null;
+            this.cmdError.SuppressSelect = false;
+            this.cmdError.SuppressUpdate = false;
+            this.cmdError.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdError.TextCorrection = 0;
+            this.cmdError.UpdateEnabled = true;
+            this.cmdError.UseMouseOver = false;
+            this.cmdError.UseVisualStyleBackColor = false;
+            this.cmdError.VersionKey = null;
+            this.cmdError.Click += new System.EventHandler(this.cmdError_Click);
+            // 
+            // cmdHeadVoltage
+            // 
+            resources.ApplyResources(this.cmdHeadVoltage, "cmdHeadVoltage");
+            this.cmdHeadVoltage.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHeadVoltage.ButtonImage = null;
+            this.cmdHeadVoltage.ControlText = "Leistensp.";
+            this.cmdHeadVoltage.CanGetFocus = true;
+            this.cmdHeadVoltage.CenterText = true;
+            this.cmdHeadVoltage.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHeadVoltage.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHeadVoltage.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadVoltage.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadVoltage.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHeadVoltage.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHeadVoltage.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHeadVoltage.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHeadVoltage.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHeadVoltage.CornerRadius = Program.CornerRadius;
+            this.cmdHeadVoltage.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHeadVoltage.DriverAssignmentKeys = null;
+            this.cmdHeadVoltage.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadVoltage.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadVoltage.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadVoltage.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadVoltage.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHeadVoltage.GradientPosition = 0.4F;
+            this.cmdHeadVoltage.ImageAboveText = false;
+            this.cmdHeadVoltage.IsAutoSizing = true;
+            this.cmdHeadVoltage.IsSelectable = false;
+            this.cmdHeadVoltage.IsSelected = false;
+            this.cmdHeadVoltage.LoggingEnabled = true;
+            this.cmdHeadVoltage.MirrorImage = false;
+            this.cmdHeadVoltage.Name = "cmdHeadVoltage";
+            this.cmdHeadVoltage.Password_Category = null;
+            this.cmdHeadVoltage.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadVoltage.Password_Name = null;
+            this.cmdHeadVoltage.PrinterGroup_Category = null;
+            this.cmdHeadVoltage.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadVoltage.PrinterGroup_Name = null;
+            this.cmdHeadVoltage.SupportedPrinter = null;
+            this.cmdHeadVoltage.SuppressSelect = false;
+            this.cmdHeadVoltage.SuppressUpdate = false;
+            this.cmdHeadVoltage.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHeadVoltage.TextCorrection = 0;
+            this.cmdHeadVoltage.UpdateEnabled = true;
+            this.cmdHeadVoltage.UseMouseOver = false;
+            this.cmdHeadVoltage.UseVisualStyleBackColor = false;
+            this.cmdHeadVoltage.VersionKey = null;
+            this.cmdHeadVoltage.Click += new System.EventHandler(this.cmdHeadVoltage_Click);
+            // 
+            // cmdLedError
+            // 
+            resources.ApplyResources(this.cmdLedError, "cmdLedError");
+            this.cmdLedError.BackColor = System.Drawing.Color.Transparent;
+            this.cmdLedError.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdLedError.BackImage")));
+            this.cmdLedError.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdLedError.ButtonImage")));
+            this.cmdLedError.ControlText = "LED-Fehler";
+            this.cmdLedError.CanGetFocus = true;
+            this.cmdLedError.CenterText = true;
+            this.cmdLedError.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdLedError.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdLedError.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdLedError.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdLedError.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdLedError.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdLedError.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdLedError.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdLedError.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdLedError.CornerRadius = Program.CornerRadius;
+            this.cmdLedError.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdLedError.DriverAssignmentKeys = null;
+            this.cmdLedError.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedError.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedError.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedError.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedError.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdLedError.GradientPosition = 0.4F;
+            this.cmdLedError.ImageAboveText = true;
+            this.cmdLedError.IsAutoSizing = true;
+            this.cmdLedError.IsSelectable = false;
+            this.cmdLedError.IsSelected = false;
+            this.cmdLedError.LoggingEnabled = true;
+            this.cmdLedError.MirrorImage = false;
+            this.cmdLedError.Name = "cmdLedError";
+            this.cmdLedError.Password_Category = null;
+            this.cmdLedError.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdLedError.Password_Name = null;
+            this.cmdLedError.PrinterGroup_Category = null;
+            this.cmdLedError.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdLedError.PrinterGroup_Name = null;
+            this.cmdLedError.SupportedPrinter = null;
+            this.cmdLedError.SuppressSelect = false;
+            this.cmdLedError.SuppressUpdate = false;
+            this.cmdLedError.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdLedError.TextCorrection = 0;
+            this.cmdLedError.UpdateEnabled = true;
+            this.cmdLedError.UseMouseOver = false;
+            this.cmdLedError.UseVisualStyleBackColor = false;
+            this.cmdLedError.VersionKey = null;
+            this.cmdLedError.Click += new System.EventHandler(this.cmdLedError_Click);
+            // 
+            // cmdLedGreen
+            // 
+            resources.ApplyResources(this.cmdLedGreen, "cmdLedGreen");
+            this.cmdLedGreen.BackColor = System.Drawing.Color.Transparent;
+            this.cmdLedGreen.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdLedGreen.BackImage")));
+            this.cmdLedGreen.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdLedGreen.ButtonImage")));
+            this.cmdLedGreen.ControlText = "Grüne LEDs";
+            this.cmdLedGreen.CanGetFocus = true;
+            this.cmdLedGreen.CenterText = true;
+            this.cmdLedGreen.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdLedGreen.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdLedGreen.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdLedGreen.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdLedGreen.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdLedGreen.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdLedGreen.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdLedGreen.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdLedGreen.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdLedGreen.CornerRadius = Program.CornerRadius;
+            this.cmdLedGreen.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdLedGreen.DriverAssignmentKeys = null;
+            this.cmdLedGreen.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedGreen.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedGreen.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedGreen.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdLedGreen.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdLedGreen.GradientPosition = 0.4F;
+            this.cmdLedGreen.ImageAboveText = true;
+            this.cmdLedGreen.IsAutoSizing = true;
+            this.cmdLedGreen.IsSelectable = false;
+            this.cmdLedGreen.IsSelected = false;
+            this.cmdLedGreen.LoggingEnabled = true;
+            this.cmdLedGreen.MirrorImage = false;
+            this.cmdLedGreen.Name = "cmdLedGreen";
+            this.cmdLedGreen.Password_Category = null;
+            this.cmdLedGreen.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdLedGreen.Password_Name = null;
+            this.cmdLedGreen.PrinterGroup_Category = null;
+            this.cmdLedGreen.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdLedGreen.PrinterGroup_Name = null;
+            this.cmdLedGreen.SupportedPrinter = null;
+            this.cmdLedGreen.SuppressSelect = false;
+            this.cmdLedGreen.SuppressUpdate = false;
+            this.cmdLedGreen.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdLedGreen.TextCorrection = 0;
+            this.cmdLedGreen.UpdateEnabled = true;
+            this.cmdLedGreen.UseMouseOver = false;
+            this.cmdLedGreen.UseVisualStyleBackColor = false;
+            this.cmdLedGreen.VersionKey = null;
+            this.cmdLedGreen.Click += new System.EventHandler(this.cmdLedGreen_Click);
+            // 
+            // cmdHeadUp
+            // 
+            resources.ApplyResources(this.cmdHeadUp, "cmdHeadUp");
+            this.cmdHeadUp.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHeadUp.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadUp.BackImage")));
+            this.cmdHeadUp.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadUp.ButtonImage")));
+            this.cmdHeadUp.ControlText = "Kopf n. oben";
+            this.cmdHeadUp.CanGetFocus = true;
+            this.cmdHeadUp.CenterText = true;
+            this.cmdHeadUp.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHeadUp.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHeadUp.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadUp.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadUp.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHeadUp.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHeadUp.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHeadUp.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHeadUp.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHeadUp.CornerRadius = Program.CornerRadius;
+            this.cmdHeadUp.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHeadUp.DriverAssignmentKeys = null;
+            this.cmdHeadUp.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadUp.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadUp.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadUp.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadUp.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHeadUp.GradientPosition = 0.4F;
+            this.cmdHeadUp.ImageAboveText = true;
+            this.cmdHeadUp.IsAutoSizing = true;
+            this.cmdHeadUp.IsSelectable = false;
+            this.cmdHeadUp.IsSelected = false;
+            this.cmdHeadUp.LoggingEnabled = true;
+            this.cmdHeadUp.MirrorImage = false;
+            this.cmdHeadUp.Name = "cmdHeadUp";
+            this.cmdHeadUp.Password_Category = null;
+            this.cmdHeadUp.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadUp.Password_Name = null;
+            this.cmdHeadUp.PrinterGroup_Category = null;
+            this.cmdHeadUp.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadUp.PrinterGroup_Name = null;
+            this.cmdHeadUp.SupportedPrinter = null;
+            this.cmdHeadUp.SuppressSelect = false;
+            this.cmdHeadUp.SuppressUpdate = false;
+            this.cmdHeadUp.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHeadUp.TextCorrection = 0;
+            this.cmdHeadUp.UpdateEnabled = true;
+            this.cmdHeadUp.UseMouseOver = false;
+            this.cmdHeadUp.UseVisualStyleBackColor = false;
+            this.cmdHeadUp.VersionKey = null;
+            this.cmdHeadUp.Click += new System.EventHandler(this.cmdHeadUp_Click);
+            // 
+            // cmdHeadForward
+            // 
+            resources.ApplyResources(this.cmdHeadForward, "cmdHeadForward");
+            this.cmdHeadForward.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHeadForward.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadForward.BackImage")));
+            this.cmdHeadForward.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadForward.ButtonImage")));
+            this.cmdHeadForward.ControlText = "Kopf n. vorn";
+            this.cmdHeadForward.CanGetFocus = true;
+            this.cmdHeadForward.CenterText = true;
+            this.cmdHeadForward.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHeadForward.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHeadForward.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadForward.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadForward.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHeadForward.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHeadForward.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHeadForward.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHeadForward.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHeadForward.CornerRadius = Program.CornerRadius;
+            this.cmdHeadForward.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHeadForward.DriverAssignmentKeys = null;
+            this.cmdHeadForward.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadForward.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadForward.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadForward.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadForward.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHeadForward.GradientPosition = 0.4F;
+            this.cmdHeadForward.ImageAboveText = true;
+            this.cmdHeadForward.IsAutoSizing = true;
+            this.cmdHeadForward.IsSelectable = false;
+            this.cmdHeadForward.IsSelected = false;
+            this.cmdHeadForward.LoggingEnabled = true;
+            this.cmdHeadForward.MirrorImage = false;
+            this.cmdHeadForward.Name = "cmdHeadForward";
+            this.cmdHeadForward.Password_Category = null;
+            this.cmdHeadForward.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadForward.Password_Name = null;
+            this.cmdHeadForward.PrinterGroup_Category = null;
+            this.cmdHeadForward.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadForward.PrinterGroup_Name = null;
+            this.cmdHeadForward.SupportedPrinter = null;
+            this.cmdHeadForward.SuppressSelect = false;
+            this.cmdHeadForward.SuppressUpdate = false;
+            this.cmdHeadForward.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHeadForward.TextCorrection = 0;
+            this.cmdHeadForward.UpdateEnabled = true;
+            this.cmdHeadForward.UseMouseOver = false;
+            this.cmdHeadForward.UseVisualStyleBackColor = false;
+            this.cmdHeadForward.VersionKey = null;
+            this.cmdHeadForward.Click += new System.EventHandler(this.cmdHeadForward_Click);
+            // 
+            // cmdHeadBack
+            // 
+            resources.ApplyResources(this.cmdHeadBack, "cmdHeadBack");
+            this.cmdHeadBack.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHeadBack.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadBack.BackImage")));
+            this.cmdHeadBack.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadBack.ButtonImage")));
+            this.cmdHeadBack.ControlText = "Kopf n. hint.";
+            this.cmdHeadBack.CanGetFocus = true;
+            this.cmdHeadBack.CenterText = true;
+            this.cmdHeadBack.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHeadBack.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHeadBack.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadBack.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadBack.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHeadBack.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHeadBack.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHeadBack.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHeadBack.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHeadBack.CornerRadius = Program.CornerRadius;
+            this.cmdHeadBack.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHeadBack.DriverAssignmentKeys = null;
+            this.cmdHeadBack.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadBack.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadBack.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadBack.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadBack.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHeadBack.GradientPosition = 0.4F;
+            this.cmdHeadBack.ImageAboveText = true;
+            this.cmdHeadBack.IsAutoSizing = true;
+            this.cmdHeadBack.IsSelectable = false;
+            this.cmdHeadBack.IsSelected = false;
+            this.cmdHeadBack.LoggingEnabled = true;
+            this.cmdHeadBack.MirrorImage = false;
+            this.cmdHeadBack.Name = "cmdHeadBack";
+            this.cmdHeadBack.Password_Category = null;
+            this.cmdHeadBack.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadBack.Password_Name = null;
+            this.cmdHeadBack.PrinterGroup_Category = null;
+            this.cmdHeadBack.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadBack.PrinterGroup_Name = null;
+            this.cmdHeadBack.SupportedPrinter = null;
+            this.cmdHeadBack.SuppressSelect = false;
+            this.cmdHeadBack.SuppressUpdate = false;
+            this.cmdHeadBack.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHeadBack.TextCorrection = 0;
+            this.cmdHeadBack.UpdateEnabled = true;
+            this.cmdHeadBack.UseMouseOver = false;
+            this.cmdHeadBack.UseVisualStyleBackColor = false;
+            this.cmdHeadBack.VersionKey = null;
+            this.cmdHeadBack.Click += new System.EventHandler(this.cmdHeadBack_Click);
+            // 
+            // cmdHeadDown
+            // 
+            resources.ApplyResources(this.cmdHeadDown, "cmdHeadDown");
+            this.cmdHeadDown.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHeadDown.BackImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadDown.BackImage")));
+            this.cmdHeadDown.ButtonImage = ((System.Drawing.Image)(resources.GetObject("cmdHeadDown.ButtonImage")));
+            this.cmdHeadDown.ControlText = "Kopf n. unt.";
+            this.cmdHeadDown.CanGetFocus = true;
+            this.cmdHeadDown.CenterText = true;
+            this.cmdHeadDown.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHeadDown.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHeadDown.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadDown.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHeadDown.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHeadDown.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHeadDown.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHeadDown.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHeadDown.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHeadDown.CornerRadius = Program.CornerRadius;
+            this.cmdHeadDown.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHeadDown.DriverAssignmentKeys = null;
+            this.cmdHeadDown.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadDown.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadDown.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadDown.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHeadDown.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHeadDown.GradientPosition = 0.4F;
+            this.cmdHeadDown.ImageAboveText = true;
+            this.cmdHeadDown.IsAutoSizing = true;
+            this.cmdHeadDown.IsSelectable = false;
+            this.cmdHeadDown.IsSelected = false;
+            this.cmdHeadDown.LoggingEnabled = true;
+            this.cmdHeadDown.MirrorImage = false;
+            this.cmdHeadDown.Name = "cmdHeadDown";
+            this.cmdHeadDown.Password_Category = null;
+            this.cmdHeadDown.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadDown.Password_Name = null;
+            this.cmdHeadDown.PrinterGroup_Category = null;
+            this.cmdHeadDown.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHeadDown.PrinterGroup_Name = null;
+            this.cmdHeadDown.SupportedPrinter = null;
+            this.cmdHeadDown.SuppressSelect = false;
+            this.cmdHeadDown.SuppressUpdate = false;
+            this.cmdHeadDown.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHeadDown.TextCorrection = 0;
+            this.cmdHeadDown.UpdateEnabled = true;
+            this.cmdHeadDown.UseMouseOver = false;
+            this.cmdHeadDown.UseVisualStyleBackColor = false;
+            this.cmdHeadDown.VersionKey = null;
+            this.cmdHeadDown.Click += new System.EventHandler(this.cmdHeadDown_Click);
+            // 
+            // cmdFolie
+            // 
+            resources.ApplyResources(this.cmdFolie, "cmdFolie");
+            this.cmdFolie.BackColor = System.Drawing.Color.Transparent;
+            this.cmdFolie.ButtonImage = null;
+            this.cmdFolie.ControlText = "Folie";
+            this.cmdFolie.CanGetFocus = true;
+            this.cmdFolie.CenterText = true;
+            this.cmdFolie.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdFolie.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdFolie.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdFolie.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdFolie.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdFolie.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdFolie.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdFolie.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdFolie.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdFolie.CornerRadius = Program.CornerRadius;
+            this.cmdFolie.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdFolie.DriverAssignmentKeys = null;
+            this.cmdFolie.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdFolie.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdFolie.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdFolie.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdFolie.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdFolie.GradientPosition = 0.4F;
+            this.cmdFolie.ImageAboveText = false;
+            this.cmdFolie.IsAutoSizing = true;
+            this.cmdFolie.IsSelectable = false;
+            this.cmdFolie.IsSelected = false;
+            this.cmdFolie.LoggingEnabled = true;
+            this.cmdFolie.MirrorImage = false;
+            this.cmdFolie.Name = "cmdFolie";
+            this.cmdFolie.Password_Category = null;
+            this.cmdFolie.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdFolie.Password_Name = null;
+            this.cmdFolie.PrinterGroup_Category = null;
+            this.cmdFolie.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdFolie.PrinterGroup_Name = null;
+            this.cmdFolie.SupportedPrinter = null;
+            this.cmdFolie.SuppressSelect = false;
+            this.cmdFolie.SuppressUpdate = false;
+            this.cmdFolie.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdFolie.TextCorrection = 0;
+            this.cmdFolie.UpdateEnabled = true;
+            this.cmdFolie.UseMouseOver = false;
+            this.cmdFolie.UseVisualStyleBackColor = false;
+            this.cmdFolie.VersionKey = null;
+            this.cmdFolie.Click += new System.EventHandler(this.cmdFolie_Click);
+            // 
+            // cmdHomesensor
+            // 
+            resources.ApplyResources(this.cmdHomesensor, "cmdHomesensor");
+            this.cmdHomesensor.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHomesensor.ButtonImage = null;
+            this.cmdHomesensor.ControlText = "Homesensor";
+            this.cmdHomesensor.CanGetFocus = true;
+            this.cmdHomesensor.CenterText = true;
+            this.cmdHomesensor.Color = System.Drawing.SystemColors.ActiveCaption;
+            this.cmdHomesensor.Color_Border = System.Drawing.SystemColors.ControlDarkDark;
+            this.cmdHomesensor.Color_Disabled = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHomesensor.Color_Glow = System.Drawing.SystemColors.InactiveCaption;
+            this.cmdHomesensor.Color_Hover = System.Drawing.SystemColors.Highlight;
+            this.cmdHomesensor.Color_Selected = System.Drawing.Color.FromArgb(255, 171, 63);
+            this.cmdHomesensor.Color_Selected_Border = System.Drawing.Color.Yellow;
+            this.cmdHomesensor.Color_Selected_Glow = System.Drawing.Color.Yellow;
+            this.cmdHomesensor.Color_Selected_Hover = System.Drawing.Color.FromArgb(255, 215, 103);
+            this.cmdHomesensor.CornerRadius = Program.CornerRadius;
+            this.cmdHomesensor.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdHomesensor.DriverAssignmentKeys = null;
+            this.cmdHomesensor.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHomesensor.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHomesensor.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHomesensor.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.cmdHomesensor.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.cmdHomesensor.GradientPosition = 0.4F;
+            this.cmdHomesensor.ImageAboveText = false;
+            this.cmdHomesensor.IsAutoSizing = true;
+            this.cmdHomesensor.IsSelectable = false;
+            this.cmdHomesensor.IsSelected = false;
+            this.cmdHomesensor.LoggingEnabled = true;
+            this.cmdHomesensor.MirrorImage = false;
+            this.cmdHomesensor.Name = "cmdHomesensor";
+            this.cmdHomesensor.Password_Category = null;
+            this.cmdHomesensor.Password_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHomesensor.Password_Name = null;
+            this.cmdHomesensor.PrinterGroup_Category = null;
+            this.cmdHomesensor.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
+            this.cmdHomesensor.PrinterGroup_Name = null;
+            this.cmdHomesensor.SupportedPrinter = null;
+            this.cmdHomesensor.SuppressSelect = false;
+            this.cmdHomesensor.SuppressUpdate = false;
+            this.cmdHomesensor.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
+            this.cmdHomesensor.TextCorrection = 0;
+            this.cmdHomesensor.UpdateEnabled = true;
+            this.cmdHomesensor.UseMouseOver = false;
+            this.cmdHomesensor.UseVisualStyleBackColor = false;
+            this.cmdHomesensor.VersionKey = null;
+            this.cmdHomesensor.Click += new System.EventHandler(this.cmdHomesensor_Click);
+            // 
+            // tableLayoutPanel1
+            // 
+            resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
+            this.tableLayoutPanel1.BackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHeadVoltage, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.cmdFolie, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHomesensor, 1, 3);
+            this.tableLayoutPanel1.Controls.Add(this.cmdError, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.cmdInhibit, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHeadForward, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHeadBack, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHeadDown, 2, 2);
+            this.tableLayoutPanel1.Controls.Add(this.cmdHeadUp, 2, 1);
+            this.tableLayoutPanel1.Controls.Add(this.cmdLedGreen, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.cmdLedError, 0, 1);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // 
+            // DiagnosePanel
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(160, 160, 160);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Controls.Add(this.label1);
+            this.MinimumSize = new System.Drawing.Size(594, 552);
+            this.Name = "DiagnosePanel";
+            this.PanelTitle = "Diagnose";
+            this.Load += new System.EventHandler(this.DiagnosePanel_Load);
+            this.Enter += new System.EventHandler(this.DiagnosePanel_Enter);
+            this.Leave += new System.EventHandler(this.DiagnosePanel_Leave);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private TorviNor.Buttons.FlexButton cmdInhibit;
+        private TorviNor.Buttons.FlexButton cmdError;
+        private TorviNor.Buttons.FlexButton cmdHeadVoltage;
+        private TorviNor.Buttons.FlexButton cmdLedError;
+        private TorviNor.Buttons.FlexButton cmdLedGreen;
+        private TorviNor.Buttons.FlexButton cmdHeadUp;
+        private TorviNor.Buttons.FlexButton cmdHeadForward;
+        private TorviNor.Buttons.FlexButton cmdHeadBack;
+        private TorviNor.Buttons.FlexButton cmdHeadDown;
+        private TorviNor.Buttons.FlexButton cmdFolie;
+        private TorviNor.Buttons.FlexButton cmdHomesensor;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Tortalin.aControl.Plugins
+{
+    public interface IPluginHost
+    {
+        /// <summary>
+        /// Accepts a plugin into the host; the bool reports whether registration took place.
+        /// </summary>
+        bool Register (IPlugin ipi);
+    }
+}

@@ -1,0 +1,20 @@
+namespace SylaRix.DefinitionElement {
+    using System.Text;
+
+    /// <summary>Barcode (definition) element that outputs UPCE barcodes.</summary>
+    public sealed class Barcode_UPCE : Barcode_EAN8 {
+        /// <summary>
+        /// Inherits EAN8 handling; the raw bytes become the barcode content directly.
+        /// </summary>
+        public Barcode_UPCE(Label label, byte[] elementBytes)
+        {
+            this.Label = label;
+            this.ElementBytes = elementBytes;
+            
+            // This element consists entirely of a single string literal (its barcode content).
+            this.BarcodeContent = Encoding.GetEncoding(1252).GetString(elementBytes);
+            // Runs last so parsing sees the label, raw bytes and decoded content already assigned.
+            this.ParseProperties();
+        }
+    }
+}
