@@ -17,6 +17,7 @@ using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.Classes.Services;
 using ac.aControl.NGResources;
 using ac.aControl.Connector;
+using ac.aControl.Helper;
 
 #endregion
 

@@ -9,16 +9,11 @@ using System.Windows.Forms;
 using TorviNor.Buttons;
 using ac.Controls;
 using ac.Controls.IdleTime;
-using ac.aControl.Forms;
 using System.Drawing.Drawing2D;
 using ac.aControl.Helper;
 using ac.Controls.Buttons;
-using ac.Controls.General;
-using LukeSkywalker.IPNetwork;
 using TorviNor;
-using Plugin;
 using QRCoder;
-using WebServiceConnector.Connector;
 
 namespace ac.aControl
 {

@@ -1,6 +1,6 @@
-using LukeSkywalker.IPNetwork;
 using Newtonsoft.Json;
 using System;
+using ac.aControl.Classes.HelpWrappers;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -18,7 +18,6 @@ using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms;
 using ac.aControl.NGResources;
 using ac.aControl.UserControls;
-using ac.Class;
 using ac.Controls;
 using ac.NGLibrary;
 using TorviNor.Buttons;

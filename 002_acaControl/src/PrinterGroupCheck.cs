@@ -1,6 +1,4 @@
 using ac.aControl.Classes;
-using ac.aControl.DeviceControllers;
-using ac.aControl.FormControls;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms;
 using ac.aControl.NGResources;
@@ -26,7 +24,7 @@ namespace ac.aControl
 
         }
 
-        public static bool SyncCheck(FormController FormController, bool bCheckVariables, bool bSilent)
+        public static bool SyncCheck(FormController FormController, bool bCheckVariables = true, bool bSilent = false)
         {
             bool bRetVal = true;
             if (Program.PrinterGroups)
@@ -80,7 +78,7 @@ namespace ac.aControl
                         }
             return true;
         }
-        internal static bool SyncCheckMemoryMode(FormController formController, bool bSilent)
+        internal static bool SyncCheckMemoryMode(FormController formController, bool bSilent = false)
         {
 
             bool bRetVal = true;

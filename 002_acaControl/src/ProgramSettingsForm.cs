@@ -9,24 +9,19 @@ using System.Windows.Forms;
 using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Classes.NGConfig;
 using ac.aControl.Classes.ObjectClasses;
 using ac.aControl.Classes.Services;
-using ac.aControl.Classes.TCPTools;
 using ac.aControl.Dialogs;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.aControl.NGForms.Panels.ParameterForms;
-using ac.NGLibrary.PrinterDriver;
+using static ac.NGLibrary.PrinterDriver;
 using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 using TorviNor.Buttons;
 using TorviNor.Forms;
-using Password;
-using aControlPlugin;
+using static ac.aControl.Password;
 using System.Runtime.CompilerServices;
-using ac.aControl.Plugins.Programms;
-using acControls;
 using Others = ac.Controls.Buttons.Others;
 
 namespace
@@ -36,10 +31,6 @@ namespace
 
     public partial class ProgramSettingsForm : frmMDIChild
         {
-
-        private delegate void delBluetoothDeviceInfo(object sender, BluetoothDeviceInfo[] bluetoothDeviceInfos);
-
-        private delegate void delOnBluetoothError(object sender, string error);
 
         private const string DEFAULT_TIME_SERVER = "pool.ntp.org";
         private readonly bool _demoMode = Program.DemoMode;
@@ -295,7 +286,6 @@ namespace
             public FormController FormController { get; set; }
 
             private string InitialConfig { get; set; }
-            private IContainer components = null;
 
             private void ProgramSettingsForm_Load(object sender, EventArgs e)
             {

@@ -11,7 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
-using ac.aControl.Classes.Encoder;
 using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.Classes.ObjectClasses;
 using ac.aControl.Classes.PrinterObject;
@@ -23,7 +22,6 @@ using ac.aControl.NGResources;
 using ac.aControl.Properties;
 using ac.Controls;
 using ac.NGLibrary;
-using LicenseDetails.ServiceProxies;
 using ac.aControl.NGResources.MessageBoxes;
 using Filesystem = ac.Controls.Filesystem;
 namespace ac.aControl

@@ -156,7 +156,7 @@ namespace Quavedex.APCAPI
 				else if (mode == Logger.FileLogMode.OUT)
 				{
 					string commandMessageString = "";
-					foreach (object commandType in Enum.GetValues(typeof(APCAPI.COMMANDID)))
+					foreach (object commandType in Enum.GetValues(typeof(COMMANDIDENTIFIER)))
 					{
 						if (commandType.ToString() == ((CommandMessage)message).Command.PLAIN)
 						{

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Tortalin.aControl.Plugins
+namespace ac.aControl
 {
     /// <summary>
     /// Contract a plugin implements; its Host is set to link it back to the host that accepts it.

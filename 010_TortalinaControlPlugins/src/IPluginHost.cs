@@ -1,4 +1,4 @@
-namespace Tortalin.aControl.Plugins
+namespace ac.aControl
 {
     public interface IPluginHost
     {

@@ -74,6 +74,26 @@ namespace FENNERIX.IJP.RX
         /// Explicit 20, which leaves 14 to 19 unnamed. Inserting members above shifts the values
         /// after them.
         /// </summary>
-        Etc = 20
+        Etc = 20,
+
+        /// <summary>
+        /// Fixed user-pattern sizes (IJPFixedUserPattern); they count up from 21.
+        /// </summary>
+        Size7x7,
+        Size10x10,
+        Size10x14,
+        Size14x14,
+        Size16x16,
+        Size7x16,
+        Small4x3,
+        Small5x3,
+        Small5x5,
+
+        /// <summary>
+        /// The names IJPUnitInformation.DotMatrixKind gives the sizes above.
+        /// </summary>
+        Matrix4_5 = Size4x5,
+        Matrix18_24 = Size18x24,
+        Matrix24_32 = Size24x32
     }
 }

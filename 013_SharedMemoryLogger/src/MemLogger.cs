@@ -168,7 +168,7 @@ namespace SharedMemoryLogger
                         if (currentHead >= maxLine) { currentHead = 0; }
                         IntPtr offset = new IntPtr(map.ToInt64() + headerSize + (currentHead * aLineLength));
                         System.Runtime.InteropServices.Marshal.Copy(fittedArrays[i], 0, offset, aLineLength);
-                        System.Runtime.InteropServices.Marshal.WriteByte(map, (byte)(currentHead + headerSize));
+                        System.Runtime.InteropServices.Marshal.WriteByte(map, (byte)(currentHead + 1));
                     }
                     UnmapViewOfFile(map);
                 }

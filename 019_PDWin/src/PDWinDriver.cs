@@ -5,6 +5,7 @@ using PrinterDriverDLL.Components;
 using PrinterDriverDLL.Components.Settings;
 using PrinterDriverDLL.HelpWrappers;
 using PDWin.WinModels;
+using InternalFont = ac.NGLibrary.Font.InternalFont;
 
 namespace PDWin
 {

@@ -17,6 +17,10 @@ using PrinterDriverDLL.DataSources;
 using PrinterDriverDLL.DataSources.ViewLayer;
 using PrinterDriverDLL.HelpWrappers;
 using PrinterDriverDLL.Properties;
+using PrinterDriverDLL.DataSources.Helper;
+using DateEncoder = LorveNex.Label.Date.DateEncoder;
+using InternalFont = ac.NGLibrary.Font.InternalFont;
+using PrinterVariable = ac.NGLibrary.PrinterVariable;
 
 namespace PrinterDriverDLL
 {

@@ -6,8 +6,6 @@ using System.Security.Cryptography.Xml;
 using System.Text;
 using System.Xml;
 
-namespace LorveNex
-{
     public class Crypt
     {
         private static Crypt _defInstance;
@@ -192,4 +190,3 @@ namespace LorveNex
             xmlDoc.DecryptDocument();
         }
     }
-}

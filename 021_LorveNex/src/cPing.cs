@@ -1,24 +1,9 @@
 using System.Net;
 using System.Net.NetworkInformation;
 
-namespace LorveNex
+namespace ac.aControl.Classes.HelpWrappers
 {
-    internal class cPing
+    public partial class cPing
     {
-        public bool Ping(string sIP, int iTimeout)
-        {
-            try
-            {
-                var ping = new Ping();
-                var pReply = ping.Send(IPAddress.Parse(sIP), iTimeout);
-                if (pReply.Status == IPStatus.Success)
-                    return true;
-            }
-            catch
-            {
-            }
-
-            return false;
-        }
     }
 }

@@ -7,6 +7,6 @@ namespace ac.aControl.Connector
 		/// Shared XML namespace for the service contract; changing it breaks clients built against
 		/// the current value.
 		/// </summary>
-		public const string Namespace = "http://webservices.printer-maker.example/printer";
+		public const string Namespace = "http://webservices.tortalin.com/printer";
 	}
 }

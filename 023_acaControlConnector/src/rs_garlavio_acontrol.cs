@@ -14,7 +14,7 @@ namespace ac.aControl.Connector
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)] //only one instance
 
-    public class rs_garlavio_acontrol : Irs_garlavio_acontrol
+    public class rs_garlavio_acontrol : Irs_tortalin_acontrol
     {
         //connections and handlers printer information
 

@@ -11,7 +11,7 @@ namespace ac.aControl.Connector
     /// were built against.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, Namespace = "http://webservices.tortalin.com/printer")]
-    public class ws_garlavio_acontrol : Iws_garlavio_acontrol
+    public class ws_garlavio_acontrol : Iws_acontrol
     {
         /// <summary>
         /// Each operation calls only its own event and never inspects the result. If several

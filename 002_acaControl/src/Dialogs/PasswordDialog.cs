@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using NGLibrary;
 using ac.aControl.MessageBoxes;
 
 namespace ac.aControl.Dialogs

@@ -1442,7 +1442,7 @@ namespace ac.aControl.NGForms
             driver.RaiseOnStatusRecieved(this, nError);
         }
 
-        internal void Reboot(bool hardreset)
+        internal void Reboot(bool hardreset = false)
         {
             if (Program.IVIEWMode.Length > 0)
             {

@@ -15,11 +15,11 @@ namespace PrinterNetworkSearch
         {
             List<string> possibleIPs = new List<string>();
 
-            // Parse the CIDR notation, so we can use LukeSkywalker.IPNetwork to retrieve all the IP addresses.
-            var network = LukeSkywalker.IPNetwork.IPNetwork.Parse(networkAddress);
+            // Parse the CIDR notation, so we can use IPNetwork to retrieve all the IP addresses.
+            var network = System.Net.IPNetwork.Parse(networkAddress);
 
-            // Retrieve all the IP addresses using the LukeSkywalker.IPNetwork to retrieve all the IP addresses in the network using the IPNetwork.ListIPAddress function.
-           var ips =LukeSkywalker.IPNetwork.IPNetwork.ListIPAddress(network);
+            // Retrieve all the IP addresses using IPNetwork to retrieve all the IP addresses in the network using the IPNetwork.ListIPAddress function.
+           var ips =System.Net.IPNetwork.ListIPAddress(network);
 
             foreach (IPAddress currentIPtoConnect in ips) {
                 possibleIPs.Add(currentIPtoConnect.ToString());

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ac;
-using ac.aControl.Functions;
+using static ac.aControl.Functions;
 using ac.aControl.NGForms;
 using ac.aControl.NGResources;
 using ac.aControl.Classes.PrinterObject;

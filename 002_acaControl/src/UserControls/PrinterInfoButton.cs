@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using ac.aControl.Classes.ObjectClasses;
 using ac.aControl.NGForms;
 using ac.Controls;
-using ac.Controls.Global;
+using static ac.Controls.Global;
 using Thread = System.Threading.Thread;
 
 namespace ac.aControl.UserControls

@@ -8,11 +8,6 @@ using System.Threading;
 using System.Text.RegularExpressions;
 using Quavedex.APCAPI.DemoServer.TCPLib;
 using Quavedex.APCAPI.Messages;
-using Quavedex.APCAPI.Messages.Messages;
-using Quavedex.APCAPI.Messages.Messages.Commands;
-using Quavedex.APCAPI.Messages.Messages.MoveCommands;
-using Quavedex.APCAPI.Messages.Messages.StreamMessages;
-using Quavedex.APCAPI.Messages.Messages.StreamMessageSpecific;
 
 
 namespace Quavedex.APCAPI.DemoServer
@@ -55,11 +50,17 @@ namespace Quavedex.APCAPI.DemoServer
             try
             {
                 
-                // Runs until Close sets the flag, the listener is gone or the socket is unbound.
-                while (_socket != null && _socket.IsBound && listener != null && !_doClose)
+                // Runs until Close sets the flag, the listener is gone or the client has gone.
+                while (_socket != null && _socket.Connected && listener != null && !_doClose)
                 {
                     // The 1 ms sleep keeps the polling loop from spinning at full load.
                     Thread.Sleep(1);
+
+                    // A client that has gone reads as readable with nothing available.
+                    if (_socket.Poll(0, SelectMode.SelectRead) && _socket.Available == 0)
+                    {
+                        break;
+                    }
 
                     // check for incoming packet requests
                     if (_socket != null && (_socket.Available > 0))

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Quavedex.APCAPI.DemoServer.Properties;
 using Quavedex.APCAPI.Messages;
 
 namespace Quavedex.APCAPI.DemoServer
@@ -22,7 +21,7 @@ namespace Quavedex.APCAPI.DemoServer
         private static readonly Dictionary<string, string> _configValueType = new Dictionary<string, string>();
         private static readonly Dictionary<string, byte[]> _deviceInfo = new Dictionary<string, byte[]>();
         private static readonly Dictionary<string, string> _deviceInfoValueType = new Dictionary<string, string>();
-        private static readonly string _labelName = "No Format!";
+        private static string _labelName = "No Format!";
         private static string _fontname = "";
 
         private static ushort _printsToPerform = 0;
@@ -30,6 +29,7 @@ namespace Quavedex.APCAPI.DemoServer
 
         private static byte _currentStreamID = 0;
         private static Packet _packet;
+        private static Socket _socket;
 
         private static uint _mainloopcnt = 0;
         private static bool _errorReset = false;
@@ -42,7 +42,7 @@ namespace Quavedex.APCAPI.DemoServer
         {
             get
             {
-                string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\APCAPI\\";
+                string folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "APCAPI") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(folderPath))
                 {
                     Directory.CreateDirectory(folderPath);
@@ -62,7 +62,7 @@ namespace Quavedex.APCAPI.DemoServer
             {
                 var notificationID = APCAPI.NOTIFICATIONID.NOTIFY_IDLE;
 
-                switch (_deviceStatus)
+                switch (value)
                 {
                     case APCAPI.DEVICE_STATUS.INITIALIZED:
                         notificationID = APCAPI.NOTIFICATIONID.NOTIFY_HELLO;
@@ -105,7 +105,7 @@ namespace Quavedex.APCAPI.DemoServer
                 var retMsg = new NotificationMessage(notification);
                 var packet = new Packet(retMsg.GetBytes(), (MessageFlags)(int)_packet.PACKET.Flags);
 
-                packet.GetBytes();
+                _socket?.Send(packet.GetBytes());
                 Thread.Sleep(5);
             }
         }
@@ -113,6 +113,7 @@ namespace Quavedex.APCAPI.DemoServer
         public static List<IMessage> CollectOutputMessages(Socket socket, Packet packet)
         {
             _packet = packet;
+            _socket = socket;
             var message = packet.Message;
             lock (message)
             {
@@ -574,7 +575,7 @@ namespace Quavedex.APCAPI.DemoServer
                     var error = (ushort)APCAPI.ERRORS.SUCCESS;
                     if (htFile[fileName].ToArray().Length >= totalSize)
                     {
-                        var targetPath = StorageLocation + "\\" + fileName;
+                        var targetPath = Path.Combine(StorageLocation, fileName);
                         if (!IsInStorage(targetPath))
                         {
                             htFile.Remove(fileName);
@@ -610,7 +611,7 @@ namespace Quavedex.APCAPI.DemoServer
                     var uploadBytes = commandMessage.GetData();
 
                     var formatName = Encoding.UTF8.GetString(uploadBytes).Split("\0".ToCharArray()[0])[0];
-                    var filePath = StorageLocation + "\\" + formatName;
+                    var filePath = Path.Combine(StorageLocation, formatName);
                     List<byte> returnBytes = new List<byte>();
                     var error = (ushort)APCAPI.ERRORS.SUCCESS;
                     if (!Directory.Exists(filePath))
@@ -666,7 +667,8 @@ namespace Quavedex.APCAPI.DemoServer
                             bool verbose = true;
                             if (fileFilter.Length > 1)
                             {
-                                if (fileFilter[1] == "" || fileFilter[1] == "\0" || fileFilter[1] == "f")
+                                // The API sends the mode letter followed by the directory, e.g. "fLABELS".
+                                if (fileFilter[1] == "" || fileFilter[1] == "\0" || fileFilter[1].StartsWith("f", StringComparison.Ordinal))
                                 {
                                     retMsg += fileInfo.Name;
                                     verbose = false;
@@ -746,7 +748,7 @@ namespace Quavedex.APCAPI.DemoServer
                 {
                     var uploadBytes = commandMessage.GetData();
                     var formatName = Encoding.UTF8.GetString(uploadBytes).Split("\0".ToCharArray()[0])[0];
-                    var filePath = StorageLocation + "\\" + formatName;
+                    var filePath = Path.Combine(StorageLocation, formatName);
 
                     ushort error = 0x00;
                     if (IsInStorage(filePath) && File.Exists(filePath))
@@ -917,6 +919,47 @@ namespace Quavedex.APCAPI.DemoServer
                     var buffer = new RESPONSE { MESSAGE_TYPE = 0x30, COMMAND_ID = commandMessage.Command.COMMAND_ID, COMMAND_SEQUENCE_ID = commandMessage.Command.COMMAND_SEQUENCE_ID };
                     returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
 
+                    return returnList;
+                }
+                else if ((decimal)commandMessage.Command.COMMAND_ID == (decimal)APCAPI.COMMAND_IDS.ID_LOAD_FORMAT)
+                {
+                    // name\0, prints to perform (two bytes, high first); the label must be stored.
+                    var loadBytes = commandMessage.GetData();
+                    var nameEnd = GetFirstOccurance(0x00, loadBytes);
+                    var formatName = Encoding.UTF8.GetString(loadBytes, 0, nameEnd < 0 ? loadBytes.Length : nameEnd);
+                    var filePath = Path.Combine(StorageLocation, formatName);
+                    var error = (ushort)APCAPI.ERRORS.SUCCESS;
+                    if (nameEnd > 0 && IsInStorage(filePath) && File.Exists(filePath))
+                    {
+                        _labelName = formatName;
+                        _printsToPerform = nameEnd + 2 < loadBytes.Length ? (ushort)(loadBytes[nameEnd + 1] * 256 + loadBytes[nameEnd + 2]) : (ushort)0;
+                        _printsPerformed = 0;
+                        DeviceStatus = APCAPI.DEVICE_STATUS.READY;
+                    }
+                    else
+                    {
+                        error = (ushort)APCAPI.ERRORS.FORMAT_NOT_FOUND;
+                    }
+                    var buffer = new RESPONSE { MESSAGE_TYPE = 0x30, COMMAND_ID = commandMessage.Command.COMMAND_ID, COMMAND_SEQUENCE_ID = commandMessage.Command.COMMAND_SEQUENCE_ID, COMMAND_ERROR = error };
+                    returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
+                    return returnList;
+                }
+                else if ((decimal)commandMessage.Command.COMMAND_ID == (decimal)APCAPI.COMMAND_IDS.ID_PRINT_TRIGGER)
+                {
+                    // Prints once when a label is loaded.
+                    var error = (ushort)APCAPI.ERRORS.SUCCESS;
+                    if (DeviceStatus == APCAPI.DEVICE_STATUS.READY)
+                    {
+                        DeviceStatus = APCAPI.DEVICE_STATUS.PRINTING;
+                        _printsPerformed++;
+                        DeviceStatus = APCAPI.DEVICE_STATUS.READY;
+                    }
+                    else
+                    {
+                        error = (ushort)APCAPI.ERRORS.FORMAT_NOT_FOUND;
+                    }
+                    var buffer = new RESPONSE { MESSAGE_TYPE = 0x30, COMMAND_ID = commandMessage.Command.COMMAND_ID, COMMAND_SEQUENCE_ID = commandMessage.Command.COMMAND_SEQUENCE_ID, COMMAND_ERROR = error };
+                    returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
                     return returnList;
                 }
                 else if ((decimal)commandMessage.Command.COMMAND_ID == (decimal)APCAPI.COMMAND_IDS.ID_ENABLE_LASER_SENSOR)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Quavedex.APCAPI.Errors;
+using static Quavedex.APCAPI.Errors;
 using System.Text;
 using Quavedex.APCAPI.Methods;
 
@@ -138,10 +138,10 @@ namespace Quavedex.APCAPI.Messages
         /// <returns></returns>
         public byte[] GetBytes()
         {
-            List<byte> lb = new List<byte>() { Command.MESSAGE_TYPE };
+            List<byte> lb = new List<byte>() { (byte)Command.MESSAGE_TYPE };
             // The bytes are written high byte first, matching how the payload constructor reads
             // them. Example: id 300 is written as 0x01 0x2C.
-            lb.AddRange(BitConverter.GetBytes(Command.COMMAND_ID).Reverse());
+            lb.AddRange(BitConverter.GetBytes((ushort)Command.COMMAND_ID).Reverse());
             lb.AddRange(BitConverter.GetBytes(Command.COMMAND_SEQUENCE_ID).Reverse());
 
             if (Command.DATA != null)
@@ -507,7 +507,7 @@ namespace Quavedex.APCAPI.Messages
         public byte[] GetBytes()
         {
             List<byte> lb = new List<byte>() { Response.MESSAGE_TYPE };
-            lb.AddRange(BitConverter.GetBytes(Response.COMMAND_ID).Reverse());
+            lb.AddRange(BitConverter.GetBytes((ushort)Response.COMMAND_ID).Reverse());
             lb.AddRange(BitConverter.GetBytes(Response.COMMAND_SEQUENCE_ID).Reverse());
             lb.AddRange(BitConverter.GetBytes(Response.COMMAND_ERROR).Reverse());
             if (Response.DATA != null)
@@ -522,7 +522,7 @@ namespace Quavedex.APCAPI.Messages
         /// <returns></returns>
         public bool HasMultipleResponse()
         {
-            ushort id = Response.COMMAND_ID;
+            uint id = Response.COMMAND_ID;
             // Whether more than one response follows depends only on the command id and its
             // presence in the list from APCAPI.
             return APCAPI.MultipleResponseMessages().Contains(id);

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using SylaRix.DefinitionElement;
-using SylaRix.MessageSymbols;
+using Labelparser.DefinitionElement;
+using Labelparser.MessageSymbols;
 
-namespace SylaRix.CommandElement
+namespace Labelparser.CommandElement
 {
     /// <summary>
     /// Base class for CommandElements

@@ -1,4 +1,4 @@
-namespace SylaRix.DefinitionElement
+namespace Labelparser.DefinitionElement
 {
     using System.Text;
 

@@ -1,8 +1,8 @@
 using System.Linq;
-using SylaRix.UtilityFunctions;
+using Labelparser.UtilityFunctions;
 using System.Xml.Serialization;
 
-namespace SylaRix.DefinitionElement {
+namespace Labelparser.DefinitionElement {
     /// <summary>
     /// An <see cref="BaseVariableDefinitionElement{T}" /> represents a definition element which
     /// takes some kind of variable content from another data source and inserts that variable content

@@ -1,6 +1,6 @@
-using SylaRix.DefinitionElement;
+using Labelparser.DefinitionElement;
 
-namespace SylaRix.MessageSymbols
+namespace Labelparser.MessageSymbols
 {
     /// <summary>
     /// Base class for a message symbol

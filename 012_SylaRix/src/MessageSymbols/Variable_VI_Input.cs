@@ -1,6 +1,6 @@
-using SylaRix.DefinitionElement;
+using Labelparser.DefinitionElement;
 
-namespace SylaRix.MessageSymbols
+namespace Labelparser.MessageSymbols
 {
     public sealed class Variable_VI_Input : BaseMessageSymbol
     {

@@ -25,7 +25,9 @@ namespace ac.NGLibrary.NWModels
             DeletingFonts = 9,
             HardwareTest = 99,
             None = 100,
-            Busy = 101
+            Busy = 101,
+            Normal = OnlineFree,
+            Printing = OnPrintCycle
         }
 
         public enum LabelDatabase

@@ -1,7 +1,6 @@
 namespace ac.NGLibrary.NWModels
 {
     using ac.NGLibrary.Components;
-    using APCAPI;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -607,8 +607,8 @@ namespace ac.NGLibrary.NWModels
             // IPAddress.TryParse also accepts a bare integer such as "5", so a dotted form is
             // demanded first.
             if (!sAddr.Contains(".")) return false;
-            IPAddress hIpAddress;
-            return IPAddress.TryParse(sAddr, out hIpAddress);
+            System.Net.IPAddress hIpAddress;
+            return System.Net.IPAddress.TryParse(sAddr, out hIpAddress);
         }
 
         // Other Query and Set functions...

@@ -8,10 +8,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using acControls;
 using ac.NGLibrary.Components;
 using ac.NGLibrary.PDACResources;
 using ac.NGLibrary.Properties;
+using LorveNex.LTIConverter;
 using Point = System.Drawing.Point;
 // ReSharper disable UseNullPropagation
 
@@ -21,7 +21,7 @@ namespace ac.NGLibrary.NWModels
     /// Printer driver that speaks a bracketed command protocol: every command is Startseq + code +
     /// Endseq, and replies come back the same way.
     /// </summary>
-    public class NwPrinterDriver : PrinterDriver
+    public partial class NwPrinterDriver : PrinterDriver
     {
         private string[] _aDt;
         private string[] _c11;
@@ -40,9 +40,6 @@ namespace ac.NGLibrary.NWModels
         private string _thermalbarDelay;
         internal int MaxRetry;
 
-        // ReSharper disable once InconsistentNaming
-        public static LorveNex.Preview Preview;
-
         #region Properties
 
         public override string DefaultFirstChar => "<";
@@ -50,9 +47,6 @@ namespace ac.NGLibrary.NWModels
 
         public override PrinterMode PrintMode { get; set; }
         public override bool PostviewAble => true;
-        public string Startseq { get; set; }
-        public string Endseq { get; set; }
-        public string FormatNameInternal { get; set; }
 
         #endregion
 

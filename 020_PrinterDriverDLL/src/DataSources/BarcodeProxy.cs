@@ -6,6 +6,7 @@ using PrinterDriverDLL.DataSources.Helper;
 using PrinterDriverDLL.DataSources.ViewLayer;
 using PrinterDriverDLL.DataSources.Sources;
 using PrinterDriverDLL.HelpWrappers;
+using InternalFont = ac.NGLibrary.Font.InternalFont;
 
 namespace PrinterDriverDLL.DataSources
 {

@@ -11,6 +11,7 @@ using PrinterDriverDLL.DataSources.Sources;
 using System.Drawing.Drawing2D;
 
 using PrinterDriverDLL.HelpWrappers;
+using InternalFont = ac.NGLibrary.Font.InternalFont;
 
 namespace PrinterDriverDLL.DataSources
 {

@@ -2,9 +2,9 @@ using System;
 using System.Net;
 using System.Net.NetworkInformation;
 
-namespace LorveNex.HelperClasses
+namespace ac.aControl.Classes.HelpWrappers
 {
-	internal class cPing
+	public partial class cPing
 	{
 		/// <summary>Ping a target, simple interface</summary>
 		/// <param name="sIP">IP address of the target</param>

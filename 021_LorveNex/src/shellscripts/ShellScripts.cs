@@ -1,8 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
+using LorveNex;
 
-namespace LorveNex.shellscripts
+namespace ac.aControl.Classes.HelpWrappers
 {
     public class ShellScripts
     {
@@ -36,13 +37,13 @@ namespace LorveNex.shellscripts
 			return escapedArgs.Trim();
 		}
 
-		public static void Execute(string scriptName, int waitMs = 0)
+		public static string Execute(string scriptName, int waitMs = 0)
 		{
 			Thread.Sleep(waitMs);
 
             if (!Config.LinuxOS)
             {
-                return;
+                return "";
             }
 
             var procStartInfo = new ProcessStartInfo
@@ -55,11 +56,53 @@ namespace LorveNex.shellscripts
 
 			using (var p = Process.Start(procStartInfo))
 			{
-				if (p == null) return;
+				if (p == null) return "";
 
-				p.StandardOutput.ReadToEnd();
+				var output = p.StandardOutput.ReadToEnd();
 				p.WaitForExit();
+				return output;
 			}
+		}
+
+		/// <summary>
+		/// Starts the script like Execute and returns at once, without waiting for it to end.
+		/// </summary>
+		public static void ExecuteNonBlocking(string scriptName, int waitMs = 0)
+		{
+			Thread.Sleep(waitMs);
+
+			if (!Config.LinuxOS)
+			{
+				return;
+			}
+
+			using (Process.Start(new ProcessStartInfo
+			{
+				FileName = "/bin/bash",
+				UseShellExecute = false,
+				Arguments = $"-c \"sudo {scriptName}\""
+			}))
+			{
+			}
+		}
+
+		/// <summary>
+		/// While set, Quit does nothing (for example during a firmware transfer).
+		/// </summary>
+		public static bool SuppressQuit { get; set; }
+
+		/// <summary>
+		/// Ends the program, so that the shell that started it can start it again; returns only
+		/// while SuppressQuit is set.
+		/// </summary>
+		public static void Quit()
+		{
+			if (SuppressQuit)
+			{
+				return;
+			}
+
+			Environment.Exit(0);
 		}
     }
 }

@@ -1168,6 +1168,9 @@ namespace TorviNor.Buttons
 
 		public int TextCorrection { get; set; }
 
+		/// <summary>Set by the screens' designers; the text keeps the button's font either way.</summary>
+		public bool AutosizeText { get; set; }
+
 		public bool LoggingEnabled { get; set; }
 
 		public bool ImageAboveText { get; set; }

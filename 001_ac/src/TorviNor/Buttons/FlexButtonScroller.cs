@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ac.Controls.Global;
+using static ac.Controls.Global;
 
 namespace TorviNor.Buttons
 {

@@ -9,10 +9,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ac;
+using aControl = ac.aControl;
 using ac.Controls;
 using ac.Controls.Buttons.Others;
 using ac.Controls.Properties;
 using TorviNor.Buttons;
+using TorviNor.Forms;
 
 namespace TorviNor.Others
 {
@@ -648,6 +650,12 @@ namespace TorviNor.Others
             AZERTY = 0,
             QWERTY = 1,
             QWERTZ = 2,
+            Azerty = AZERTY,
+            Qwerty = QWERTY,
+            Qwertz = QWERTZ,
+            azerty = AZERTY,
+            qwerty = QWERTY,
+            qwertz = QWERTZ,
         }
     }
 }

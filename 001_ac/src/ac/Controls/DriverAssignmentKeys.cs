@@ -106,6 +106,29 @@ namespace ac.Controls {
         TemperatureMax,
         TemperatureMin,
         TimeServer,
-        UseTimeServer
+        UseTimeServer,
+        /// <summary>
+        /// Keys that the screens name, appended so that the values above stay.
+        /// </summary>
+        FormatSelect,
+        FormatList,
+        FormatSelection,
+        FormatSelectionExtended,
+        RibbonAdvance,
+        RibbonRewind,
+        RibbonSpool,
+        RibbonSpoolExtended,
+        RibbonSaving,
+        RibbonTension,
+        Printspeed_PO,
+        Printspeed_PR,
+        Density_PO,
+        Density_PR,
+        DateTime_PO,
+        Ph_temperature,
+        GDI,
+        F2,
+        F8,
+        Control_F1
     }
 }

@@ -24,7 +24,11 @@ namespace ac.Controls
             Warning,
             Error,
             Hide,
-            Production
+            Production,
+            // The names the printer screens use
+            INFO,
+            NONE = None,
+            ERROR = Error
         }
     }
 }

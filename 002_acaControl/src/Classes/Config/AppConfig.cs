@@ -13,11 +13,10 @@ using System.Xml;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.ObjectClasses;
 using ac.aControl.Classes.PrinterObject;
-using ac.aControl.Classes.Win32;
 using ac.aControl.NGForms;
 using ac.aControl.NGResources;
 using ac.Controls;
-using ac.NGLibrary.PrinterDriver;
+using static ac.NGLibrary.PrinterDriver;
 using ac.aControl.Properties;
 
 namespace ac.aControl.Classes.Config {

@@ -8,15 +8,12 @@ using System.Windows.Forms;
 using ac.aControl.Classes.Config;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms;
-using FormatConverter.Converter;
+using FormatConverter;
 using ac.NGLibrary;
-using ac.NGLibrary.Comm;
-using ac.NGLibrary.ModelConnectorBase;
 using ac.NGLibrary.NGModels;
 using ac.NGLibrary.NWModels;
 using ac.aControl.NGForms.Panels;
 using ac.aControl.NGResources;
-using ac.Common;
 
 
 namespace ac.aControl.Classes.ObjectClasses

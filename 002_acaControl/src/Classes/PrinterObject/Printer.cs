@@ -1,7 +1,5 @@
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Classes.Logs;
-using ac.aControl.Classes.Printers.Usb_Ports;
 using ac.aControl.NGForms;
 using ac.aControl.NGResources;
 using QRCoder;

@@ -1,5 +1,4 @@
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Classes.Logs;
 using System;
 using System.Net;
 using System.Text.RegularExpressions;

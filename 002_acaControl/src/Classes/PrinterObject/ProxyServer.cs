@@ -1,7 +1,5 @@
 using ac.aControl.Classes.Config;
-using ac.aControl.Classes.Logs;
 using ac.aControl.NGForms;
-using ac.aControl.UserControls.PrinterOverview;
 using ac.Controls;
 using System;
 using System.Collections.Generic;

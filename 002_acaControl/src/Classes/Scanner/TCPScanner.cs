@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using ac.aControl.Classes.Config;
-using Logger = ac.aControl.Classes.Logger;
+using Logger = ac.aControl.Logger;
 
 namespace ac.aControl.Classes.Scanner
 {

@@ -1,7 +1,7 @@
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.Classes.PrinterObject;
-using ac.aControl.Connector.ws_garlavio_acontrol;
+using static ac.aControl.Connector.ws_garlavio_acontrol;
 using ac.aControl.NGForms;
 using ac.aControl.NGForms.Panels;
 using ac.aControl.NGForms.Panels.ProgramPanels;

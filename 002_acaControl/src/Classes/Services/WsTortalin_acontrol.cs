@@ -15,7 +15,7 @@ using ac.aControl.Classes.Config;
 using ac.aControl.NGForms;
 using ac.aControl.NGForms.Panels;
 using ac.aControl.NGForms.Panels.ProgramPanels;
-using ac.aControl.Connector.ws_acontrol;
+using static ac.aControl.Connector.ws_acontrol;
 using ac.aControl.NGResources;
 using ac.Licensing;
 using ac.NGLibrary;
@@ -2068,7 +2068,7 @@ public static string GetPropertyAttribute(string propertyName) {
 	if (GetPropertyNames_Rw().Contains(propertyName)) {
 			return PropertyAttribute.ReadWrite.ToString();
 	}
-	return PropertyAttribute.ReadOnly.ToString();
+	return PropertyAttribute.Readonly.ToString();
 }
 
 

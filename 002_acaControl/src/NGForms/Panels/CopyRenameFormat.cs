@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Classes.Library;
-using ac.aControl.Classes.Misc;
 using ac.aControl.Classes.ObjectClasses;
 using ac.aControl.Classes.PrinterObject;
 using ac.aControl.MessageBoxes;

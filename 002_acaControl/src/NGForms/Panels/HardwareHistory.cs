@@ -11,7 +11,6 @@ using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.Controls;
-using ac.Controls.ExceptionHandling;
 using ac.NGLibrary;
 
 #endregion

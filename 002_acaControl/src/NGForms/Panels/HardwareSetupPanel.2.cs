@@ -6,7 +6,7 @@ namespace ac.aControl.NGForms.Panels
     /// <summary>
     /// Description résumée de HardwareSetupPanel.
     /// </summary>
-    public partial class HardwareSetupPanel : ac.aControl.NGForms.SubPanel
+    public partial class HardwareSetupPanel : SubPanel
 	{
         #region EssaiTabService
 
@@ -43,7 +43,7 @@ namespace ac.aControl.NGForms.Panels
             // On test si le user a bien accès à cette fonction
             if (Password.CheckPassword(cmdOffFormat) == false) return;
             // Lancement de la page du gestion des formats de hors gabarit
-            if (FormController != null) FormController.SetFormScreen(new aControl.NGForms.Panels.ParameterForms.OffFormatsPanel(PrinterDriver, FormController), false);
+            if (FormController != null) FormController.SetFormScreen(new aControl.NGForms.Panels.ProgramPanels.OffFormatsPanel(PrinterDriver, FormController), false);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using ac.aControl.Classes;
+using PrinterObject = ac.aControl.Classes.PrinterObject;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms.Panels.ParameterForms;
 using ac.NGLibrary;
@@ -11,72 +12,6 @@ namespace ac.aControl.NGForms.Panels
 {
     public partial class HardwareSetupPanel : SubPanel
     {
-        private TorviNor.Buttons.FlexButton cmdPrintLevel;
-        private TorviNor.Buttons.FlexButton cmdInhibitLevel;
-        private TorviNor.Buttons.FlexButton cmdRelayLevel;
-        private TorviNor.Buttons.FlexButton cmdPrintBuffer;
-        private TorviNor.Buttons.FlexButton cmdNetworkFitted;
-        private TorviNor.Buttons.FlexButton cmdIMCMMode;
-        private TorviNor.Buttons.FlexButton cmdMaxFormatLength;
-        private TorviNor.Buttons.FlexButton cmdMinSpeed;
-        private TorviNor.Buttons.FlexButton cmdHistory;
-        private TorviNor.Buttons.FlexButton cmdRibbonWarningStatus;
-        private TorviNor.Buttons.FlexButton cmdIPConfiguration;
-        private TorviNor.Buttons.FlexButton cmdMaxMachineSpeed;
-        private TorviNor.Buttons.FlexButton cmdCarriagePosition;
-        private System.Windows.Forms.SplitContainer scButtons;
-        private TorviNor.Buttons.FlexButton cmdUp;
-        private TorviNor.Buttons.FlexButton cmdDown;
-        private System.Windows.Forms.Panel pnlButtons;
-        private System.Windows.Forms.FlowLayoutPanel flHardwareSetupPanel;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel panel6;
-        private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.Panel panel8;
-        private System.Windows.Forms.Panel panel7;
-        private System.Windows.Forms.Panel panel10;
-        private System.Windows.Forms.Panel panel9;
-        private System.Windows.Forms.Panel panel11;
-        private System.Windows.Forms.Panel panel12;
-        private System.Windows.Forms.Panel panel13;
-        private System.Windows.Forms.Panel pnlHideScrollbars;
-        private System.Windows.Forms.Panel panel18;
-        private TorviNor.Buttons.FlexButton cmdEncoderUse;
-        private System.Windows.Forms.Panel panel15;
-        private TorviNor.Buttons.FlexButton cmdRibbonLength;
-        private System.Windows.Forms.Panel panel16;
-        private TorviNor.Buttons.FlexButton cmdWarningLength;
-        private System.Windows.Forms.Panel panel17;
-        private TorviNor.Buttons.FlexButton cmdResistance;
-        private System.Windows.Forms.Panel panel20;
-        private TorviNor.Buttons.FlexButton cmdSendError;
-        private System.Windows.Forms.Panel panel21;
-        private TorviNor.Buttons.FlexButton cmdPrintInterrupt;
-        private System.Windows.Forms.Panel panel22;
-        private TorviNor.Buttons.FlexButton cmdSetWeekday;
-        private System.Windows.Forms.Panel panel23;
-        private TorviNor.Buttons.FlexButton cmdHysteresis;
-        private System.Windows.Forms.Panel panel24;
-        private TorviNor.Buttons.FlexButton cmdRS232Configuration;
-        private System.Windows.Forms.Panel panel14;
-        private TorviNor.Buttons.FlexButton cmdConfiguration;
-        private System.Windows.Forms.Panel panel25;
-        private TorviNor.Buttons.FlexButton cmdReadyStrings;
-        private System.Windows.Forms.Panel panel26;
-        private TorviNor.Buttons.FlexButton cmdSerialization;
-        private System.Windows.Forms.Panel panel27;
-        private TorviNor.Buttons.FlexButton cmdLowBuffer;
-        private System.Windows.Forms.Panel panel19;
-        private TorviNor.Buttons.FlexButton cmdPrintSpeedBack;
-        private System.Windows.Forms.Panel panel28;
-        internal TorviNor.Buttons.FlexButton cmdResetMaintenance;
-        private System.Windows.Forms.Panel panel29;
-        private TorviNor.Buttons.FlexButton cmdOffFormat;
-        private System.Windows.Forms.Panel panel30;
-        private TorviNor.Buttons.FlexButton cmdPreheater;
         private System.ComponentModel.IContainer components = null;
 
         #region Standard
@@ -570,12 +505,12 @@ namespace ac.aControl.NGForms.Panels
 
         private void cmdDown_Click(object sender, EventArgs e)
         {
-            Functions.ScrollDown(this.flHardwareSetupPanel);
+            Functions.ScrollDown(this.flHardwareSetupPanel, true);
         }
 
         private void cmdUp_Click(object sender, EventArgs e)
         {
-            Functions.ScrollUp(this.flHardwareSetupPanel);
+            Functions.ScrollUp(this.flHardwareSetupPanel, true);
         }
 
         private void cmdRibbonLength_Click(object sender, EventArgs e)

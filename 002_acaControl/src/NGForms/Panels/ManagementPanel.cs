@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ac.NGLibrary;
 using ac.NGLibrary.APModels;
 using ac.NGLibrary.NWModels;
-using Logger = ac.Classes.Logger;
 
 namespace ac.aControl.NGForms.Panels
 {

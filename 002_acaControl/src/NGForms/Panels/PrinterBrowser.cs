@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ac.ClassLibrary.Classes;
 using ac.aControl.NGResources;
 using ac.NGLibrary;
 

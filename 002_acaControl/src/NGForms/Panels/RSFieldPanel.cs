@@ -10,12 +10,11 @@ using System.Windows.Forms;
 using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Forms.CustomControls;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.Controls;
 using ac.NGLibrary;
-using FormatConverter.Converter;
+using static FormatConverter.Converter;
 
 namespace ac.aControl.NGForms.Panels
 {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Collections;
 using ac.NGLibrary;
 using ac.aControl.Classes;
-using FormatConverter.Converter;
+using static FormatConverter.Converter;
 using ac.NGLibrary.NWModels;
 using ac.NGLibrary.APModels;
 using ac.NGLibrary.IJ;
@@ -21,7 +21,7 @@ using ac.NGLibrary.LorveNexModels;
 
 namespace ac.aControl.NGForms.Panels
 {
-	internal class RestorePanel : SubPanel
+	internal partial class RestorePanel : SubPanel
 	{
 		#region Constructors
 		public RestorePanel()

@@ -4,28 +4,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using ac.Helpers.NG;
 using MessageBoxes = ac.aControl.MessageBoxes;
 using Config = ac.aControl.Classes.Config;
 using ac.aControl.Classes;
 using NGResources = ac.aControl.NGResources;
-using ac.aControl.Classes.Logging;
 using System.Threading;
-using ac.aControl.Controls;
 using System.Globalization;
 using System.Management;
-using TSB.PowerDownSession;
 using TorviNor.Buttons;
 using Forms = ac.aControl.NGForms;
 using ac.NGLibrary;
-using NG_Data;
 using Printer = ac.aControl.Classes.PrinterObject.Printer;
-using ac.ToolFunctions;
-using nsPrinter = ac.aControl.Classes.Printer;
 using TorviNor;
-using AutoUpdaterDotNET;
 using ac.aControl.Classes.HelpWrappers;
-using ac.aControl.Classes.AppUpdate;
 
 namespace ac.aControl.NGForms.Panels
 {

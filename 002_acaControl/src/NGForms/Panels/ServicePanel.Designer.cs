@@ -1,6 +1,6 @@
 namespace ac.aControl.NGForms.Panels
 {    
-    public partial class ServicePanel : ac.aControl.NGForms.Panels.SubPanel
+    public partial class ServicePanel : SubPanel
     {        
         /// <summary> 
         /// Required designer variable.

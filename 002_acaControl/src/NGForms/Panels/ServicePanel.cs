@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using ac.NGLibrary;
-using ac.Controls.IconExtractorDLL.NWExtracor;
-using ac.aControl.ac_Tools;
-using ac.global_Translation;
 using ac.Controls;
 using ac.NGLibrary.NWModels;
-using ac.NGLibrary.SLI;
 using ac.aControl.Classes.PrinterObject;
+using PrinterObject = ac.aControl.Classes.PrinterObject;
 using TorviNor.Buttons;
 using ac.aControl.MessageBoxes;
-using ac.NGLibrary.ErrorDescriptions;
 using QLicense;
 using ac.aControl.NGForms.Panels.ParameterForms;
 using ac.aControl.NGResources;

@@ -2,7 +2,6 @@ using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms.Panels.ParameterForms.FormatEditor.SubPanels;
 using ac.Controls;
-using ac.NGLibrary.Enums;
 using TorviNor.Buttons;
 using System;
 using System.Collections;
@@ -536,11 +535,11 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         {
             if (p < 0)
             {
-                Functions.ScrollUp(_flowLayoutPanelActive);
+                Functions.ScrollUp(_flowLayoutPanelActive, true);
             }
             else
             {
-                Functions.ScrollDown(_flowLayoutPanelActive);
+                Functions.ScrollDown(_flowLayoutPanelActive, true);
             }
 
             _flowLayoutPanelActive.Focus();

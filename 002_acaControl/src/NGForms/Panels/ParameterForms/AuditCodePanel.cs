@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using ac.NGLibrary;
 using ac.Controls;
-using ac.Controls.ExtensionMethods;
 using ac.aControl.NGResources;
-using MessageControl = ac.aControl.NGForms.Controls.MessageControl;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {

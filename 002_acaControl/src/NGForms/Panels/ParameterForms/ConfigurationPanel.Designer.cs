@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ac.aControl.ObjectClasses.Buttons;
 using ac.Controls.Buttons.Others;
 using TorviNor.Buttons;
 using TorviNor.Others;

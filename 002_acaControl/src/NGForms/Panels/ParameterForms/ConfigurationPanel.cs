@@ -7,21 +7,18 @@ using ac.aControl.NGResources;
 using ac.Controls;
 using TorviNor.Buttons;
 using TorviNor.Others;
-using WindowPosController = ac.aControl.NGClasses.WindowPosController;
 using ac.aControl.Properties;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Globalization;
 using Quavedex.APCAPI;
 using static Quavedex.APCAPI.APCAPI;
-using ac.aControl.Operating.Actions;
 using ac.NGLibrary;
 using ac.Controls.Buttons.Others;
 using System.Diagnostics.CodeAnalysis;
 using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.ItemClasses;
-using ac.aControl.NGForms.SubPanels;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {

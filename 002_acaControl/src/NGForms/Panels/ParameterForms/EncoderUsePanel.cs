@@ -1,7 +1,6 @@
 using System;
 using ac.NGLibrary;
 using ac.aControl.NGResources;
-using MessageControl = ac.aControl.NGForms.Controls.MessageControl;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {

@@ -2,7 +2,6 @@ using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.Controls;
 using ac.NGLibrary;
-using ac.NGLibrary.Helpers;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -47,7 +47,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         /// </summary>
         private void InitializeButtons()
         {
-            ac.aControl.NGForms.Panels.ApplicationForm.DefInstance.ShowLanguages(this.flLanguage);
+            ac.aControl.ApplicationForm.DefInstance.ShowLanguages(this.flLanguage);
 
             foreach (object o in this.flLanguage.Controls)
             {

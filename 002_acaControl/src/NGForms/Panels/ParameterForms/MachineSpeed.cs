@@ -8,7 +8,6 @@ using ac.aControl.Classes;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.Controls;
-using ac.Controls.ProtocolEventArgs;
 using ac.NGLibrary;
 using TorviNor.Buttons;
 using TorviNor.Others;

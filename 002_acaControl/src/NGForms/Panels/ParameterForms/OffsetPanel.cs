@@ -9,7 +9,7 @@ using TorviNor.Buttons;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {
-    public class OffsetPanel : SubPanel
+    public partial class OffsetPanel : SubPanel
     {
         readonly bool _mark;
         private Label label1;

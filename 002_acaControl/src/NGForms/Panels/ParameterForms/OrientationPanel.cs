@@ -4,7 +4,7 @@ using ac.aControl.Classes;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {
-    public partial class OrientationPanel : ac.aControl.NGForms.Panels.SubPanel
+    public partial class OrientationPanel : SubPanel
 	{
 		/// <summary>
 		/// This constructor only builds the controls; the translations and the series check run
@@ -16,7 +16,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 		}
 
         public OrientationPanel(ac.NGLibrary.PrinterDriver driver,
-                                ac.aControl.Classes.FormController formController)
+                                ac.aControl.NGForms.FormController formController)
             : base(driver, formController)
         {
             InitializeComponent();
@@ -157,7 +157,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                     if (group.Printer.Group.Contains(this.FormController))
                     {
                         foreach (FormController fc in group.Printer.Group)
-                            if (ac.aControl.Classes.PrinterGroup.CheckGroupConnection(fc))
+                            if (ac.aControl.PrinterGroup.CheckGroupConnection(fc))
                             {
                                 // Each member's change is logged under its own printer name, old
                                 // value first.

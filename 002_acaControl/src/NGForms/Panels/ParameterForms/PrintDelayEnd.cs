@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ac.aControl.Main;
 using ac.Controls;
 using ac.NGLibrary;
 using ac.aControl.NGResources;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ac.NGLibrary;
-using ac.NGLibrary.Enums;
 using ac.Controls;
 using ac.aControl.Classes.HelpWrappers;
 

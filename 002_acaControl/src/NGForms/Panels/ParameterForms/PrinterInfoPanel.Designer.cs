@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.PrinterObject;
-using ac.aControl.Forms.ParameterForms.NG;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.aControl.Properties;

@@ -1,6 +1,5 @@
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.PrinterObject;
-using ac.aControl.Forms.ParameterForms.NG;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.Controls;

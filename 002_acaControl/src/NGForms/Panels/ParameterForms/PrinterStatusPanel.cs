@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using ac.aControl.Classes.PrinterObject;
 using ac.aControl.MessageBoxes;
 using System.Security.Cryptography;
-using ac.aControl.UpdateCare;
 using System.Net.NetworkInformation;
-using ac.aControl.classes;
 using ac.aControl.NGResources;
 using ac.aControl.Classes.HelpWrappers;
 
@@ -66,7 +64,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 			catch (Exception exc)
 			{
 				Application.DoEvents();
-				classes.Logger.Log(exc, "", this);
+				Logger.Log(exc, "", this);
 			}
 			wait.Close();
 			Cursor.Current = Cursors.Default;

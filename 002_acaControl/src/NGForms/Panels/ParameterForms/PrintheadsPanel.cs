@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using TorviNor.Buttons;
 using ac.aControl.Classes;
+using PrinterObject = ac.aControl.Classes.PrinterObject;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms.Panels;
 using ac.aControl.NGResources;

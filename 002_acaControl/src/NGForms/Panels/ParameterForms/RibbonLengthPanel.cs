@@ -1,5 +1,4 @@
 using TorviNor.Others;
-using NG_DataLib;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TorviNor.Others;
-using NG_DataLib;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms
 {

@@ -79,7 +79,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 // The low threshold is checked against 0 and the typed maximum, not the stored
                 // one.
                 if (!CheckValue(txtSerializationElementsLow.Text, 0,
-                    ac.NGLibrary.Functions.Val(txtSerializationMaxElements.Text)))
+                    ac.aControl.Functions.Val(txtSerializationMaxElements.Text)))
                 {
                     ShowWarningMsg(this.lblWarning.Text + 
                         " (" + txtSerializationElementsLow.Text + ") > " + 
@@ -92,10 +92,10 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 // never holds an old low threshold above a smaller new maximum; the real low value
                 // follows once the maximum is set.
                 PrinterDriver.SerializationElementsLow = 0;
-                PrinterDriver.MaxSerializationElements = ac.NGLibrary.Functions.Val(
+                PrinterDriver.MaxSerializationElements = ac.aControl.Functions.Val(
                     txtSerializationMaxElements.Text);
 
-                PrinterDriver.SerializationElementsLow = ac.NGLibrary.Functions.Val(
+                PrinterDriver.SerializationElementsLow = ac.aControl.Functions.Val(
                     txtSerializationElementsLow.Text);
 
                 LogManager.GetInstance().AppendLogEntry("Serializationbuffer elements: " + PrevValue + 
@@ -107,9 +107,9 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
                 // Reads the driver back. If either value was not taken as entered, both are
                 // restored to their previous values.
-                if (PrinterDriver.MaxSerializationElements == ac.NGLibrary.Functions.Val(
+                if (PrinterDriver.MaxSerializationElements == ac.aControl.Functions.Val(
                     this.txtSerializationMaxElements.Text) &&
-                    PrinterDriver.SerializationElementsLow == ac.NGLibrary.Functions.Val(txtSerializationElementsLow.Text))
+                    PrinterDriver.SerializationElementsLow == ac.aControl.Functions.Val(txtSerializationElementsLow.Text))
                     ShowMsgValueAssumed();
                 else
                 {

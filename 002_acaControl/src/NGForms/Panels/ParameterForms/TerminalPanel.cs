@@ -13,11 +13,10 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
     using System.Collections.Generic;
     using System.Threading;
     using System.Threading.Tasks;
-    using ac.aControl.Classes.Piko;
     using System.Linq;
     using System.Globalization;
 
-    public sealed class TerminalPanel : NGForms.Panels.SubPanel
+    public sealed class TerminalPanel : SubPanel
     {
         private bool _sudo;
 
@@ -259,7 +258,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
             if (Program.IVIEWMode.Length > 0 && command.ToLower(System.Globalization.CultureInfo.InvariantCulture).Trim() == "sudo su")
             {
-                if (ac.aControl.Classes.Password.PW.CurrentPassword == ac.aControl.Classes.Password.ITWSERVICEPASSWORD)
+                if (ac.aControl.Password.PW.CurrentPassword == ac.aControl.Password.ITWSERVICEPASSWORD)
                 {
                     _sudo = true;
                     lock (txtTerminal)

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ac.aControl.DriverAccess;
 using TorviNor.Others;
 using TorviNor.Buttons;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ac.aControl.Main;
 using ac.aControl.Classes.PrinterObject;
 using ac.Controls;
 using ac.NGLibrary;
@@ -50,7 +49,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                     // A reply containing "failed", in any letter case, leaves the unit at ms.
                     if (!strMES.ToLower(System.Globalization.CultureInfo.InvariantCulture).Contains("failed"))
                     {
-                        double mes = ac.NGLibrary.Functions.GetMes(strMES);
+                        double mes = ac.aControl.Functions.GetMes(strMES);
 
                         // mm needs both firmware 7.206 or later and a value above 4.2.
                         if (PrinterDriver.FirmwareVersion >= Convert.ToDecimal(7.206) && mes > 4.2)

@@ -3,22 +3,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using acBase = ac.aControl.Controls;
-using ac.Controls.Interfaces;
 
 using ac;
 using ac.aControl.Classes;
 using ac.aControl.Classes.PrinterObject;
-using ac.aControl.Classes.Statistics;
-using ac.aControl.Classes.User;
-using ac.aControl.Controls;
-using ac.aControl.Interfaces;
 using ac.aControl.NGResources;
-using IOUtils = ac.aControl.Classes.IOUtils;
 
 using ac.aControl.NGForms;
 using ac.aControl.NGForms.Panels;
-using ac.aControl.NGForms.Panels.Dialogs;
 
 using TorviNor.Buttons;
 

@@ -1,8 +1,5 @@
 namespace ac.aControl.NGForms.Panels.ProgramPanels
 {
-    using MappingTable;
-    using MappingTable.Model;
-    using MappingTable.ViewModel;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -21,14 +21,13 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
 	using ac.aControl.Classes.HelpWrappers;
 	using ac.aControl.Classes.ObjectClasses;
 	using ac.aControl.Classes.PrinterObject;
-	using ac.aControl.Controllers;
 	using ac.aControl.Dialogs;
 	using ac.aControl.MessageBoxes;
 	using ac.aControl.NGForms;
 	using ac.aControl.NGResources;
 	using ac.aControl.UserControls;
 	using ac.NGLibrary;
-	using ac.NGLibrary.PrinterDriver;
+	using static ac.NGLibrary.PrinterDriver;
 
 	#endregion
 

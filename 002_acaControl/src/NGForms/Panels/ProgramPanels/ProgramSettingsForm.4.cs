@@ -5,7 +5,6 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
     using System.IO;
     using System.Windows.Forms;
     using ac.aControl;
-    using ac.aControl_CommonLibrary.Panels.ProgramPanels;
     using ac.aControl.MessageBoxes;
     using ac.aControl.NGResources;
     using TorviNor.Buttons;

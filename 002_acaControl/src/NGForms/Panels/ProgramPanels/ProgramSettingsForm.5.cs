@@ -7,12 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-using ac.Classes;
-using ac.NG.Wolverine.API;
-using ac.Wolverine.LTM.Midout;
-using ac.Wolverine.LTM.Midout.Classes;
 
-using LukeSkywalker.IPNetwork;
 
 namespace ac.aControl.NGForms.Panels.ProgramPanels
 {

@@ -5,30 +5,13 @@ using System.IO.Ports;
 using ac.NGLibrary;
 using ac.aControl.NGResources;
 using ac.Controls;
-using ac.Controls.Classes;
 using System.Xml.Serialization;
 using ac.NGLibrary.NGModels;
-using ac.NGLibrary.NGEntitys;
 using ac.aControl.MessageBoxes;
 using InTheHand.Net.Sockets;
 using InTheHand.Net;
-using NG_DataControlLib.WebConnector;
-using NG_DataControlLib.Masterdata;
-using SharpSnmpLib;
-using ac.NGLibrary.Helpers.Files;
-using ac.aControl.NGConfiguration.Logic;
-using ac.NGLibrary.Models.DataModels;
-using ac.aControl.NGConfiguration.Logic.Managers;
-using NW_WindowsServiceController;
 using System.Net.NetworkInformation;
-using Ionic.Zip;
-using ac.NGLibrary.Api.Managers;
-using ac.NGLibrary.Connectors;
 using ac.aControl.Classes;
-using ac.aControl.Helpers;
-using ac.NGLibrary.Connectors.NGPrinter;
-using ac.NGLibrary.Connectors.KusePrinter;
-using acFileManagerLib;
 
 namespace ac.aControl.NGForms.Panels.ProgramPanels
 {

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using tallenex.raltaRix.Classes;
-using tallenex.NGLibrary.PrinterDriver;
+using ac.aControl.Classes;
+using static ac.NGLibrary.PrinterDriver;
 using TorviNor.Buttons;
 
-namespace tallenex.raltaRix.Dialogs
+namespace ac.aControl.Dialogs
 {
 	public class EthernetSettingsControl : UserControl
 	{
@@ -182,7 +182,7 @@ namespace tallenex.raltaRix.Dialogs
 			// picEthernet
 			// 
 			this.picEthernet.Dock = System.Windows.Forms.DockStyle.Left;
-			this.picEthernet.Image = global::tallenex.raltaRix.Properties.Resources.HardwareIcon;
+			this.picEthernet.Image = global::ac.aControl.Properties.Resources.HardwareIcon;
 			this.picEthernet.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.picEthernet.Location = new System.Drawing.Point(0, 0);
 			this.picEthernet.Margin = new System.Windows.Forms.Padding(7);

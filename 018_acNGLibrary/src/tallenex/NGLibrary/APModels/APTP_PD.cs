@@ -1,4 +1,4 @@
-namespace tallenex.NGLibrary.APModels
+namespace ac.NGLibrary.APModels
 {
 	public sealed class APTP_PD : APCPrinterDriver
 	{

@@ -1,6 +1,6 @@
 using System;
 
-namespace tallenex.Controls.Buttons.Others
+namespace ac.Controls.Buttons.Others
 {
     /// <summary>
     /// Carries the same permission info and version keys as the menu item, but writes no log entry.

@@ -1,4 +1,4 @@
-namespace tallenex.Controls.Buttons.Others
+namespace ac.Controls.Buttons.Others
 {
     /// <summary>
     /// ToolStripMenuItem entspricht einem normalen ToolStripMenuItem, schreibt

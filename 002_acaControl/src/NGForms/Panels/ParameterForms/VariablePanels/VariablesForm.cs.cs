@@ -10,9 +10,9 @@ namespace ac.aControl.NGForms.Panels.ParameterForms.VariablePanels
     /// One counter shown as a name bar over a 5-column table of headings and values; every label
     /// and the panel itself send Click to label5_Click, so a click anywhere selects it.
     /// </summary>
-    public class GlobalCounterElement : System.Windows.Forms.UserControl
+    public class CounterElement : System.Windows.Forms.UserControl
     {
-        public delegate void del_ItemChosen(GlobalCounterElement sender);
+        public delegate void del_ItemChosen(CounterElement sender);
         public event del_ItemChosen OnItemChosen;
 
         private ac.NGLibrary.Components.CounterProxyObject counterObject = null;
@@ -21,14 +21,14 @@ namespace ac.aControl.NGForms.Panels.ParameterForms.VariablePanels
 
 
         #region Constructors
-        public GlobalCounterElement()
+        public CounterElement()
         {
             InitializeComponent();
 
             SetTranslation();
         }
 
-        public GlobalCounterElement(string counterName, string start, string stop, string step, 
+        public CounterElement(string counterName, string start, string stop, string step, 
                                     string duration, string value)
         {
             InitializeComponent();
@@ -60,7 +60,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms.VariablePanels
         /// <summary>
         /// counterObject must not be null, because its fields are read straight away.
         /// </summary>
-        public GlobalCounterElement(CounterProxyObject counterObject)
+        public CounterElement(CounterProxyObject counterObject)
         {
             InitializeComponent();
 

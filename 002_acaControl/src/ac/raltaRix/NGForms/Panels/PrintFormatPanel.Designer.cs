@@ -1,4 +1,4 @@
-namespace ac.raltaRix.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     partial class PrintFormatPanel
     {
@@ -126,8 +126,8 @@ namespace ac.raltaRix.NGForms.Panels
             // 
             resources.ApplyResources(this.cmdUp, "cmdUp");
             this.cmdUp.BackColor = System.Drawing.Color.Transparent;
-            this.cmdUp.BackImage = global::ac.raltaRix.Properties.Resources.UpButton;
-            this.cmdUp.ButtonImage = global::ac.raltaRix.Properties.Resources.UpButton;
+            this.cmdUp.BackImage = global::ac.aControl.Properties.Resources.UpButton;
+            this.cmdUp.ButtonImage = global::ac.aControl.Properties.Resources.UpButton;
             this.cmdUp.ButtonText = null;
             this.cmdUp.CanGetFocus = true;
             this.cmdUp.CenterText = false;
@@ -177,8 +177,8 @@ namespace ac.raltaRix.NGForms.Panels
             // 
             resources.ApplyResources(this.cmdDown, "cmdDown");
             this.cmdDown.BackColor = System.Drawing.Color.Transparent;
-            this.cmdDown.BackImage = global::ac.raltaRix.Properties.Resources.downButton;
-            this.cmdDown.ButtonImage = global::ac.raltaRix.Properties.Resources.downButton;
+            this.cmdDown.BackImage = global::ac.aControl.Properties.Resources.downButton;
+            this.cmdDown.ButtonImage = global::ac.aControl.Properties.Resources.downButton;
             this.cmdDown.ButtonText = null;
             this.cmdDown.CanGetFocus = true;
             this.cmdDown.CenterText = false;
@@ -262,8 +262,8 @@ namespace ac.raltaRix.NGForms.Panels
             this.cmdChooseFormat.AllowDrop = true;
             resources.ApplyResources(this.cmdChooseFormat, "cmdChooseFormat");
             this.cmdChooseFormat.BackColor = System.Drawing.Color.Transparent;
-            this.cmdChooseFormat.BackImage = global::ac.raltaRix.Properties.Resources.DruckerDL;
-            this.cmdChooseFormat.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckerDL;
+            this.cmdChooseFormat.BackImage = global::ac.aControl.Properties.Resources.DruckerDL;
+            this.cmdChooseFormat.ButtonImage = global::ac.aControl.Properties.Resources.DruckerDL;
             this.cmdChooseFormat.ButtonText = "Druckbild wählen";
             this.cmdChooseFormat.CanGetFocus = true;
             this.cmdChooseFormat.CenterText = true;
@@ -329,8 +329,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdDownloadFormat
             // 
             this.cmdDownloadFormat.BackColor = System.Drawing.Color.Transparent;
-            this.cmdDownloadFormat.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildListe;
-            this.cmdDownloadFormat.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildListe;
+            this.cmdDownloadFormat.BackImage = global::ac.aControl.Properties.Resources.DruckbildListe;
+            this.cmdDownloadFormat.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildListe;
             this.cmdDownloadFormat.ButtonText = "Format Copy";
             this.cmdDownloadFormat.CanGetFocus = true;
             this.cmdDownloadFormat.CenterText = true;
@@ -396,8 +396,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdDeleteFormat
             // 
             this.cmdDeleteFormat.BackColor = System.Drawing.Color.Transparent;
-            this.cmdDeleteFormat.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildLöschen;
-            this.cmdDeleteFormat.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildLöschen;
+            this.cmdDeleteFormat.BackImage = global::ac.aControl.Properties.Resources.DruckbildLöschen;
+            this.cmdDeleteFormat.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildLöschen;
             this.cmdDeleteFormat.ButtonText = "Druckbild löschen";
             this.cmdDeleteFormat.CanGetFocus = true;
             this.cmdDeleteFormat.CenterText = true;
@@ -463,8 +463,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdRenameFormat
             // 
             this.cmdRenameFormat.BackColor = System.Drawing.Color.Transparent;
-            this.cmdRenameFormat.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildName;
-            this.cmdRenameFormat.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildName;
+            this.cmdRenameFormat.BackImage = global::ac.aControl.Properties.Resources.DruckbildName;
+            this.cmdRenameFormat.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildName;
             this.cmdRenameFormat.ButtonText = "Formatnamen";
             this.cmdRenameFormat.CanGetFocus = true;
             this.cmdRenameFormat.CenterText = true;
@@ -523,8 +523,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdPostview
             // 
             this.cmdPostview.BackColor = System.Drawing.Color.Transparent;
-            this.cmdPostview.BackImage = global::ac.raltaRix.Properties.Resources.DruckerTeste;
-            this.cmdPostview.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckerTeste;
+            this.cmdPostview.BackImage = global::ac.aControl.Properties.Resources.DruckerTeste;
+            this.cmdPostview.ButtonImage = global::ac.aControl.Properties.Resources.DruckerTeste;
             this.cmdPostview.ButtonText = "Druckbild Ansicht";
             this.cmdPostview.CanGetFocus = true;
             this.cmdPostview.CenterText = true;
@@ -588,8 +588,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdVariables
             // 
             this.cmdVariables.BackColor = System.Drawing.Color.Transparent;
-            this.cmdVariables.BackImage = global::ac.raltaRix.Properties.Resources.DruckerVariable;
-            this.cmdVariables.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckerVariable;
+            this.cmdVariables.BackImage = global::ac.aControl.Properties.Resources.DruckerVariable;
+            this.cmdVariables.ButtonImage = global::ac.aControl.Properties.Resources.DruckerVariable;
             this.cmdVariables.ButtonText = "Variablen";
             this.cmdVariables.CanGetFocus = true;
             this.cmdVariables.CenterText = true;
@@ -652,8 +652,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdCounters
             // 
             this.cmdCounters.BackColor = System.Drawing.Color.Transparent;
-            this.cmdCounters.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildjVariable;
-            this.cmdCounters.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildjVariable;
+            this.cmdCounters.BackImage = global::ac.aControl.Properties.Resources.DruckbildjVariable;
+            this.cmdCounters.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildjVariable;
             this.cmdCounters.ButtonText = "Zähler";
             this.cmdCounters.CanGetFocus = true;
             this.cmdCounters.CenterText = true;
@@ -716,8 +716,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdVariablesGlobal
             // 
             this.cmdVariablesGlobal.BackColor = System.Drawing.Color.Transparent;
-            this.cmdVariablesGlobal.BackImage = global::ac.raltaRix.Properties.Resources.DruckerVariable;
-            this.cmdVariablesGlobal.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckerVariable;
+            this.cmdVariablesGlobal.BackImage = global::ac.aControl.Properties.Resources.DruckerVariable;
+            this.cmdVariablesGlobal.ButtonImage = global::ac.aControl.Properties.Resources.DruckerVariable;
             this.cmdVariablesGlobal.ButtonText = "Globale Variablen";
             this.cmdVariablesGlobal.CanGetFocus = true;
             this.cmdVariablesGlobal.CenterText = true;
@@ -778,8 +778,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdEditor
             // 
             this.cmdEditor.BackColor = System.Drawing.Color.Transparent;
-            this.cmdEditor.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildEditor;
-            this.cmdEditor.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildEditor;
+            this.cmdEditor.BackImage = global::ac.aControl.Properties.Resources.DruckbildEditor;
+            this.cmdEditor.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildEditor;
             this.cmdEditor.ButtonText = "Druckbild Editor";
             this.cmdEditor.CanGetFocus = true;
             this.cmdEditor.CenterText = true;
@@ -840,8 +840,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdMemoryMode
             // 
             this.cmdMemoryMode.BackColor = System.Drawing.Color.Transparent;
-            this.cmdMemoryMode.BackImage = global::ac.raltaRix.Properties.Resources.papermemory;
-            this.cmdMemoryMode.ButtonImage = global::ac.raltaRix.Properties.Resources.papermemory;
+            this.cmdMemoryMode.BackImage = global::ac.aControl.Properties.Resources.papermemory;
+            this.cmdMemoryMode.ButtonImage = global::ac.aControl.Properties.Resources.papermemory;
             this.cmdMemoryMode.ButtonText = "Speichermodus";
             this.cmdMemoryMode.CanGetFocus = true;
             this.cmdMemoryMode.CenterText = true;
@@ -902,8 +902,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdTestformats
             // 
             this.cmdTestformats.BackColor = System.Drawing.Color.Transparent;
-            this.cmdTestformats.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildTest;
-            this.cmdTestformats.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildTest;
+            this.cmdTestformats.BackImage = global::ac.aControl.Properties.Resources.DruckbildTest;
+            this.cmdTestformats.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildTest;
             this.cmdTestformats.ButtonText = "Test Druckbilder";
             this.cmdTestformats.CanGetFocus = true;
             this.cmdTestformats.CenterText = true;
@@ -965,8 +965,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdPrintQuantity
             // 
             this.cmdPrintQuantity.BackColor = System.Drawing.Color.Transparent;
-            this.cmdPrintQuantity.BackImage = global::ac.raltaRix.Properties.Resources.DruckerMenge;
-            this.cmdPrintQuantity.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckerMenge;
+            this.cmdPrintQuantity.BackImage = global::ac.aControl.Properties.Resources.DruckerMenge;
+            this.cmdPrintQuantity.ButtonImage = global::ac.aControl.Properties.Resources.DruckerMenge;
             this.cmdPrintQuantity.ButtonText = "Druckanzahl";
             this.cmdPrintQuantity.CanGetFocus = true;
             this.cmdPrintQuantity.CenterText = true;
@@ -1028,8 +1028,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdPrintCountReset
             // 
             this.cmdPrintCountReset.BackColor = System.Drawing.Color.Transparent;
-            this.cmdPrintCountReset.BackImage = global::ac.raltaRix.Properties.Resources.Druckanzahl_Reset;
-            this.cmdPrintCountReset.ButtonImage = global::ac.raltaRix.Properties.Resources.Druckanzahl_Reset;
+            this.cmdPrintCountReset.BackImage = global::ac.aControl.Properties.Resources.Druckanzahl_Reset;
+            this.cmdPrintCountReset.ButtonImage = global::ac.aControl.Properties.Resources.Druckanzahl_Reset;
             this.cmdPrintCountReset.ButtonText = "Druckanz. Reset";
             this.cmdPrintCountReset.CanGetFocus = true;
             this.cmdPrintCountReset.CenterText = true;
@@ -1089,8 +1089,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdRibbonAdvance
             // 
             this.cmdRibbonAdvance.BackColor = System.Drawing.Color.Transparent;
-            this.cmdRibbonAdvance.BackImage = global::ac.raltaRix.Properties.Resources.RibbonAdvance;
-            this.cmdRibbonAdvance.ButtonImage = global::ac.raltaRix.Properties.Resources.RibbonAdvance;
+            this.cmdRibbonAdvance.BackImage = global::ac.aControl.Properties.Resources.RibbonAdvance;
+            this.cmdRibbonAdvance.ButtonImage = global::ac.aControl.Properties.Resources.RibbonAdvance;
             this.cmdRibbonAdvance.ButtonText = "Farbbandvorschub";
             this.cmdRibbonAdvance.CanGetFocus = true;
             this.cmdRibbonAdvance.CenterText = true;
@@ -1150,8 +1150,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdLanguage
             // 
             this.cmdLanguage.BackColor = System.Drawing.Color.Transparent;
-            this.cmdLanguage.BackImage = global::ac.raltaRix.Properties.Resources.Druckbild_world;
-            this.cmdLanguage.ButtonImage = global::ac.raltaRix.Properties.Resources.Druckbild_world;
+            this.cmdLanguage.BackImage = global::ac.aControl.Properties.Resources.Druckbild_world;
+            this.cmdLanguage.ButtonImage = global::ac.aControl.Properties.Resources.Druckbild_world;
             this.cmdLanguage.ButtonText = "Format Language";
             this.cmdLanguage.CanGetFocus = true;
             this.cmdLanguage.CenterText = true;
@@ -1212,8 +1212,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdOffset
             // 
             this.cmdOffset.BackColor = System.Drawing.Color.Transparent;
-            this.cmdOffset.BackImage = global::ac.raltaRix.Properties.Resources.Offset;
-            this.cmdOffset.ButtonImage = global::ac.raltaRix.Properties.Resources.Offset;
+            this.cmdOffset.BackImage = global::ac.aControl.Properties.Resources.Offset;
+            this.cmdOffset.ButtonImage = global::ac.aControl.Properties.Resources.Offset;
             this.cmdOffset.ButtonText = "Offset";
             this.cmdOffset.CanGetFocus = true;
             this.cmdOffset.CenterText = true;
@@ -1276,8 +1276,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdMark
             // 
             this.cmdMark.BackColor = System.Drawing.Color.Transparent;
-            this.cmdMark.BackImage = global::ac.raltaRix.Properties.Resources.Offset;
-            this.cmdMark.ButtonImage = global::ac.raltaRix.Properties.Resources.Offset;
+            this.cmdMark.BackImage = global::ac.aControl.Properties.Resources.Offset;
+            this.cmdMark.ButtonImage = global::ac.aControl.Properties.Resources.Offset;
             this.cmdMark.ButtonText = "Mark";
             this.cmdMark.CanGetFocus = true;
             this.cmdMark.CenterText = true;
@@ -1336,8 +1336,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdRibbonAdvancePartial
             // 
             this.cmdRibbonAdvancePartial.BackColor = System.Drawing.Color.Transparent;
-            this.cmdRibbonAdvancePartial.BackImage = global::ac.raltaRix.Properties.Resources.RibbonAdvance;
-            this.cmdRibbonAdvancePartial.ButtonImage = global::ac.raltaRix.Properties.Resources.RibbonAdvance;
+            this.cmdRibbonAdvancePartial.BackImage = global::ac.aControl.Properties.Resources.RibbonAdvance;
+            this.cmdRibbonAdvancePartial.ButtonImage = global::ac.aControl.Properties.Resources.RibbonAdvance;
             this.cmdRibbonAdvancePartial.ButtonText = "Farbbandvorschub (partiell)";
             this.cmdRibbonAdvancePartial.CanGetFocus = true;
             this.cmdRibbonAdvancePartial.CenterText = true;
@@ -1398,8 +1398,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdNumberOfPartialAdvances
             // 
             this.cmdNumberOfPartialAdvances.BackColor = System.Drawing.Color.Transparent;
-            this.cmdNumberOfPartialAdvances.BackImage = global::ac.raltaRix.Properties.Resources.number;
-            this.cmdNumberOfPartialAdvances.ButtonImage = global::ac.raltaRix.Properties.Resources.number;
+            this.cmdNumberOfPartialAdvances.BackImage = global::ac.aControl.Properties.Resources.number;
+            this.cmdNumberOfPartialAdvances.ButtonImage = global::ac.aControl.Properties.Resources.number;
             this.cmdNumberOfPartialAdvances.ButtonText = "Number of advances";
             this.cmdNumberOfPartialAdvances.CanGetFocus = true;
             this.cmdNumberOfPartialAdvances.CenterText = true;
@@ -1462,8 +1462,8 @@ namespace ac.raltaRix.NGForms.Panels
             this.cmdFormatDefaults.AllowDrop = true;
             resources.ApplyResources(this.cmdFormatDefaults, "cmdFormatDefaults");
             this.cmdFormatDefaults.BackColor = System.Drawing.Color.Transparent;
-            this.cmdFormatDefaults.BackImage = global::ac.raltaRix.Properties.Resources.DruckbildName;
-            this.cmdFormatDefaults.ButtonImage = global::ac.raltaRix.Properties.Resources.DruckbildName;
+            this.cmdFormatDefaults.BackImage = global::ac.aControl.Properties.Resources.DruckbildName;
+            this.cmdFormatDefaults.ButtonImage = global::ac.aControl.Properties.Resources.DruckbildName;
             this.cmdFormatDefaults.ButtonText = "Parameter";
             this.cmdFormatDefaults.CanGetFocus = true;
             this.cmdFormatDefaults.CenterText = true;
@@ -1523,8 +1523,8 @@ namespace ac.raltaRix.NGForms.Panels
             // cmdFormatSettings
             // 
             this.cmdFormatSettings.BackColor = System.Drawing.Color.Transparent;
-            this.cmdFormatSettings.BackImage = global::ac.raltaRix.Properties.Resources.encoderUse;
-            this.cmdFormatSettings.ButtonImage = global::ac.raltaRix.Properties.Resources.encoderUse;
+            this.cmdFormatSettings.BackImage = global::ac.aControl.Properties.Resources.encoderUse;
+            this.cmdFormatSettings.ButtonImage = global::ac.aControl.Properties.Resources.encoderUse;
             this.cmdFormatSettings.ButtonText = "Format Settings";
             this.cmdFormatSettings.CanGetFocus = true;
             this.cmdFormatSettings.CenterText = true;

@@ -1,18 +1,18 @@
 using System;
 using System.Windows.Forms;
 
-using ac.raltaRix.NGForms.Panels.ParameterForms;
-using ac.raltaRix.NGResources;
-using ac.raltaRix.Classes;
-using ac.raltaRix.Classes.ObjectClasses;
-using ac.raltaRix.MessageBoxes;
-using ac.raltaRix.Classes.PrinterObject;
+using ac.aControl.NGForms.Panels.ParameterForms;
+using ac.aControl.NGResources;
+using ac.aControl.Classes;
+using ac.aControl.Classes.ObjectClasses;
+using ac.aControl.MessageBoxes;
+using ac.aControl.Classes.PrinterObject;
 using ac.NGLibrary.APModels;
 using ac.NGLibrary.LorveNexModels;
 using ac.NGLibrary.NWModels;
-using ac.raltaRix.Classes.Config;
+using ac.aControl.Classes.Config;
 
-namespace ac.raltaRix.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     /// <summary>
     /// Description of PrintFormatPanel.
@@ -494,7 +494,7 @@ namespace ac.raltaRix.NGForms.Panels
         {
             // The drop is handled before the variables check. The variable panel opens only if the
             // dropped format left variables and the variables password passes.
-            ac.raltaRix.Classes.ObjectClasses.DragDrop.FileDragDrop(PrinterDriver, FormController, cmdChooseFormat.Password_ID, e);
+            ac.aControl.Classes.ObjectClasses.DragDrop.FileDragDrop(PrinterDriver, FormController, cmdChooseFormat.Password_ID, e);
 
             if (PrinterDriver.Variables.Length > 0)
             {
@@ -510,7 +510,7 @@ namespace ac.raltaRix.NGForms.Panels
 
         private void cmdChooseFormat_DragEnter(object sender, DragEventArgs e)
         {
-            ac.raltaRix.Classes.ObjectClasses.DragDrop.FileDragEnter(PrinterDriver, FormController, e);
+            ac.aControl.Classes.ObjectClasses.DragDrop.FileDragEnter(PrinterDriver, FormController, e);
         }
 
         private void cmdDown_Click(object sender, EventArgs e)

@@ -1,17 +1,17 @@
 using System;
 using System.Windows.Forms;
-using tallenex.aControl.Classes;
-using tallenex.aControl.Classes.Config;
-using tallenex.aControl.MessageBoxes;
-using tallenex.aControl.Classes.HelpWrappers;
-using tallenex.aControl.NGForms.Panels.ParameterForms;
-using tallenex.aControl.NGForms.Panels.ProgramPanels;
-using tallenex.aControl.NGResources;
-using tallenex.NGLibrary;
-using tallenex.NGLibrary.NWModels;
-using tallenex.aControl.Classes.PrinterObject;
+using ac.aControl.Classes;
+using ac.aControl.Classes.Config;
+using ac.aControl.MessageBoxes;
+using ac.aControl.Classes.HelpWrappers;
+using ac.aControl.NGForms.Panels.ParameterForms;
+using ac.aControl.NGForms.Panels.ProgramPanels;
+using ac.aControl.NGResources;
+using ac.NGLibrary;
+using ac.NGLibrary.NWModels;
+using ac.aControl.Classes.PrinterObject;
 
-namespace tallenex.aControl.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     /// <summary>
     /// Extras panel of tool buttons. Visibility depends on operating mode, printer series and
@@ -511,7 +511,7 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdUp.UseMouseOver = false;
             this.cmdUp.UseVisualStyleBackColor = false;
             this.cmdUp.VersionKey = null;
-            this.cmdUp.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdUp.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdUp.Click += new System.EventHandler(this.CmdUp_Click);
             // 
             // cmdDown
@@ -562,7 +562,7 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdDown.UseMouseOver = false;
             this.cmdDown.UseVisualStyleBackColor = false;
             this.cmdDown.VersionKey = null;
-            this.cmdDown.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdDown.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdDown.Click += new System.EventHandler(this.CmdDown_Click);
             // 
             // flExtraPanel
@@ -630,11 +630,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdFontManager.PrinterGroup_Category = null;
             this.cmdFontManager.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdFontManager.PrinterGroup_Name = null;
-            this.cmdFontManager.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdFontManager.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdFontManager.SuppressSelect = false;
             this.cmdFontManager.SuppressUpdate = false;
             this.cmdFontManager.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -642,9 +642,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdFontManager.UpdateEnabled = true;
             this.cmdFontManager.UseMouseOver = false;
             this.cmdFontManager.UseVisualStyleBackColor = false;
-            this.cmdFontManager.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdFontManager.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdFontManager.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdFontManager.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdFontManager.Click += new System.EventHandler(this.CmdFontManager_Click);
             // 
             // panel1
@@ -695,10 +695,10 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdTerminal.PrinterGroup_Category = null;
             this.cmdTerminal.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdTerminal.PrinterGroup_Name = null;
-            this.cmdTerminal.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdTerminal.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdTerminal.SuppressSelect = false;
             this.cmdTerminal.SuppressUpdate = false;
             this.cmdTerminal.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -706,9 +706,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdTerminal.UpdateEnabled = true;
             this.cmdTerminal.UseMouseOver = false;
             this.cmdTerminal.UseVisualStyleBackColor = false;
-            this.cmdTerminal.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdTerminal.ViewMode = (tallenex.Controls.ViewMode)1;
+            this.cmdTerminal.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdTerminal.ViewMode = (ac.Controls.ViewMode)1;
             this.cmdTerminal.Click += new System.EventHandler(this.CmdTerminal_Click);
             // 
             // panel2
@@ -759,11 +759,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdSendFirmware.PrinterGroup_Category = null;
             this.cmdSendFirmware.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdSendFirmware.PrinterGroup_Name = null;
-            this.cmdSendFirmware.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdSendFirmware.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdSendFirmware.SuppressSelect = false;
             this.cmdSendFirmware.SuppressUpdate = false;
             this.cmdSendFirmware.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -771,9 +771,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdSendFirmware.UpdateEnabled = true;
             this.cmdSendFirmware.UseMouseOver = false;
             this.cmdSendFirmware.UseVisualStyleBackColor = false;
-            this.cmdSendFirmware.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdSendFirmware.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdSendFirmware.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdSendFirmware.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdSendFirmware.Click += new System.EventHandler(this.CmdSendFirmware_Click);
             // 
             // panel3
@@ -824,11 +824,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdBackup.PrinterGroup_Category = null;
             this.cmdBackup.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdBackup.PrinterGroup_Name = null;
-            this.cmdBackup.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdBackup.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdBackup.SuppressSelect = false;
             this.cmdBackup.SuppressUpdate = false;
             this.cmdBackup.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -836,9 +836,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdBackup.UpdateEnabled = true;
             this.cmdBackup.UseMouseOver = false;
             this.cmdBackup.UseVisualStyleBackColor = false;
-            this.cmdBackup.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdBackup.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdBackup.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdBackup.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdBackup.Click += new System.EventHandler(this.CmdBackup_Click);
             // 
             // panel4
@@ -889,11 +889,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdRestore.PrinterGroup_Category = null;
             this.cmdRestore.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdRestore.PrinterGroup_Name = null;
-            this.cmdRestore.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdRestore.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdRestore.SuppressSelect = false;
             this.cmdRestore.SuppressUpdate = false;
             this.cmdRestore.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -901,9 +901,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdRestore.UpdateEnabled = true;
             this.cmdRestore.UseMouseOver = false;
             this.cmdRestore.UseVisualStyleBackColor = false;
-            this.cmdRestore.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdRestore.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdRestore.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdRestore.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdRestore.Click += new System.EventHandler(this.CmdRestore_Click);
             // 
             // pnlSupport
@@ -954,14 +954,14 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdSupport.PrinterGroup_Category = null;
             this.cmdSupport.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdSupport.PrinterGroup_Name = null;
-            this.cmdSupport.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)0,
-                (tallenex.Controls.SupportedPrinter)8,
-                (tallenex.Controls.SupportedPrinter)16,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdSupport.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)0,
+                (ac.Controls.SupportedPrinter)8,
+                (ac.Controls.SupportedPrinter)16,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdSupport.SuppressSelect = false;
             this.cmdSupport.SuppressUpdate = false;
             this.cmdSupport.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -970,7 +970,7 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdSupport.UseMouseOver = false;
             this.cmdSupport.UseVisualStyleBackColor = false;
             this.cmdSupport.VersionKey = null;
-            this.cmdSupport.ViewMode = (tallenex.Controls.ViewMode)1;
+            this.cmdSupport.ViewMode = (ac.Controls.ViewMode)1;
             this.cmdSupport.Click += new System.EventHandler(this.CmdSupport_Click);
             // 
             // pnlTest
@@ -1021,9 +1021,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdTest.PrinterGroup_Category = null;
             this.cmdTest.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdTest.PrinterGroup_Name = null;
-            this.cmdTest.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2};
+            this.cmdTest.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2};
             this.cmdTest.SuppressSelect = false;
             this.cmdTest.SuppressUpdate = false;
             this.cmdTest.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1031,9 +1031,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdTest.UpdateEnabled = true;
             this.cmdTest.UseMouseOver = false;
             this.cmdTest.UseVisualStyleBackColor = false;
-            this.cmdTest.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdTest.ViewMode = (tallenex.Controls.ViewMode)1;
+            this.cmdTest.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdTest.ViewMode = (ac.Controls.ViewMode)1;
             this.cmdTest.Click += new System.EventHandler(this.CmdTest_Click);
             // 
             // pnlSettings
@@ -1084,11 +1084,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdProgramSettings.PrinterGroup_Category = null;
             this.cmdProgramSettings.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdProgramSettings.PrinterGroup_Name = null;
-            this.cmdProgramSettings.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdProgramSettings.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdProgramSettings.SuppressSelect = false;
             this.cmdProgramSettings.SuppressUpdate = false;
             this.cmdProgramSettings.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1096,9 +1096,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdProgramSettings.UpdateEnabled = true;
             this.cmdProgramSettings.UseMouseOver = false;
             this.cmdProgramSettings.UseVisualStyleBackColor = false;
-            this.cmdProgramSettings.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdProgramSettings.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdProgramSettings.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdProgramSettings.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdProgramSettings.Click += new System.EventHandler(this.cmdProgramSettings_Click);
             // 
             // pnlPrinterType
@@ -1149,11 +1149,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdPrinters.PrinterGroup_Category = null;
             this.cmdPrinters.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdPrinters.PrinterGroup_Name = null;
-            this.cmdPrinters.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdPrinters.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdPrinters.SuppressSelect = false;
             this.cmdPrinters.SuppressUpdate = false;
             this.cmdPrinters.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1161,9 +1161,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdPrinters.UpdateEnabled = true;
             this.cmdPrinters.UseMouseOver = false;
             this.cmdPrinters.UseVisualStyleBackColor = false;
-            this.cmdPrinters.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdPrinters.ViewMode = (tallenex.Controls.ViewMode)1;
+            this.cmdPrinters.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdPrinters.ViewMode = (ac.Controls.ViewMode)1;
             this.cmdPrinters.Click += new System.EventHandler(this.cmdPrinters_Click);
             // 
             // pnlLanguage
@@ -1214,11 +1214,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdLanguage.PrinterGroup_Category = null;
             this.cmdLanguage.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdLanguage.PrinterGroup_Name = null;
-            this.cmdLanguage.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdLanguage.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdLanguage.SuppressSelect = false;
             this.cmdLanguage.SuppressUpdate = false;
             this.cmdLanguage.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1226,9 +1226,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdLanguage.UpdateEnabled = true;
             this.cmdLanguage.UseMouseOver = false;
             this.cmdLanguage.UseVisualStyleBackColor = false;
-            this.cmdLanguage.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdLanguage.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdLanguage.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdLanguage.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdLanguage.Click += new System.EventHandler(this.cmdLanguage_Click);
             // 
             // panel6
@@ -1279,11 +1279,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdPasswords.PrinterGroup_Category = null;
             this.cmdPasswords.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdPasswords.PrinterGroup_Name = null;
-            this.cmdPasswords.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdPasswords.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdPasswords.SuppressSelect = false;
             this.cmdPasswords.SuppressUpdate = false;
             this.cmdPasswords.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1291,9 +1291,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdPasswords.UpdateEnabled = true;
             this.cmdPasswords.UseMouseOver = false;
             this.cmdPasswords.UseVisualStyleBackColor = false;
-            this.cmdPasswords.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdPasswords.ViewMode = (tallenex.Controls.ViewMode)0;
+            this.cmdPasswords.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdPasswords.ViewMode = (ac.Controls.ViewMode)0;
             this.cmdPasswords.Click += new System.EventHandler(this.btnPasswords_Click);
             // 
             // pnlExit
@@ -1344,11 +1344,11 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdExit.PrinterGroup_Category = null;
             this.cmdExit.PrinterGroup_ID = new System.Guid("00000000-0000-0000-0000-000000000000");
             this.cmdExit.PrinterGroup_Name = null;
-            this.cmdExit.SupportedPrinter = new tallenex.Controls.SupportedPrinter[] {
-                (tallenex.Controls.SupportedPrinter)1,
-                (tallenex.Controls.SupportedPrinter)2,
-                (tallenex.Controls.SupportedPrinter)32,
-                (tallenex.Controls.SupportedPrinter)64};
+            this.cmdExit.SupportedPrinter = new ac.Controls.SupportedPrinter[] {
+                (ac.Controls.SupportedPrinter)1,
+                (ac.Controls.SupportedPrinter)2,
+                (ac.Controls.SupportedPrinter)32,
+                (ac.Controls.SupportedPrinter)64};
             this.cmdExit.SuppressSelect = false;
             this.cmdExit.SuppressUpdate = false;
             this.cmdExit.TextColor = System.Drawing.Color.FromArgb(32, 77, 137);
@@ -1356,9 +1356,9 @@ namespace tallenex.aControl.NGForms.Panels
             this.cmdExit.UpdateEnabled = true;
             this.cmdExit.UseMouseOver = false;
             this.cmdExit.UseVisualStyleBackColor = false;
-            this.cmdExit.VersionKey = new tallenex.Controls.VersionKey[] {
-                (tallenex.Controls.VersionKey)1};
-            this.cmdExit.ViewMode = (tallenex.Controls.ViewMode)1;
+            this.cmdExit.VersionKey = new ac.Controls.VersionKey[] {
+                (ac.Controls.VersionKey)1};
+            this.cmdExit.ViewMode = (ac.Controls.ViewMode)1;
             this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
             // 
             // ExtraPanel

@@ -4,14 +4,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using tallenex.Controls;
-using tallenex.NGLibrary;
-using tallenex.NGLibrary.NWModels;
-using tallenex.aControl.NGResources;
+using ac.Controls;
+using ac.NGLibrary;
+using ac.NGLibrary.NWModels;
+using ac.aControl.NGResources;
 using TorviNor.Buttons;
 using TorviNor.Others;
 
-namespace tallenex.aControl.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     internal class PrintSpeedPanel : SubPanel
     {
@@ -108,7 +108,7 @@ namespace tallenex.aControl.NGForms.Panels
                 {
                     if (this.FormController.Driver != null && this.FormController.Driver.PrintMode == PrinterDriver.PrinterMode.Active)
                     {
-                        tallenex.aControl.MessageBoxes.YesNoMessage d = new tallenex.aControl.MessageBoxes.YesNoMessage(NGResource.MsgPrintMode, "", "", "");
+                        ac.aControl.MessageBoxes.YesNoMessage d = new ac.aControl.MessageBoxes.YesNoMessage(NGResource.MsgPrintMode, "", "", "");
                         if (d.ShowDialog() == DialogResult.Yes)
                         {
                             if (PrinterDriver.GetType() == typeof(NwPrinterDriver))
@@ -249,8 +249,8 @@ namespace tallenex.aControl.NGForms.Panels
             // 
             resources.ApplyResources(this.cmdApply, "cmdApply");
             this.cmdApply.BackColor = Color.Transparent;
-            this.cmdApply.BackImage = tallenex.aControl.Properties.Resources._001_06;
-            this.cmdApply.ButtonImage = tallenex.aControl.Properties.Resources._001_06;
+            this.cmdApply.BackImage = ac.aControl.Properties.Resources._001_06;
+            this.cmdApply.ButtonImage = ac.aControl.Properties.Resources._001_06;
             this.cmdApply.ButtonText = "Übernehmen";
             this.cmdApply.CanGetFocus = true;
             this.cmdApply.CenterText = true;

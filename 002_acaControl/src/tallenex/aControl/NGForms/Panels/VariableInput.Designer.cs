@@ -1,7 +1,7 @@
-using tallenex.aControl.Classes;
+using ac.aControl.Classes;
 using TorviNor.Buttons;
 
-namespace tallenex.aControl.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     partial class VariableInput
     {
@@ -205,8 +205,8 @@ namespace tallenex.aControl.NGForms.Panels
             // 
             this.cmdContinue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.cmdContinue.BackColor = System.Drawing.Color.Transparent;
-            this.cmdContinue.BackImage = global::tallenex.aControl.Properties.Resources._001_06;
-            this.cmdContinue.ButtonImage = global::tallenex.aControl.Properties.Resources._001_06;
+            this.cmdContinue.BackImage = global::ac.aControl.Properties.Resources._001_06;
+            this.cmdContinue.ButtonImage = global::ac.aControl.Properties.Resources._001_06;
             this.cmdContinue.ControlText = "Weiter";
             this.cmdContinue.CanGetFocus = true;
             this.cmdContinue.CenterText = true;

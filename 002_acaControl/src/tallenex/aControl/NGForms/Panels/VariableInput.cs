@@ -6,16 +6,16 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using tallenex.aControl.Classes.Config;
-using tallenex.aControl.Classes.HelpWrappers;
-using tallenex.aControl.MessageBoxes;
-using tallenex.aControl.NGForms.Panels;
-using tallenex.aControl.NGResources;
-using tallenex.aControl.NGResources.MessageBoxes;
-using tallenex.Controls;
-using tallenex.NGLibrary;
+using ac.aControl.Classes.Config;
+using ac.aControl.Classes.HelpWrappers;
+using ac.aControl.MessageBoxes;
+using ac.aControl.NGForms.Panels;
+using ac.aControl.NGResources;
+using ac.aControl.NGResources.MessageBoxes;
+using ac.Controls;
+using ac.NGLibrary;
 
-namespace tallenex.aControl.NGForms.Panels
+namespace ac.aControl.NGForms.Panels
 {
     partial class VariableInput : SubPanel
     {
@@ -202,11 +202,11 @@ namespace tallenex.aControl.NGForms.Panels
                                 // text and the resolved content.
                                 if (cboInput.Text == cont)
                                 {
-                                    tallenex.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = " + cont, "AppLog", fc.Printer.PrinterName, true);
+                                    ac.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = " + cont, "AppLog", fc.Printer.PrinterName, true);
                                 }
                                 else
                                 {
-                                    tallenex.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = (" + cboInput.Text + ") " + cont, "AppLog", fc.Printer.PrinterName, true);
+                                    ac.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = (" + cboInput.Text + ") " + cont, "AppLog", fc.Printer.PrinterName, true);
                                 }
                             }
                         }
@@ -230,11 +230,11 @@ namespace tallenex.aControl.NGForms.Panels
 
                         if (cboInput.Text == cont)
                         {
-                            tallenex.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = " + cont, "AppLog", FormController.Printer.PrinterName, true);
+                            ac.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = " + cont, "AppLog", FormController.Printer.PrinterName, true);
                         }
                         else
                         {
-                            tallenex.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = (" + cboInput.Text + ") " + cont, "AppLog", FormController.Printer.PrinterName, true);
+                            ac.Controls.LogManager.GetInstance().AppendLogEntry(logString + " " + _printerVariable.FullName + " = (" + cboInput.Text + ") " + cont, "AppLog", FormController.Printer.PrinterName, true);
                         }
                     }
             }

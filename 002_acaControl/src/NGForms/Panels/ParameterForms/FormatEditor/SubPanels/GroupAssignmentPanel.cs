@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ac.aControl.NGForms.UserControls;
 using ac.Controls;
 using LorveNex.Common;
 

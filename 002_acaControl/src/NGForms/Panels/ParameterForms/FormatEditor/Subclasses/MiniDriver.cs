@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using ac.aControl.EFAT;
 using ac.aControl.NGForms.Panels.ParameterForms.FormatEditor.Subclasses;
 
 namespace ac.aControl.NGForms.Panels.ParameterForms.FormatEditor.Subclasses

@@ -1,4 +1,4 @@
-namespace tallenex.aControl.NGForms.Panels.ParameterForms
+namespace ac.aControl.NGForms.Panels.ParameterForms
 {
     partial class MinSpeedPanel
     {
@@ -43,8 +43,8 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
             // 
             resources.ApplyResources(this.cmdApply, "cmdApply");
             this.cmdApply.BackColor = System.Drawing.Color.Transparent;
-            this.cmdApply.BackImage = global::tallenex.aControl.Properties.Resources._001_06;
-            this.cmdApply.ButtonImage = global::tallenex.aControl.Properties.Resources._001_06;
+            this.cmdApply.BackImage = global::ac.aControl.Properties.Resources._001_06;
+            this.cmdApply.ButtonImage = global::ac.aControl.Properties.Resources._001_06;
             this.cmdApply.ButtonText = "Übernehmen";
             this.cmdApply.CanGetFocus = true;
             this.cmdApply.CenterText = true;
@@ -87,7 +87,7 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
             this.cmdApply.UseMouseOver = true;
             this.cmdApply.UseVisualStyleBackColor = false;
             this.cmdApply.VersionKey = null;
-            this.cmdApply.ViewMode = default(tallenex.Controls.ViewMode);
+            this.cmdApply.ViewMode = default(ac.Controls.ViewMode);
             this.cmdApply.Click += new System.EventHandler(this.cmdApply_Click);
             // 
             // txtMinSpeed

@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using tallenex.Controls;
-using tallenex.Classes;
+using ac.Controls;
 
-namespace tallenex.aControl.NGForms.Panels.ParameterForms
+namespace ac.aControl.NGForms.Panels.ParameterForms
 {
     public partial class MinSpeedPanel : SubPanel
     {
@@ -63,19 +62,19 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
                 string newstrMinSpeed = PrinterDriver.MinSpeed;
 
                 // Recorded before the write so the history keeps the prior hardware state.
-                tallenex.aControl.Classes.HelpWrappers.HardwareHistoryManager.getInstance().addHistoryEntry(this.FormController.Printer, this.PrinterDriver);
+                ac.aControl.Classes.HelpWrappers.HardwareHistoryManager.getInstance().addHistoryEntry(this.FormController.Printer, this.PrinterDriver);
 
                 PrinterDriver.MinSpeed = txtMinSpeed.Text;
                 // Read back after the write; this reported value, not the typed text, is what gets
                 // compared and shown.
                 oldstrMinSpeed = PrinterDriver.MinSpeed;
 
-                tallenex.Controls.LogManager.GetInstance().AppendLogEntry("setMinSpeed " + newstrMinSpeed + " -> " + oldstrMinSpeed, "AppLog", this.FormController.Printer.PrinterName, true);
+                ac.Controls.LogManager.GetInstance().AppendLogEntry("setMinSpeed " + newstrMinSpeed + " -> " + oldstrMinSpeed, "AppLog", this.FormController.Printer.PrinterName, true);
                 // Both sides are padded to three digits so "50" and "050" match; a mismatch means
                 // the driver did not keep the entered value.
                 if (txtMinSpeed.Text.PadLeft(3, '0') != oldstrMinSpeed.PadLeft(3, '0'))
                 {
-                    MessageBoxes.ErrorMessage.ShowMessage(tallenex.aControl.NGResources.NGResource.MsgErrorParameter);
+                    MessageBoxes.ErrorMessage.ShowMessage(ac.aControl.NGResources.NGResource.MsgErrorParameter);
                     txtMinSpeed.Text = oldstrMinSpeed.PadLeft(3, '0');
                 }
                 else

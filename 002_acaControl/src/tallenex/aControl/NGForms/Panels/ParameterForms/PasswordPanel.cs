@@ -1,15 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using tallenex.aControl.Classes;
-using tallenex.aControl.Classes.Config;
-using tallenex.aControl.NGResources;
-using tallenex.Controls;
-using tallenex.NGLibrary;
+using ac.aControl.Classes;
+using ac.aControl.Classes.Config;
+using ac.aControl.NGResources;
+using ac.Controls;
+using ac.NGLibrary;
 using TorviNor.Buttons;
 
 
-namespace tallenex.aControl.NGForms.Panels.ParameterForms
+namespace ac.aControl.NGForms.Panels.ParameterForms
 {
     public class PasswordPanel : SubPanel
 	{
@@ -52,14 +52,14 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
 
 		private void ShowPinSavedInfo()
 		{
-			MessageBoxes.InfoMessage msg = new tallenex.aControl.MessageBoxes.InfoMessage(NGResource.MsgPasswordSaved);
+			MessageBoxes.InfoMessage msg = new ac.aControl.MessageBoxes.InfoMessage(NGResource.MsgPasswordSaved);
 			msg.ShowDialog();
 			msg = null;
 		}
 
 		private void ShowWrongPasswordMsg()
 		{
-			MessageBoxes.WarningMessage msg = new tallenex.aControl.MessageBoxes.WarningMessage(NGResource.MsgWrongPassword);
+			MessageBoxes.WarningMessage msg = new ac.aControl.MessageBoxes.WarningMessage(NGResource.MsgWrongPassword);
 			msg.ShowDialog();
 			msg = null;
 
@@ -79,12 +79,12 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
             {
                 if (isNewPW)
                 {
-                    tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin1 = txtPassword.Text;
+                    ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin1 = txtPassword.Text;
                     ShowPinSavedInfo();
                 }
                 else
                 {
-                    if (txtPassword.Text.Equals(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin1))
+                    if (txtPassword.Text.Equals(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin1))
                     {
                         // A correct old password switches this level to new-password mode, so the
                         // next OK stores the typed text as the new password.
@@ -101,12 +101,12 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
             {
                 if (isNewPW)
                 {
-                    tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin2 = txtPassword.Text;
+                    ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin2 = txtPassword.Text;
                     ShowPinSavedInfo();
                 }
                 else
                 {
-                    if (txtPassword.Text.Equals(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin2))
+                    if (txtPassword.Text.Equals(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin2))
                     {
                         txtPassword.Text = "";
                         SetPinText("");
@@ -121,12 +121,12 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
             {
                 if (isNewPW)
                 {
-                    tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin3 = txtPassword.Text;
+                    ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin3 = txtPassword.Text;
                     ShowPinSavedInfo();
                 }
                 else
                 {
-                    if (txtPassword.Text.Equals(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin3))
+                    if (txtPassword.Text.Equals(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin3))
                     {
                         txtPassword.Text = "";
                         SetPinText("");
@@ -145,9 +145,9 @@ namespace tallenex.aControl.NGForms.Panels.ParameterForms
 		/// </summary>
 		private void showPinState()
 		{
-            if (iPin == 1) SetPinText(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin1);
-            else if (iPin == 2) SetPinText(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin2);
-            else if (iPin == 3) SetPinText(tallenex.aControl.Classes.Config.PasswordObject.GetInstance().Pin3);
+            if (iPin == 1) SetPinText(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin1);
+            else if (iPin == 2) SetPinText(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin2);
+            else if (iPin == 3) SetPinText(ac.aControl.Classes.Config.PasswordObject.GetInstance().Pin3);
         }
 
 		private void SetPinText(String sPW)

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ac.Controls;
+using TorviNor.Buttons;
+using TorviNor.Others;
+using Xunit;
+
+namespace aControl.Tests
+{
+    public class ControlsTests
+    {
+        private static bool PumpUntil(Func<bool> done, int milliseconds = 5000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        private static IEnumerable<FlexButton> Keys(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is FlexButton key) yield return key;
+                foreach (var inner in Keys(c)) yield return inner;
+            }
+        }
+
+        // A touch on a key raises its Click, as the mouse does.
+        private static void Press(FlexButton key)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TouchKeyboardAndNumPadTypeIntoTheFocusedTextBox()
+        {
+            using (var form = new Form { Width = 900, Height = 600, StartPosition = FormStartPosition.Manual })
+            {
+                var box = new TextBox { Dock = DockStyle.Top };
+                var keyboard = new TouchKeyboard { Dock = DockStyle.Bottom, Height = 260 };
+                var numPad = new TouchNumPad { Dock = DockStyle.Right, ShowDot = true, ShowMinus = false };
+                // As the screens join the number pad to their text boxes.
+                numPad.OnTouchPadEnter += output => { box.Select(); TouchKeyboard.SendKeys(output); };
+                form.Controls.Add(numPad);
+                form.Controls.Add(keyboard);
+                form.Controls.Add(box);
+                form.Show();
+                form.Activate();
+                box.Select();
+                PumpUntil(() => box.Focused, 2000);
+
+                Press(Keys(keyboard).First(k => k.ControlText == "a"));
+                Assert.True(PumpUntil(() => box.Text == "a"), "keyboard: " + box.Text);
+
+                // Each key starts its own xdotool, so the next key waits for the last one's text.
+                foreach (var step in new[] { new[] { "4", "a4" }, new[] { ".", "a4." }, new[] { "2", "a4.2" }, new[] { "\b", "a4." } })
+                {
+                    Press(Keys(numPad).First(k => (string)k.Tag == step[0]));
+                    Assert.True(PumpUntil(() => box.Text == step[1]), "number pad: " + box.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void LogManagerWritesAPrintersEntryToTheMonthsLog()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ac-logs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "Config"));
+            File.WriteAllText(Path.Combine(root, "Config", "Config.xml"), "<config><MaxLogFileSize>0</MaxLogFileSize><UseLogging>True</UseLogging></config>");
+            LogManager.LocalApplicationDataPath = root;
+            try
+            {
+                LogManager.GetInstance().AppendLogEntry("Login admin", "AppLog", "Printer 1", true);
+                string file = Path.Combine(root, "LogFiles", DateTime.Now.ToString("yyyyMM"), "AppLog.xml");
+                Assert.True(PumpUntil(() => File.Exists(file) && !LogManager.IsWorking), file);
+                var entry = System.Xml.Linq.XDocument.Load(file).Root.Element("Printer1");
+                Assert.Equal("Login admin", entry.Value.Trim());
+            }
+            finally
+            {
+                LogManager.Terminate();
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}

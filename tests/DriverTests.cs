@@ -1,0 +1,158 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using ac.NGLibrary;
+using ac.NGLibrary.Components;
+using ac.NGLibrary.NGModels;
+using ac.NGLibrary.NWModels;
+using PrinterStandIn;
+using Xunit;
+
+namespace aControl.Tests
+{
+    /// <summary>The printer drivers against the printer stand-in, connected as FormController connects them.</summary>
+    public class DriverTests : IDisposable
+    {
+        private const char Esc = (char)27, Vt = (char)11;
+        private readonly StandInPrinter _printer = new StandInPrinter();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "DriverTests" + Guid.NewGuid().ToString("N"));
+
+        public DriverTests()
+        {
+            _printer.Start(0);
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            _printer.Stop();
+            Directory.Delete(_dir, true);
+        }
+
+        private T Connect<T>(T driver) where T : PrinterDriver
+        {
+            Assert.True(driver.CreateConnection("Netzwerk", "127.0.0.1:" + _printer.Port));
+            Assert.NotNull(driver.Initialize(CultureInfo.InvariantCulture));
+            return driver;
+        }
+
+        private string WriteFile(string name, string content)
+        {
+            var path = Path.Combine(_dir, name);
+            File.WriteAllBytes(path, Encoding.GetEncoding(1252).GetBytes(content));
+            return path;
+        }
+
+        [Fact]
+        public void NgDriverChangesSettingsLoadsFormatsSetsVariablesAndPrints()
+        {
+            var driver = Connect(new NGPrinterDriver());
+            try
+            {
+                Assert.Equal("0", driver.PrintDelay);
+                driver.PrintDelay = "25";
+                Assert.Equal("25", driver.PrintDelay);
+                Assert.Equal("25", _printer.Settings["PrintDelay"]);
+
+                // A format as the format editor builds it: name, one variable, trailer.
+                var body = Esc + "FLABEL1    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt +
+                           Esc + "S100" + Esc + "Q00000";
+                Assert.Equal(1, driver.SendDocument(WriteFile("label1.ngt", "~1" + body.Length.ToString("000000") + body)));
+                Assert.Contains("LABEL1", driver.Formats);
+                Assert.Equal(PrinterDriver.NoFormat, driver.FormatName);
+
+                driver.SetSlot(driver.GetSlot("LABEL1"));
+                Assert.Equal("LABEL1", driver.FormatName);
+                Assert.Equal("000LABEL1", driver.SLotAndFormat);
+
+                Assert.True(driver.SetVariableContent("VILot", "B2"));
+                Assert.Equal("B2", driver.Variables.Single(v => v.Name == "Lot").Value);
+                Assert.False(driver.SetVariableContent("VINone", "x"));
+
+                Assert.EndsWith("ZOK", driver.TriggerPrint());
+                Assert.Equal(1, _printer.PrintCount);
+
+                driver.DeleteFormat("LABEL1");
+                Assert.Empty(driver.Formats);
+                Assert.Equal(PrinterDriver.NoFormat, driver.FormatName);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
+        public void XmlJobFileLoadsAFormatAndSetsItsVariable()
+        {
+            var driver = Connect(new NGPrinterDriver());
+            try
+            {
+                var body = Esc + "FLABEL2    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
+                Assert.Equal(1, driver.SendDocument(WriteFile("label2.ngt", "~1" + body.Length.ToString("000000") + body)));
+                // A job for every printer (the empty id): load LABEL2, set its variable Lot.
+                var job = WriteFile("job.xml",
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                    "<CMD action=\"LoadFormat\" name=\"LABEL2\"/>" +
+                    "<CMD action=\"SetVariable\" name=\"Lot\" value=\"X9\" global=\"false\"/></Printer></aControl>");
+
+                using (var parser = new XMLParser(job, driver))
+                    Assert.True(parser.Apply(driver));
+
+                Assert.Equal("LABEL2", _printer.LoadedFormat);
+                Assert.Equal("X9", _printer.FormatVariables["LABEL2"]["Lot"]);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
+        public void NwDriverChangesSettingsLoadsFormatsSetsVariablesAndPrints()
+        {
+            var driver = Connect(new NwPrinterDriver());
+            try
+            {
+                Assert.Equal(PrinterDriver.PrinterSeries.XL, driver.Series);
+                // PrintDelay is field 1 of the PT block: read, changed, written back, read again.
+                Assert.Equal("10", driver.PrintDelay);
+                driver.PrintDelay = "7";
+                Assert.Equal("7", driver.PrintDelay);
+                Assert.Equal(new[] { "7", "0", "18", "0", "0", "0" }, _printer.Blocks["PT"]);
+
+                Assert.Equal(1, driver.SendDocument(WriteFile("test.imp", "<FI,TEST,1000\rA,1,NAME,Hello\r>")));
+                Assert.Equal(new[] { "TEST" }, driver.Formats);
+
+                driver.SetSlot(driver.GetSlot("TEST"));
+                Assert.Equal("TEST", driver.FormatName);
+                Assert.Equal("Hello", driver.Variables.Single(v => v.FullName == "VINAME").Value);
+
+                Assert.True(driver.SetVariableContent("VINAME", "World"));
+                Assert.Equal("World", driver.Variables.Single(v => v.FullName == "VINAME").Value);
+
+                driver.TriggerPrint();
+                Assert.Equal("00001", driver.PrintQuantityCounter);
+                Assert.Equal(1, _printer.PrintCount);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
+        public void ConnectionToAClosedPortFailsWithAMessage()
+        {
+            var port = _printer.Port;
+            _printer.Stop();
+            var driver = new NGPrinterDriver();
+            Assert.False(driver.CreateConnection("Netzwerk", "127.0.0.1:" + port));
+            Assert.False(driver.IsConnected);
+            Assert.NotEqual("", driver.ErrorMessage);
+            Assert.Equal("", driver.SendSequence(Esc + "ZRS"));
+        }
+    }
+}
