@@ -74,6 +74,9 @@ namespace aControl.Tests
                 Assert.EndsWith("ZOK", driver.TriggerPrint());
                 Assert.Equal(1, _printer.PrintCount);
 
+                Assert.True(driver.Upload("info.zip", WriteFile("info.zip", "PK\u0003\u0004 data \u00ff")));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(_dir, "info.zip")), _printer.Files["info.zip"]);
+
                 driver.DeleteFormat("LABEL1");
                 Assert.Empty(driver.Formats);
                 Assert.Equal(PrinterDriver.NoFormat, driver.FormatName);

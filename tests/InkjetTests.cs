@@ -85,6 +85,7 @@ namespace aControl.Tests
             Assert.Equal(PrinterDriver.PrinterMode.Stop, driver.PrintMode);
             driver.StartPrintingJob();
             Assert.True(driver.IsPrintable());
+            Assert.Equal("Printable", driver.PrintingStatus);
             driver.Stop(false);
             Assert.False(driver.IsPrintable());
 

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Security.Principal;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using System.ServiceModel.Web;
 using System.Threading;
 using System.Windows.Forms;
 using ac.aControl.Classes.Config;
@@ -74,8 +75,8 @@ namespace ac.aControl
         }
 
         /// <summary>
-        /// Builds a tile for each printer and group that the client licences allow; with reload
-        /// the printers are read again from the configuration.
+        /// Builds a tile for each configured printer and printer group; with reload the printers
+        /// are read again from the configuration.
         /// </summary>
         public void RefreshScreen(bool reload)
         {
@@ -89,7 +90,7 @@ namespace ac.aControl
             foreach (var button in PrinterInfoButtons) button.Dispose();
             PrinterInfoButtons.Clear();
             flPrinterPanel.Controls.Clear();
-            foreach (var controller in FormControllerManager.DefInstance.ControllerListCal)
+            foreach (var controller in FormControllerManager.DefInstance.ControllerList)
             {
                 var button = new PrinterInfoButton(controller);
                 button.SetText(controller.Printer.PrinterName, controller.Printer.PInterface, controller.Driver != null && controller.Driver.IsConnected);
@@ -370,19 +371,30 @@ namespace ac.aControl
             ws.GetAllNativeDeviceInfosEvent += WsTortalinAcontrol.GetAllNativeDeviceInfos;
         }
 
-        /// <summary>Publishes the service's description (WSDL, help page) and opens the host; false when it could not open.</summary>
+        /// <summary>
+        /// Publishes the service's description (the WSDL of the SOAP service, the help page of the
+        /// REST service) and opens the host; false when it could not open.
+        /// </summary>
         private bool Addbehaviors(ServiceHost host, Uri uri)
         {
             try
             {
-                var metadata = host.Description.Behaviors.Find<ServiceMetadataBehavior>();
-                if (metadata == null)
+                if (host is WebServiceHost)
                 {
-                    metadata = new ServiceMetadataBehavior();
-                    host.Description.Behaviors.Add(metadata);
+                    foreach (var endpoint in host.Description.Endpoints)
+                        if (endpoint.Behaviors.Find<WebHttpBehavior>() == null)
+                            endpoint.Behaviors.Add(new WebHttpBehavior { HelpEnabled = true });
                 }
-                metadata.HttpGetEnabled = uri.Scheme == Uri.UriSchemeHttp;
-                metadata.HttpGetUrl = uri;
+                else
+                {
+                    var metadata = host.Description.Behaviors.Find<ServiceMetadataBehavior>();
+                    if (metadata == null)
+                    {
+                        metadata = new ServiceMetadataBehavior();
+                        host.Description.Behaviors.Add(metadata);
+                    }
+                    metadata.HttpGetEnabled = uri.Scheme == Uri.UriSchemeHttp;
+                }
                 var debug = host.Description.Behaviors.Find<ServiceDebugBehavior>();
                 if (debug != null) debug.IncludeExceptionDetailInFaults = true;
                 host.Open();

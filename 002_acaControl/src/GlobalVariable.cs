@@ -25,7 +25,7 @@ namespace ac.aControl
 
             try
             {
-                Connector connector = Connector.LoadFromFile(sConnectorXMLFilePath);
+                XML.Connector connector = XML.Connector.LoadFromFile(sConnectorXMLFilePath);
 
                 #region Original
                 // Default values are taken as stored. Unlike the printer-specific values, a "<->"
@@ -265,7 +265,7 @@ namespace ac.aControl
             {
                 List<string> deleted = new List<string>();
 
-                Connector connector = Connector.LoadFromFile(sConnectorXMLFilePath);
+                XML.Connector connector = XML.Connector.LoadFromFile(sConnectorXMLFilePath);
 
                 if (printer != null)
                 {
@@ -331,7 +331,7 @@ namespace ac.aControl
         /// Names are matched case-sensitively and exactly, unlike the trimmed, case-insensitive
         /// matching used elsewhere.
         /// </summary>
-        private static void DeleteVariables(Connector connector, IEnumerable<string> deleted)
+        private static void DeleteVariables(XML.Connector connector, IEnumerable<string> deleted)
         {
             List<string> deleted_by_printer = new List<string>();
 

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.HelpWrappers;
+using ac.aControl.NGForms;
 using ac.aControl.NGResources;
 using ac.aControl.Properties;
 using ac.Controls;
@@ -116,13 +117,12 @@ namespace ac.aControl
         {
             IsLoading = true;
             SetPlatform();
-            try { Settings.Default.Upgrade(); }
-            catch (Exception ex) { Logger.Log(ex, "Settings", "Program"); }
             LogFilePath = ApplicationDataPath() + PathSep + "LogFiles";
             DefaultGlobalVariablesXml = ApplicationDataPath() + PathSep + "Config" + PathSep + "GlobalVariables.xml";
 
-            AppConfig.GetInstance.LoadConfig();
-            AppConfig.GetInstance.LoadPrinterConfiguration();
+            // The first use of AppConfig reads Config.xml and Printers.xml.
+            try { AppConfig.GetInstance.Upgrade(); }
+            catch (Exception ex) { Logger.Log(ex, "Settings", "Program"); }
             Touch = AppConfig.GetInstance.Touch || CommandLine["touch"] != null;
             SetLanguage(Thread.CurrentThread, null);
             CheckLicense();
@@ -149,6 +149,7 @@ namespace ac.aControl
             if (Restart)
             {
                 ApplicationForm.DefInstance = null;
+                FormControllerManager.DefInstance = null;
                 Mdi = null;
             }
         }

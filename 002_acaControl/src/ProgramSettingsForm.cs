@@ -16,7 +16,6 @@ using ac.aControl.MessageBoxes;
 using ac.aControl.NGResources;
 using ac.aControl.NGForms.Panels.ParameterForms;
 using static ac.NGLibrary.PrinterDriver;
-using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 using TorviNor.Buttons;
 using TorviNor.Forms;

@@ -28,6 +28,6 @@ namespace ac.NGLibrary
         }
 
         /// <summary>Keeps letters, digits, '_', '-' and '.'.</summary>
-        public static string RemoveSpecialCharacters(string value) => Regex.Replace(value ?? "", @"[^\w\.\-]", "");
+        public static string RemoveSpecialCharacters(this string value) => Regex.Replace(value ?? "", @"[^\w\.\-]", "");
     }
 }

@@ -66,6 +66,10 @@ namespace ac.NGLibrary
 
         public FormatConverter.Converter.FormatConversion FormatConversion;
 
+        /// <summary>The entry's file: the form in which PrinterDriver.SendDocument takes an entry.</summary>
+        public static implicit operator System.IO.FileInfo(LocalPrintFormat format) =>
+            format == null || string.IsNullOrEmpty(format.FullPath) ? null : new System.IO.FileInfo(format.FullPath);
+
         /// <summary>
         /// Returns the padded name, so list displays keep their alignment.
         /// </summary>

@@ -11,7 +11,8 @@ namespace ac.NGLibrary
         {
             None = 0,
             PdfToNGT = 1,
-            BitmapToNGT = 2
+            BitmapToNGT = 2,
+            BmpToPdf = BitmapToNGT
         }
 
         private readonly string ESC = ((char)27).ToString();

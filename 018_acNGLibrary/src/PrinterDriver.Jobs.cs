@@ -215,6 +215,8 @@ namespace ac.NGLibrary
 
         public virtual Bitmap PostViewImage(int head = 0, bool offsets = false, int slot = -1, string fileName = "") => null;
 
+        public Bitmap PostViewImage(uint head, bool offsets, int slot, string fileName) => PostViewImage((int)head, offsets, slot, fileName);
+
         #endregion
 
         #region Variables and counters

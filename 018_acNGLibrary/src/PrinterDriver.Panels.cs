@@ -39,6 +39,7 @@ namespace ac.NGLibrary
             public bool DEBUG;
             public bool IDLE_ONLY;
             public string UNIT;
+            public byte[] DEFAULT_VALUE;
         }
 
         public delegate void delDoPolling(PrinterDriver driver);
@@ -71,8 +72,8 @@ namespace ac.NGLibrary
 
         public virtual bool Standby
         {
-            get => PrintMode == PrinterMode.Standby;
-            set => PrintMode = value ? PrinterMode.Standby : PrinterMode.ReadyToPrint;
+            get => RequestSetting("Standby") == "1";
+            set => SetSetting("Standby", value ? "1" : "0");
         }
 
         public virtual void StartTransaction()
@@ -261,7 +262,8 @@ namespace ac.NGLibrary
 
         public virtual bool AddSerializationData(List<KeyValuePair<string, string>> variables) => false;
 
-        public virtual bool DeleteSerializationData(List<KeyValuePair<string, string>> variables) => false;
+        /// <summary>Removes the serialization data of the named variables.</summary>
+        public virtual bool DeleteSerializationData(List<string> variables) => false;
 
         #endregion
 
@@ -315,6 +317,9 @@ namespace ac.NGLibrary
 
         public virtual bool HasRohm => false;
 
+        /// <summary>Whether the printer prints with a ribbon; true unless it says "0".</summary>
+        public virtual bool RibbonUse => RequestSetting("RibbonUse") != "0";
+
         public virtual bool DHCPAvailable => false;
 
         public virtual bool FontsEnabled => false;
@@ -356,8 +361,15 @@ namespace ac.NGLibrary
 
         public virtual List<string> RequestConfigurationKeys() => new List<string>();
 
+        /// <summary>The keys; a non-empty activeKeys keeps only those.</summary>
+        public List<string> RequestConfigurationKeys(List<string> activeKeys)
+        {
+            var keys = RequestConfigurationKeys();
+            return activeKeys == null || activeKeys.Count == 0 ? keys : keys.Where(activeKeys.Contains).ToList();
+        }
+
         public virtual List<string> RequestConfigurationCategory(ConfigurationCategory category, List<string> activeKeys) =>
-            category == ConfigurationCategory.All ? RequestConfigurationKeys() : new List<string>();
+            category == ConfigurationCategory.All ? RequestConfigurationKeys(activeKeys) : new List<string>();
 
         public virtual byte[] RequestConfiguration(string key) => Encoding.UTF8.GetBytes(RequestSetting(key));
 
@@ -378,6 +390,9 @@ namespace ac.NGLibrary
 
         public virtual byte[] RequestDeviceConfiguration(string key) => new byte[0];
 
+        /// <summary>A device value, read anew from the printer when refresh is set.</summary>
+        public byte[] RequestDeviceConfiguration(string key, bool refresh) => RequestDeviceConfiguration(key);
+
         public virtual byte[] RequestDeviceConfigurationValueType(string key) => new byte[0];
 
         public virtual string RequestDeviceConfigurationString(string key) => Encoding.UTF8.GetString(RequestDeviceConfiguration(key)).TrimEnd('\0');
@@ -392,7 +407,8 @@ namespace ac.NGLibrary
                 RESTART_NEEDED = f.Length > 1 && f[1] == "1",
                 DEBUG = f.Length > 2 && f[2] == "1",
                 IDLE_ONLY = f.Length > 3 && f[3] == "1",
-                UNIT = f.Length > 4 ? f[4] : ""
+                UNIT = f.Length > 4 ? f[4] : "",
+                DEFAULT_VALUE = RequestConfigurationDefaultValue(key)
             };
         }
 

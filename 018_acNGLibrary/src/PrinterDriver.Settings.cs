@@ -929,15 +929,6 @@ namespace ac.NGLibrary
         internal virtual string RequestSensors() => RequestSetting("Sensors");
         internal virtual string SetSensors(string value) => SetSetting("Sensors", value);
 
-        public string RibbonUse
-        {
-            get => RequestRibbonUse();
-            set => SetRibbonUse(value);
-        }
-
-        internal virtual string RequestRibbonUse() => RequestSetting("RibbonUse");
-        internal virtual string SetRibbonUse(string value) => SetSetting("RibbonUse", value);
-
         public string MACID
         {
             get => RequestMACID();
@@ -955,6 +946,15 @@ namespace ac.NGLibrary
 
         internal virtual string RequestHostname() => RequestSetting("Hostname");
         internal virtual string SetHostname(string value) => SetSetting("Hostname", value);
+
+        public string TimeOutNetworkMs
+        {
+            get => RequestTimeOutNetworkMs();
+            set => SetTimeOutNetworkMs(value);
+        }
+
+        internal virtual string RequestTimeOutNetworkMs() => RequestSetting("TimeOutNetworkMs");
+        internal virtual string SetTimeOutNetworkMs(string value) => SetSetting("TimeOutNetworkMs", value);
 
         public int LateralAdvance
         {

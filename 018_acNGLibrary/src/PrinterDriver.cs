@@ -87,6 +87,11 @@ namespace ac.NGLibrary
             public int Port;
             public bool DHCP;
             public string DHCPDeviceName;
+            public string MACID;
+            /// <summary>The network card's or printer's name.</summary>
+            public string Name;
+            /// <summary>The driver class of the printer at this address.</summary>
+            public Type PrinterType;
         }
 
         public struct RS232Configuration
@@ -265,10 +270,11 @@ namespace ac.NGLibrary
         /// <summary>Where the communication is logged; "" logs none.</summary>
         public string LoggerPath { get; set; } = "";
         public string ConnectionType { get; protected set; } = "";
-        public virtual string DefaultPort { get; set; } = "9100";
+        public virtual string DefaultPort { get; set; } = "4001";
         public string ErrorMessage { get; set; } = "";
         public int TimeoutSec { get; set; }
-        public int TimeOutNetworkMs { get; set; } = 3000;
+        /// <summary>How long a connect may take, in ms.</summary>
+        public int ConnectTimeoutMs { get; set; } = 3000;
         internal int MaxRetry;
         public bool IsBusy { get; set; }
         public bool WaitForHeader { get; set; } = true;
@@ -313,7 +319,7 @@ namespace ac.NGLibrary
                 ConnectionType = connectionType ?? "";
                 ConnectionString = connectionString ?? "";
                 ErrorMessage = "";
-                var manager = new ConnectionManager { TimeoutMs = TimeOutNetworkMs };
+                var manager = new ConnectionManager { TimeoutMs = ConnectTimeoutMs };
                 var isSerial = ConnectionManager.IsSerialType(ConnectionType, ConnectionString);
                 var ok = isSerial ? manager.OpenSerial(ConnectionString) : manager.OpenNetwork(ConnectionString, Val(DefaultPort));
                 if (!ok)

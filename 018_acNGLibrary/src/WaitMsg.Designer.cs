@@ -1,4 +1,3 @@
-using ac.CLib;
 using ac.NGLibrary.NWModels;
 using System;
 using System.ComponentModel;

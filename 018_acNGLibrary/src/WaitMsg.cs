@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System;
-using ac.CLib;
 using ac.NGLibrary.NWModels;
 using ac.Controls;
 using System.Threading;

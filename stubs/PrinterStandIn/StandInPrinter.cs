@@ -38,6 +38,8 @@ namespace PrinterStandIn
         /// <summary>Variable values of each format.</summary>
         public Dictionary<string, Dictionary<string, string>> FormatVariables { get; } = new Dictionary<string, Dictionary<string, string>>();
         public Dictionary<string, string> GlobalVariables { get; } = new Dictionary<string, string>();
+        /// <summary>Files stored by name (NG UFF).</summary>
+        public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
         /// <summary>53-series parameter blocks (PT, AT, PO, PA, P7, PS, PG, PC, DT) by code: fields 1 onwards.</summary>
         public Dictionary<string, string[]> Blocks { get; } = new Dictionary<string, string[]>();
         public Dictionary<string, string> Graphics { get; } = new Dictionary<string, string>();
@@ -234,6 +236,7 @@ namespace PrinterStandIn
             // A format: ESC F name(10) and its further ESC commands.
             if (cmd.StartsWith("F") && cmd.IndexOf(Esc) > 0)
                 return StoreNgFormat(cmd);
+            if (cmd.StartsWith("UFF")) return StoreFile(cmd.Substring(3));
             var code = cmd.Length >= 2 ? cmd.Substring(0, 2) : cmd;
             var arg = cmd.Length >= 2 ? cmd.Substring(2) : "";
             var args = arg.Split(Ff);
@@ -310,11 +313,26 @@ namespace PrinterStandIn
                     Error = "00";
                     return Esc + "ZERCLR" + Vt;
                 case "ng":
-                    // ng010: the directory, the stored formats.
-                    return NgReply(new[] { "ng010" }.Concat(Formats.Select(f => f.Key)).ToArray());
+                    // ng010: the directory, the stored formats and files.
+                    return NgReply(new[] { "ng010" }.Concat(Formats.Select(f => f.Key)).Concat(Files.Keys).ToArray());
                 default:
                     return Ok;
             }
+        }
+
+        /// <summary>name 0xFF length(4) sum(4) data NUL: stored when length and sum match.</summary>
+        string StoreFile(string frame)
+        {
+            var sep = frame.IndexOf(Ff);
+            if (sep < 0 || frame.Length < sep + 9) return Esc + "ZERROR04" + Vt;
+            var head = Enc.GetBytes(frame.Substring(sep + 1, 8));
+            var length = BitConverter.ToInt32(head, 0);
+            var sum = BitConverter.ToInt32(head, 4);
+            if (frame.Length < sep + 9 + length) return Esc + "ZERROR04" + Vt;
+            var data = Enc.GetBytes(frame.Substring(sep + 9, length));
+            if (data.Aggregate(0, (current, b) => current + b) != sum) return Esc + "ZERROR04" + Vt;
+            Files[frame.Substring(0, sep)] = data;
+            return Ok;
         }
 
         string SlotAndFormat()

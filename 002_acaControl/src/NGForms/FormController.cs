@@ -15,6 +15,7 @@ using ac.NGLibrary.IJ;
 using ac.NGLibrary.NGModels;
 using ac.NGLibrary.NWModels;
 using ac.NGLibrary.LorveNexModels;
+using ac.ServiceLibrary;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using ac.aControl.Classes;
 using ac.aControl.Classes.Config;
 using ac.aControl.Classes.PrinterObject;
 using ac.aControl.Classes.Services;
+using ac.ServiceLibrary;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -263,6 +263,39 @@ namespace ac.NGLibrary.APModels
             }
         }
 
+        /// <summary>
+        /// Two entries per pending error, "[code] title" and its description; the printer sends
+        /// each as a code (two bytes, high first), the title and the text, NUL-terminated.
+        /// </summary>
+        public override string[] PendingErrorDescriptions()
+        {
+            var result = new List<string>();
+            if (_api == null) return result.ToArray();
+            try
+            {
+                byte[] data = _api.Commands.GET_PENDING_ERRORS().GetData();
+                int pos = 0;
+                while (pos + 2 < data.Length)
+                {
+                    int titleEnd = Array.IndexOf(data, (byte)0, pos + 2);
+                    if (titleEnd < 0) break;
+                    int textEnd = Array.IndexOf(data, (byte)0, titleEnd + 1);
+                    if (textEnd < 0) textEnd = data.Length;
+                    result.Add("[" + (data[pos] * 256 + data[pos + 1]).ToString("X4", CultureInfo.InvariantCulture) + "] " +
+                               Encoding.UTF8.GetString(data, pos + 2, titleEnd - pos - 2));
+                    result.Add(Encoding.UTF8.GetString(data, titleEnd + 1, textEnd - titleEnd - 1));
+                    pos = textEnd + 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Log(ex, "PendingErrorDescriptions", this);
+            }
+            return result.ToArray();
+        }
+
+        public override int PendingErrorsCount => PendingErrorDescriptions().Length / 2;
+
         public override void ResetError()
         {
             _api?.Commands.RESET_ERRORS();

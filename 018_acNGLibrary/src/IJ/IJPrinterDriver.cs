@@ -83,15 +83,18 @@ namespace ac.NGLibrary.IJ
         }
 
         /// <summary>Whether the printer reports that it can print (operation status "printable").</summary>
-        public bool IsPrintable() => ijp != null && ijp.GetStatus().Operation == IJPRemoteOperationStatus.Printable;
+        public override bool IsPrintable() => ijp != null && ijp.GetStatus().Operation == IJPRemoteOperationStatus.Printable;
 
-        public void StartPrintingJob()
+        /// <summary>The operation status the printer reports, such as "Printable" or "Suspend".</summary>
+        internal override string RequestPrintingStatus() => ijp == null ? "" : ijp.GetStatus().Operation.ToString();
+
+        public override void StartPrintingJob()
         {
             ijp?.SetRemoteOperation(IJPRemoteOperation.Operate);
             PrintMode = PrinterMode.Print;
         }
 
-        public void StopPrintingJob()
+        public override void StopPrintingJob()
         {
             SendStop();
             PrintMode = PrinterMode.Stop;
@@ -126,8 +129,17 @@ namespace ac.NGLibrary.IJ
         {
             base.SetSlot(slot);
             int index = Val(slot);
-            if (ijp != null && index >= 0 && index < Formats.Count)
+            if (ijp == null || index < 0 || index >= Formats.Count) return;
+            // Calling reads the whole message back: the program shows a wait message meanwhile.
+            RaiseOnWait(this, messages[index].ToString());
+            try
+            {
                 ijp.CallMessage(messages[index].RegistrationNumber);
+            }
+            finally
+            {
+                RaiseOnWait(this, "");
+            }
         }
 
         public override void DeleteFormat(string formatName)

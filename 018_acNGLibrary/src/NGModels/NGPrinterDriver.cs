@@ -31,7 +31,7 @@ namespace ac.NGLibrary.NGModels
         public NGPrinterDriver()
         {
             Series = PrinterSeries.NG;
-            DefaultPort = "9100";
+            DefaultPort = "4001";
             cTer = Vt;
         }
 
@@ -246,6 +246,9 @@ namespace ac.NGLibrary.NGModels
         /// <summary>The error code of the last status, "00" when there is none.</summary>
         public string ErrorCode => (RequestStatus() ?? new[] { "", "", "", "", "00" })[4];
 
+        /// <summary>The error code of the status, "00" for none.</summary>
+        internal override string RequestErrorStatus() => ErrorCode.PadLeft(2, '0');
+
         public override string ErrorDescription(string sErrorId) => Val(sErrorId) == 0 ? "" : "Error " + sErrorId;
 
         public override string[] PendingErrorDescriptions()
@@ -349,6 +352,32 @@ namespace ac.NGLibrary.NGModels
             var slot = SLotAndFormat.Substring(0, 3);
             SetSlot(slot);
         }
+
+        #endregion
+
+        #region Files
+
+        /// <summary>
+        /// Stores a file on the printer: ESC "UFF", the name, 0xFF, the length and the byte sum of the
+        /// data (4 bytes each, low byte first), the data, NUL.
+        /// </summary>
+        public override bool Upload(string fileNameOnPrinter, string localFileName)
+        {
+            if (!File.Exists(localFileName)) return false;
+            var data = File.ReadAllBytes(localFileName);
+            var sum = data.Aggregate(0, (current, b) => current + b);
+            var frame = new List<byte>(PrinterEncoding.GetBytes("UFF" + fileNameOnPrinter + Ff));
+            frame.AddRange(BitConverter.GetBytes(data.Length));
+            frame.AddRange(BitConverter.GetBytes(sum));
+            frame.AddRange(data);
+            frame.Add(0);
+            var command = PrinterEncoding.GetBytes("~1" + (frame.Count + 1).ToString("000000", CultureInfo.InvariantCulture) + Esc)
+                .Concat(frame).ToArray();
+            return SendSequence(command, false, true, Math.Max(TimeoutSec * 1000, 30000), true).EndsWith("ZOK");
+        }
+
+        /// <summary>The firmware file is stored on the printer under its own name; the printer installs it.</summary>
+        public override bool UpdateFirmware(string fileName) => Upload(Path.GetFileName(fileName), fileName);
 
         #endregion
 

@@ -51,7 +51,7 @@ namespace ac.NGLibrary.NWModels
         {
             Startseq = "<";
             Endseq = ">";
-            DefaultPort = "3000";
+            DefaultPort = "4002";
             Series = PrinterSeries.XL;
             FormatNameInternal = NoFormat;
             _slot = "";
@@ -172,6 +172,13 @@ namespace ac.NGLibrary.NWModels
             if (!GetFormatNumberFromName(formatName)) return false;
             SetSlot(_slot);
             return true;
+        }
+
+        /// <summary>The error code of the status (C12 field 4), "00" for none.</summary>
+        internal override string RequestErrorStatus()
+        {
+            var f = RequestC12(false);
+            return f != null && f.Length > 4 ? f[4].PadLeft(2, '0') : "00";
         }
 
         /// <summary>Waits up to TimeoutSec seconds until the printer reports a format loaded.</summary>

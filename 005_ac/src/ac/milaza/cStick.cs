@@ -11,7 +11,7 @@ using ac.milaza.Forms;
 using ac.milaza.Forms.HelperClasses;
 using ac.Controls;
 using TorviNor.Bars;
-using ac.NGLibrary.PrinterDriver;
+using static ac.NGLibrary.PrinterDriver;
 using System.Xml;
 using System.Linq;
 

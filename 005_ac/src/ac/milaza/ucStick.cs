@@ -7,15 +7,15 @@ namespace ac.milaza {
         #region static
 
         /// <summary>
-        /// Returns the stored path with a trailing backslash so file names can be appended
+        /// Returns the stored path with a trailing separator so file names can be appended
         /// directly. For example, "D:\Backup" reads back as "D:\Backup\". Null stays null. The
         /// setter stores the value unchanged.
         /// </summary>
         public static string BackupPath {
             get {
                 var p = cStick.BackupPath;
-                if (p != null && !p.EndsWith("\\"))
-                    p += @"\";
+                if (p != null && !p.EndsWith(Program.PathSep))
+                    p += Program.PathSep;
 
                 return p;
             }
@@ -25,13 +25,13 @@ namespace ac.milaza {
         }
 
         /// <summary>
-        /// Same trailing-backslash rule as BackupPath, applied to the format path.
+        /// Same trailing-separator rule as BackupPath, applied to the format path.
         /// </summary>
         public static string FormatPath {
             get {
                 var p = cStick.FormatPath;
-                if (p != null && !p.EndsWith("\\"))
-                    p += @"\";
+                if (p != null && !p.EndsWith(Program.PathSep))
+                    p += Program.PathSep;
 
                 return p;
             }
@@ -105,7 +105,7 @@ namespace ac.milaza {
         }
 
         private void cmdPrepareFlash_Click(object sender, EventArgs e) {
-            cStick.CurrentAction = _serie53 ? cStick.FormActions.USB53PrepFlash : cStick.FormActions.USBNGPrepFlash;
+            cStick.CurrentAction = _serie53 ? cStick.FormActions.FlashFirmware53 : cStick.FormActions.FlashFirmwareNGT;
             cStick.StartCheckUsbDevice(true, !_serie53);
         }
 

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace tallenex.milaza {
+namespace ac.milaza {
     using System.Globalization;
     using System.Reflection;
     using System.Resources;

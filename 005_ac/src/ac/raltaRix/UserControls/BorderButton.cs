@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ac.raltaRix.UserControls
+namespace ac.aControl.UserControls
 {
 	 public class BorderButton : System.Windows.Forms.UserControl
 	 {

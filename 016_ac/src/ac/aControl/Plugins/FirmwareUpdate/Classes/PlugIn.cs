@@ -9,12 +9,11 @@ using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms.Panels.ProgramPanels;
 using ac.aControl.NGResources;
-using ac.aControl.Plugins.FirmwareUpdate.Aspects;
 using ac.aControl.Plugins.FirmwareUpdate.UI;
 using ac.aControl.Plugins.FirmwareUpdate.Properties;
 using ac.Controls;
 using ac.Controls.Buttons.Others;
-using ac.NGLibrary.PrinterDriver;
+using static ac.NGLibrary.PrinterDriver;
 using TabPage = ac.Controls.Buttons.Others.TabPage;
 using ToolStripMenuItem = ac.Controls.Buttons.Others.ToolStripMenuItem;
 
@@ -52,6 +51,8 @@ namespace ac.aControl.Plugins.FirmwareUpdate.Classes
         public MainControl MainControl { get; set; }
 
         public string Name { get; set; }
+
+        public Control UIControl { get; set; }
 
         public IPluginHost Host
         {

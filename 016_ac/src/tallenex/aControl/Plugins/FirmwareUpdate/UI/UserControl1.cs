@@ -16,21 +16,21 @@ using System.Threading;
 using System.Windows.Forms;
 using Quavedex.APCAPI;
 using Quavedex.LorveNexAPI;
-using tallenex.aControl.Classes;
-using tallenex.aControl.Classes.PrinterObject;
-using tallenex.aControl.MessageBoxes;
-using tallenex.aControl.NGForms.Panels.ProgramPanels;
-using tallenex.aControl.NGResources;
-using tallenex.aControl.NGResources.MessageBoxes;
-using tallenex.Library;
-using tallenex.NGLibrary;
-using tallenex.NGLibrary.NGModels;
-using tallenex.NGLibrary.NWModels;
+using ac.aControl.Classes;
+using ac.aControl.Classes.PrinterObject;
+using ac.aControl.MessageBoxes;
+using ac.aControl.NGForms.Panels.ProgramPanels;
+using ac.aControl.NGResources;
+using ac.aControl.NGResources.MessageBoxes;
+using ac.Library;
+using ac.NGLibrary;
+using ac.NGLibrary.NGModels;
+using ac.NGLibrary.NWModels;
 using Ionic.Zip;
 using TorviNor.Buttons;
 using Renci.SshNet;
 
-namespace tallenex.aControl.Plugins.FirmwareUpdate.UI
+namespace ac.aControl.Plugins.FirmwareUpdate.UI
 {
     public class UserControl1 : UserControl
     {
@@ -2518,10 +2518,10 @@ namespace tallenex.aControl.Plugins.FirmwareUpdate.UI
             if (NGT)
             {
                 String printerSeries = Printer.TYPE_NG_Series;
-                tallenex.aControl.MessageBoxes.WaitMessage wSearchPrinter = null;
+                ac.aControl.MessageBoxes.WaitMessage wSearchPrinter = null;
                 if (!IsExe)
                 {
-                    wSearchPrinter = tallenex.aControl.MessageBoxes.WaitMessage.ShowMessage(NGResource.StrSearchPrinter + " (" +
+                    wSearchPrinter = ac.aControl.MessageBoxes.WaitMessage.ShowMessage(NGResource.StrSearchPrinter + " (" +
                                                                                       PrinterFindPanel
                                                                                           .GetFindString(printerSeries)
                                                                                           .ToString() + ")");
@@ -2540,10 +2540,10 @@ namespace tallenex.aControl.Plugins.FirmwareUpdate.UI
             else
             {
                 String printerSeries = Printer.TYPE_53_Series;
-                tallenex.aControl.MessageBoxes.WaitMessage wSearchPrinter = null;
+                ac.aControl.MessageBoxes.WaitMessage wSearchPrinter = null;
                 if (!IsExe)
                 {
-                    wSearchPrinter = tallenex.aControl.MessageBoxes.WaitMessage.ShowMessage(NGResource.StrSearchPrinter + " (" +
+                    wSearchPrinter = ac.aControl.MessageBoxes.WaitMessage.ShowMessage(NGResource.StrSearchPrinter + " (" +
                                                                                       PrinterFindPanel
                                                                                           .GetFindString(printerSeries)
                                                                                           .ToString() + ")");
@@ -3412,7 +3412,7 @@ namespace tallenex.aControl.Plugins.FirmwareUpdate.UI
             button.UseMouseOver = false;
             button.UseVisualStyleBackColor = true;
             button.VersionKey = null;
-            button.ViewMode = default(tallenex.Controls.ViewMode);
+            button.ViewMode = default(ac.Controls.ViewMode);
         }
     }
 }
