@@ -139,6 +139,12 @@ namespace aControl.Tests
                 driver.TriggerPrint();
                 Assert.Equal("00001", driver.PrintQuantityCounter);
                 Assert.Equal(1, _printer.PrintCount);
+
+                // An error the printer reports is read with its text.
+                Assert.Equal("00", driver.ErrorStatus);
+                _printer.Error = "5";
+                Assert.Equal("05", driver.ErrorStatus);
+                Assert.Equal("[05] Error 8", driver.PendingErrorDescriptions()[0]);
             }
             finally
             {

@@ -54,7 +54,7 @@ namespace ac.aControl
             lblDemo.Text = NGResource.ApplicationForm_showBottom____D_E_M_O_;
             lblDemo2.Text = NGResource.ApplicationForm_showBottom_TESTVERSION;
             lblDemo.Visible = Program.DemoMode;
-            lblDemo2.Visible = Program.DemoMode;
+            lblDemo2.Visible = !Program.FullVersion;
             cmdCloseApplication.Visible = Program.IVIEWMode.Length == 0 || Program.Touch;
             pnlBottom.Visible = true;
         }
@@ -145,6 +145,7 @@ namespace ac.aControl
                 var controller = button.FormController;
                 if (controller?.Printer == null || controller.Printer.IsPrinterGroup || !controller.Printer.AutoConnect) continue;
                 Connect(button, true, true);
+                button.SetText(controller.Printer.PrinterName, controller.Printer.PInterface, controller.Driver != null && controller.Driver.IsConnected);
             }
         }
 
@@ -155,7 +156,9 @@ namespace ac.aControl
             {
                 var controller = button.FormController;
                 if (controller?.Printer == null || controller.Printer.IsPrinterGroup) continue;
-                if (controller.Printer.PInterface.StartsWith(ip, StringComparison.Ordinal)) Connect(button, true, true);
+                if (!controller.Printer.PInterface.StartsWith(ip, StringComparison.Ordinal)) continue;
+                Connect(button, true, true);
+                button.SetText(controller.Printer.PrinterName, controller.Printer.PInterface, controller.Driver != null && controller.Driver.IsConnected);
             }
         }
 
@@ -221,8 +224,7 @@ namespace ac.aControl
                 using (var process = Program.LinuxOS ? Process.Start("mono", "\"" + exe + "\"") : Process.Start(exe))
                     process?.WaitForExit();
                 Program.CheckLicense();
-                lblDemo.Visible = Program.DemoMode;
-                lblDemo2.Visible = Program.DemoMode;
+                lblDemo2.Visible = !Program.FullVersion;
             }
             catch (Exception ex)
             {

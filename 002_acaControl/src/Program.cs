@@ -69,8 +69,9 @@ namespace ac.aControl
 
         // Licence (decided by CheckLicense)
         public static VersionKey VersionKey = VersionKey.Light;
-        public static bool DemoMode = true;
         public static bool FullVersion;
+        /// <summary>Simulated printers instead of real connections (the Demo/Operation mode of the program settings).</summary>
+        public static bool DemoMode;
 
         // Run state
         public static bool IsLoading;
@@ -176,11 +177,10 @@ namespace ac.aControl
 
         /// <summary>
         /// The edition comes from the signed licences in the Licenses folder: without a valid
-        /// a:control licence the program runs as a demo.
+        /// a:control licence the program runs as a test version (light edition).
         /// </summary>
         public static void CheckLicense()
         {
-            DemoMode = true;
             FullVersion = false;
             VersionKey = VersionKey.Light;
             try
@@ -189,7 +189,6 @@ namespace ac.aControl
                 {
                     if (licence is Licensing.aControl)
                     {
-                        DemoMode = false;
                         FullVersion = true;
                         VersionKey = VersionKey.Full;
                     }
@@ -199,7 +198,7 @@ namespace ac.aControl
             {
                 Logger.Log(ex, "License", "Program");
             }
-            Logger.LogInfo("License: " + (FullVersion ? "full version" : "demo mode"), "Program");
+            Logger.LogInfo("License: " + (FullVersion ? "full version" : "test version"), "Program");
         }
 
         /// <summary>The data folder: the common one, or the user's one when the setting says so.</summary>

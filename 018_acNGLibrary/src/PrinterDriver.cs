@@ -267,9 +267,9 @@ namespace ac.NGLibrary
         public Guid Guid { get; set; }
         public string CurrentPrinterName { get; set; } = "";
         public string ConnectionString { get; set; } = "";
+        public string ConnectionType { get; protected set; } = "";
         /// <summary>Where the communication is logged; "" logs none.</summary>
         public string LoggerPath { get; set; } = "";
-        public string ConnectionType { get; protected set; } = "";
         public virtual string DefaultPort { get; set; } = "4001";
         public string ErrorMessage { get; set; } = "";
         public int TimeoutSec { get; set; }
@@ -283,7 +283,8 @@ namespace ac.NGLibrary
         public bool SuppressFormatLoading { get; set; }
         public bool FirmwareUpdating { get; set; }
         public bool ArchiveFileParserXML { get; set; }
-        public object FormatConverter { get; set; }
+        /// <summary>Whether formats are converted (FormatConverter) before they are sent.</summary>
+        public bool FormatConverter { get; set; }
         public bool Task2 { get; set; }
         public bool Task1AndTask2 { get; set; }
         public string WatchedDirectory { get; set; } = "";
@@ -320,7 +321,7 @@ namespace ac.NGLibrary
                 ConnectionString = connectionString ?? "";
                 ErrorMessage = "";
                 var manager = new ConnectionManager { TimeoutMs = ConnectTimeoutMs };
-                var isSerial = ConnectionManager.IsSerialType(ConnectionType, ConnectionString);
+                var isSerial = ConnectionManager.IsSerialType(connectionType, ConnectionString);
                 var ok = isSerial ? manager.OpenSerial(ConnectionString) : manager.OpenNetwork(ConnectionString, Val(DefaultPort));
                 if (!ok)
                 {
@@ -331,6 +332,7 @@ namespace ac.NGLibrary
                 Connection = manager;
                 IsConnected = true;
                 StartReadThread();
+                StartPolling();
                 return true;
             }
             catch (Exception ex)
@@ -360,6 +362,7 @@ namespace ac.NGLibrary
 
         public virtual bool DestroyConnection()
         {
+            StopPolling();
             RunThread = false;
             var c = Connection;
             Connection = null;
@@ -371,6 +374,26 @@ namespace ac.NGLibrary
                 if (wasConnected) OnConnectionClosed?.Invoke(this, "");
             }
             return true;
+        }
+
+        /// <summary>How often the program is asked to poll the printer (DoPolling), in ms.</summary>
+        public int PollingIntervalMs { get; set; } = 2000;
+        private Timer _pollingTimer;
+
+        /// <summary>Asks the program to poll (DoPolling) every PollingIntervalMs while connected and polling is not suspended.</summary>
+        protected void StartPolling()
+        {
+            StopPolling();
+            _pollingTimer = new Timer(_ =>
+            {
+                if (IsConnected && !SuspendPolling && !IsPolling && !IsBusy) RaiseDoPolling();
+            }, null, PollingIntervalMs, PollingIntervalMs);
+        }
+
+        protected void StopPolling()
+        {
+            _pollingTimer?.Dispose();
+            _pollingTimer = null;
         }
 
         /// <summary>Read loop of drivers that collect replies on a thread.</summary>
@@ -387,24 +410,45 @@ namespace ac.NGLibrary
             c.Stream.Flush();
         }
 
-        /// <summary>The next reply, waiting up to timeOut ms; null when none came.</summary>
+        /// <summary>
+        /// The next reply, waiting up to timeOut ms; null when none came. With a read thread it is the
+        /// next queued message; without one, what the link delivers until it has been quiet for 50 ms.
+        /// </summary>
         internal virtual byte[] GetResponse(long timeOut)
         {
             var sw = System.Diagnostics.Stopwatch.StartNew();
+            var direct = new List<byte>();
+            var quiet = System.Diagnostics.Stopwatch.StartNew();
             do
             {
-                lock (IncomingMessageBuffer)
+                if (RunThread)
                 {
-                    if (IncomingMessageBuffer.Count > 0)
+                    lock (IncomingMessageBuffer)
                     {
-                        var msg = IncomingMessageBuffer[0];
-                        IncomingMessageBuffer.RemoveAt(0);
-                        return msg;
+                        if (IncomingMessageBuffer.Count > 0)
+                        {
+                            var msg = IncomingMessageBuffer[0];
+                            IncomingMessageBuffer.RemoveAt(0);
+                            return msg;
+                        }
                     }
+                }
+                else
+                {
+                    var c = Connection;
+                    var n = c == null ? 0 : c.GetReadByteCount();
+                    if (n > 0)
+                    {
+                        var chunk = new byte[n];
+                        direct.AddRange(chunk.Take(c.Stream.Read(chunk, 0, n)));
+                        quiet.Restart();
+                    }
+                    else if (direct.Count > 0 && quiet.ElapsedMilliseconds > 50)
+                        break;
                 }
                 Thread.Sleep(1);
             } while (sw.ElapsedMilliseconds < timeOut);
-            return null;
+            return direct.Count > 0 ? direct.ToArray() : null;
         }
 
         #endregion

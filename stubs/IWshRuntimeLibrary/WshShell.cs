@@ -1,6 +1,7 @@
-// Stand-in for the Windows Script Host COM library (IWshRuntimeLibrary) as the program uses it: a shortcut
-// to the program, made for the autostart. Windows .lnk files can't be written here, so Save writes the
-// shortcut as a small text file (target, working folder, icon, description) at the shortcut's path.
+// Stand-in for the Windows Script Host object model (IWshRuntimeLibrary, a COM component of
+// Windows) as the program uses it: a shortcut to aControl.exe in the autostart folder. The
+// shortcut is written as a small text file (target, arguments, folder, icon, description), so
+// that it exists, can be read back and deleted like the real one.
 using System.IO;
 
 namespace IWshRuntimeLibrary
@@ -8,41 +9,44 @@ namespace IWshRuntimeLibrary
     public interface IWshShortcut
     {
         string FullName { get; }
-        string Description { get; set; }
         string TargetPath { get; set; }
+        string Arguments { get; set; }
         string WorkingDirectory { get; set; }
         string IconLocation { get; set; }
-        string Arguments { get; set; }
+        string Description { get; set; }
         void Save();
     }
 
     public class WshShell
     {
-        /// <summary>A shortcut at the given path; nothing is written until Save.</summary>
         public object CreateShortcut(string pathLink)
         {
             return new Shortcut(pathLink);
         }
 
-        private sealed class Shortcut : IWshShortcut
+        private class Shortcut : IWshShortcut
         {
             public Shortcut(string fullName)
             {
                 FullName = fullName;
+                if (!File.Exists(fullName)) return;
+                var lines = File.ReadAllLines(fullName);
+                if (lines.Length >= 5)
+                {
+                    TargetPath = lines[0]; Arguments = lines[1]; WorkingDirectory = lines[2]; IconLocation = lines[3]; Description = lines[4];
+                }
             }
 
             public string FullName { get; }
-            public string Description { get; set; } = "";
             public string TargetPath { get; set; } = "";
+            public string Arguments { get; set; } = "";
             public string WorkingDirectory { get; set; } = "";
             public string IconLocation { get; set; } = "";
-            public string Arguments { get; set; } = "";
+            public string Description { get; set; } = "";
 
             public void Save()
             {
-                File.WriteAllText(FullName, "[Shortcut]\r\nTarget=" + TargetPath + "\r\nArguments=" + Arguments +
-                                            "\r\nWorkingDirectory=" + WorkingDirectory + "\r\nIcon=" + IconLocation +
-                                            "\r\nDescription=" + Description + "\r\n");
+                File.WriteAllLines(FullName, new[] { TargetPath, Arguments, WorkingDirectory, IconLocation, Description });
             }
         }
     }

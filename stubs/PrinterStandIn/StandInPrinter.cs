@@ -1,7 +1,7 @@
 // Stand-in for the printers that 018's drivers talk to (no device here): one TCP server on 127.0.0.1 that speaks
 // - the NG protocol of NGPrinterDriver: commands "~1"/"~0" + six-digit length + ESC + code (or a bare ESC + code),
 //   replies ESC + code with 0xFF-separated fields ended by VT, stored formats sent back "~1" framed;
-// - the 53-series protocol of NwPrinterDriver: "<CMD,...>" (or "{...}") frames and the bare C00/C12/C20 codes,
+// - the 53-series protocol of NwPrinterDriver: "<CMD,...>" (or "{...}") frames and the bare C00/C11/C12/C20 codes,
 //   every framed command answered by one "<...>" frame, format uploads (FI/LI) by none.
 // It keeps the formats, variables, counters, settings and parameter blocks it is sent and answers from them.
 using System;
@@ -395,7 +395,7 @@ namespace PrinterStandIn
                 Blocks["DT"] = DateTime.Now.ToString("dd,MM,yy,HH,mm,ss", CultureInfo.InvariantCulture).Split(',');
         }
 
-        /// <summary>The bare codes: C00 stop, C12 status, C20 print.</summary>
+        /// <summary>The bare codes: C00 stop, C11 error state, C12 status, C20 print.</summary>
         string Handle53Code(string code)
         {
             switch (code)
@@ -410,6 +410,8 @@ namespace PrinterStandIn
                         Settings["Quantity"] = PrintCount.ToString(CultureInfo.InvariantCulture);
                     }
                     return "";
+                case "C11":
+                    return "<C11," + Mode + "," + Error + ">";
                 case "C12":
                 {
                     var slot = Formats.FindIndex(f => f.Key == LoadedFormat);
@@ -430,8 +432,8 @@ namespace PrinterStandIn
             var cmd = f[0].Trim();
             if (cmd.Length == 3 && cmd[0] == 'C' && char.IsDigit(cmd[1]))
             {
-                Handle53Code(cmd);
-                return cmd == "C12" ? Handle53Code(cmd).Trim('<', '>') : "Y";
+                var reply = Handle53Code(cmd);
+                return reply.Length > 0 ? reply.Trim('<', '>') : "Y";
             }
             // Parameter blocks: XXO reads, XXI writes, XX* resets.
             if (cmd.Length == 3 && Blocks.ContainsKey(cmd.Substring(0, 2)))

@@ -75,7 +75,7 @@ namespace QLicense
                 validationMsg = "";
                 return entity;
             }
-            catch (Exception ex) when (ex is FormatException || ex is XmlException || ex is CryptographicException || ex is InvalidOperationException)
+            catch (Exception ex)
             {
                 validationMsg = "Invalid license: " + ex.Message;
                 return null;

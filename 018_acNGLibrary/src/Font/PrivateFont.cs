@@ -6,7 +6,7 @@ namespace ac.NGLibrary.Font
     /// A screen font for a printer font name: the family registered under that name in
     /// FontFamilies.HtFonts (in a style it has), else the installed family of that name.
     /// </summary>
-    internal class PrivateFont
+    public class PrivateFont
     {
         public PrivateFont(string fontName, float size, FontStyle style)
         {

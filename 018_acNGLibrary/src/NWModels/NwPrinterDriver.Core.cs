@@ -174,11 +174,13 @@ namespace ac.NGLibrary.NWModels
             return true;
         }
 
-        /// <summary>The error code of the status (C12 field 4), "00" for none.</summary>
+        /// <summary>C11 asks for the error state: mode and error number (fields 1 and 2), kept as the last known status.</summary>
         internal override string RequestErrorStatus()
         {
-            var f = RequestC12(false);
-            return f != null && f.Length > 4 ? f[4].PadLeft(2, '0') : "00";
+            var f = Fields(SendSequence("C11", true, true, true));
+            if (f.Length > 2 && f[0] == "C11")
+                _c11 = f;
+            return _c11 != null && _c11.Length > 2 ? _c11[2].PadLeft(2, '0') : "00";
         }
 
         /// <summary>Waits up to TimeoutSec seconds until the printer reports a format loaded.</summary>

@@ -12,6 +12,7 @@ using System.Drawing.Drawing2D;
 
 using PrinterDriverDLL.HelpWrappers;
 using InternalFont = ac.NGLibrary.Font.InternalFont;
+using PrivateFont = ac.NGLibrary.Font.PrivateFont;
 
 namespace PrinterDriverDLL.DataSources
 {

@@ -13,9 +13,6 @@ namespace ac.aControl.XML
 
         public static Connector LoadFromString(string xml) => new Connector(Parse(xml));
 
-        /// <summary>A new file holding an empty aControl element.</summary>
-        public static Connector CreateDocument() => LoadFromString("<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl/>");
-
         public MemberElement<aControlType> aControl => new MemberElement<aControlType>(Xml, "aControl", n => new aControlType(n));
     }
 

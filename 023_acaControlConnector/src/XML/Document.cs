@@ -11,7 +11,7 @@ namespace ac.aControl.XML
     /// <summary>
     /// The XML binding of the aControl job and configuration files (aControl.xsd): a document whose
     /// elements are reached as collections (First, Last, Count, Append, Exists) and whose attributes
-    /// as members with Value, Exists() and Remove().
+    /// as members with Value and Exists().
     /// </summary>
     public abstract class Document
     {
@@ -27,14 +27,6 @@ namespace ac.aControl.XML
             var settings = new XmlWriterSettings { Indent = prettyPrint, Encoding = new UTF8Encoding(false) };
             using (var writer = XmlWriter.Create(fileName, settings))
                 Xml.Save(writer);
-        }
-
-        public string SaveToString(bool prettyPrint)
-        {
-            var sb = new StringBuilder();
-            using (var writer = XmlWriter.Create(sb, new XmlWriterSettings { Indent = prettyPrint, OmitXmlDeclaration = false }))
-                Xml.Save(writer);
-            return sb.ToString();
         }
 
         protected static XmlDocument Parse(string xml)
@@ -110,8 +102,6 @@ namespace ac.aControl.XML
             }
         }
 
-        public T this[int index] => _create(Nodes()[index]);
-
         /// <summary>Adds a new element at the end and returns it.</summary>
         public T Append()
         {
@@ -119,17 +109,6 @@ namespace ac.aControl.XML
             var element = doc.CreateElement(_name, _parent is XmlDocument ? "" : _parent.NamespaceURI);
             _parent.AppendChild(element);
             return _create(element);
-        }
-
-        public void Remove(T item)
-        {
-            item?.Node?.ParentNode?.RemoveChild(item.Node);
-        }
-
-        public void RemoveAt(int index)
-        {
-            var n = Nodes()[index];
-            n.ParentNode.RemoveChild(n);
         }
 
         public IEnumerator<T> GetEnumerator()
@@ -154,12 +133,6 @@ namespace ac.aControl.XML
         }
 
         public bool Exists() => _owner?.Attributes?[_name] != null;
-
-        public void Remove()
-        {
-            var a = _owner?.Attributes?[_name];
-            if (a != null) _owner.Attributes.Remove(a);
-        }
 
         protected string Text
         {

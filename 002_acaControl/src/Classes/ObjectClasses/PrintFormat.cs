@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ac.NGLibrary;
-using ac.NGLibrary.Components;
 using ac.aControl.NGForms;
 using ac.aControl.Classes.Config;
 
@@ -89,15 +88,15 @@ namespace ac.aControl.Classes.ObjectClasses
         }
 
         /// <summary>
-        /// The format inside an .acc archive (a zip package): the bytes of its first file, or null when
-        /// the file is no such archive or holds no file.
+        /// The format inside an .acc archive (a zip file): the bytes of its first file (package parts
+        /// such as [Content_Types].xml aside), or null when the file is no zip or holds no file.
         /// </summary>
         public static byte[] GetPrintFormatFromACC(string path)
         {
             string folder = Path.Combine(Path.GetTempPath(), "acc_" + Guid.NewGuid().ToString("N"));
             try
             {
-                ZipHelper.Unzip(path, folder);
+                using (var zip = Ionic.Zip.ZipFile.Read(path)) zip.ExtractAll(folder);
                 lock (TempFolders) TempFolders.Add(folder);
                 string first = Directory.Exists(folder)
                     ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => !f.EndsWith(".rels") && !f.EndsWith("[Content_Types].xml")).OrderBy(f => f).FirstOrDefault()

@@ -181,7 +181,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdPlus12.PrinterGroup_Name = null;
             this.cmdPlus12.SupportedPrinter = null;
             this.cmdPlus12.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdPlus12.TextCorrection = ((uint)(0u));
+            this.cmdPlus12.TextCorrection = 0;
             this.cmdPlus12.UpdateEnabled = true;
             this.cmdPlus12.UseMouseOver = false;
             this.cmdPlus12.UseVisualStyleBackColor = false;
@@ -227,7 +227,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdPlus1.PrinterGroup_Name = null;
             this.cmdPlus1.SupportedPrinter = null;
             this.cmdPlus1.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdPlus1.TextCorrection = ((uint)(0u));
+            this.cmdPlus1.TextCorrection = 0;
             this.cmdPlus1.UpdateEnabled = true;
             this.cmdPlus1.UseMouseOver = false;
             this.cmdPlus1.UseVisualStyleBackColor = false;
@@ -273,7 +273,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdMinus1.PrinterGroup_Name = null;
             this.cmdMinus1.SupportedPrinter = null;
             this.cmdMinus1.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdMinus1.TextCorrection = ((uint)(0u));
+            this.cmdMinus1.TextCorrection = 0;
             this.cmdMinus1.UpdateEnabled = true;
             this.cmdMinus1.UseMouseOver = false;
             this.cmdMinus1.UseVisualStyleBackColor = false;
@@ -319,7 +319,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdMinus12.PrinterGroup_Name = null;
             this.cmdMinus12.SupportedPrinter = null;
             this.cmdMinus12.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdMinus12.TextCorrection = ((uint)(0u));
+            this.cmdMinus12.TextCorrection = 0;
             this.cmdMinus12.UpdateEnabled = true;
             this.cmdMinus12.UseMouseOver = false;
             this.cmdMinus12.UseVisualStyleBackColor = false;
@@ -372,7 +372,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdApply.PrinterGroup_Name = null;
             this.cmdApply.SupportedPrinter = null;
             this.cmdApply.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdApply.TextCorrection = ((uint)(0u));
+            this.cmdApply.TextCorrection = 0;
             this.cmdApply.UpdateEnabled = true;
             this.cmdApply.UseMouseOver = false;
             this.cmdApply.UseVisualStyleBackColor = false;
@@ -418,7 +418,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdHomesensor.PrinterGroup_Name = null;
             this.cmdHomesensor.SupportedPrinter = null;
             this.cmdHomesensor.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdHomesensor.TextCorrection = ((uint)(0u));
+            this.cmdHomesensor.TextCorrection = 0;
             this.cmdHomesensor.UpdateEnabled = true;
             this.cmdHomesensor.UseMouseOver = false;
             this.cmdHomesensor.UseVisualStyleBackColor = false;
@@ -465,7 +465,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             this.cmdCancel.PrinterGroup_Name = null;
             this.cmdCancel.SupportedPrinter = null;
             this.cmdCancel.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(77)))), ((int)(((byte)(137)))));
-            this.cmdCancel.TextCorrection = ((uint)(0u));
+            this.cmdCancel.TextCorrection = 0;
             this.cmdCancel.UpdateEnabled = true;
             this.cmdCancel.UseMouseOver = false;
             this.cmdCancel.UseVisualStyleBackColor = false;

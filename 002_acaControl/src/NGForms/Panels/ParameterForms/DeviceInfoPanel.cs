@@ -369,7 +369,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 								if (returnItem.Min == 0 && returnItem.Max == 0)
 								{
 									returnItem.Min = short.MinValue;
-									returnItem.Max = short.MaxValue;
+									returnItem.Max = (uint)short.MaxValue;
 								}
 
 								if (!returnItem.Mask.StartsWith("#", StringComparison.Ordinal))

@@ -617,7 +617,7 @@
           try
           {
             var configKeyByteArray = PrinterDriver.RequestConfiguration(item.Key);
-            LogManager.GetInstance().AppendLogEntry("Change: " + item.Value.Name + ": " + item.Value.OldValue + " -> " + item.Value.NewValue);
+            LogManager.GetInstance().AppendLogEntry("Change: " + item.Value.Name + ": " + item.Value.OldValue + " -> " + item.Value.NewValue, "AppLog", "Program", true);
             var newValueBytes = item.Value.NewValueBytes;
             var configKeyByteArray_new = PrinterDriver.SetConfiguration(item.Value.Name, newValueBytes);
             if (!configKeyByteArray_new.SequenceEqual(item.Value.NewValueBytes))
@@ -637,7 +637,7 @@
         _changedKeys.Clear();
         if (value)
         {
-          LogManager.GetInstance().AppendLogEntry("Change: success");
+          LogManager.GetInstance().AppendLogEntry("Change: success", "AppLog", "Program", true);
           // In service mode the success message is not shown.
           if (!ac.aControl.Classes.Config.AppConfig.GetInstance.Service)
             ShowInfoMsg(ac.aControl.NGResources.NGResource.MsgValueAssumed);
