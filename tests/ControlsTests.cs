@@ -77,20 +77,31 @@ namespace aControl.Tests
             string root = Path.Combine(Path.GetTempPath(), "ac-logs-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "Config"));
             File.WriteAllText(Path.Combine(root, "Config", "Config.xml"), "<config><MaxLogFileSize>0</MaxLogFileSize><UseLogging>True</UseLogging></config>");
-            LogManager.LocalApplicationDataPath = root;
+            // LogManager is a singleton that reads its folder once: a domain of its own gives this test a fresh one.
+            var domain = AppDomain.CreateDomain("logs", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                LogManager.GetInstance().AppendLogEntry("Login admin", "AppLog", "Printer 1", true);
+                domain.SetData("root", root);
+                domain.DoCallBack(WriteLoginEntry);
                 string file = Path.Combine(root, "LogFiles", DateTime.Now.ToString("yyyyMM"), "AppLog.xml");
-                Assert.True(PumpUntil(() => File.Exists(file) && !LogManager.IsWorking), file);
                 var entry = System.Xml.Linq.XDocument.Load(file).Root.Element("Printer1");
                 Assert.Equal("Login admin", entry.Value.Trim());
             }
             finally
             {
-                LogManager.Terminate();
+                AppDomain.Unload(domain);
                 Directory.Delete(root, true);
             }
+        }
+
+        private static void WriteLoginEntry()
+        {
+            string root = (string)AppDomain.CurrentDomain.GetData("root");
+            LogManager.LocalApplicationDataPath = root;
+            LogManager.GetInstance().AppendLogEntry("Login admin", "AppLog", "Printer 1", true);
+            string file = Path.Combine(root, "LogFiles", DateTime.Now.ToString("yyyyMM"), "AppLog.xml");
+            PumpUntil(() => File.Exists(file) && !LogManager.IsWorking);
+            LogManager.Terminate();
         }
     }
 }

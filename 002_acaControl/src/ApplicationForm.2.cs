@@ -59,7 +59,7 @@ namespace ac.aControl
                         _webservice = new ServiceHost(_ws_acontrol, new Uri[] { webserviceUri });
                         BasicHttpBinding webserviceBindingBasicHttp = new BasicHttpBinding
                         {
-                            Namespace = "http://webservices.vendor.example/printer",
+                            Namespace = Constants.Namespace,
                             Security = { Mode = BasicHttpSecurityMode.TransportCredentialOnly, Transport = { ClientCredentialType = HttpClientCredentialType.Basic } },
                             MaxReceivedMessageSize = 524288000, // 500MB
                             MaxBufferSize = 524288000,          // 500MB
@@ -76,7 +76,7 @@ namespace ac.aControl
                         _serviceInitialized = Addbehaviors(_webservice, webserviceUri);
                         AddServiceHandlers_rs(_rs_acontrol);
                         WebHttpBinding restWebBinding = new WebHttpBinding() {
-                            Namespace = "http://webservices.vendor.example/printer",
+                            Namespace = Constants.Namespace,
                             Security = { Mode = WebHttpSecurityMode.TransportCredentialOnly, Transport = { ClientCredentialType = HttpClientCredentialType.Basic } },
                             MaxReceivedMessageSize = 524288000, // 500MB
                             MaxBufferSize = 524288000,          // 500MB

@@ -41,6 +41,10 @@ namespace ac.aControl
         {
             var flUSB = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, Name = "flUSB" };
             tabUSB.Controls.Add(flUSB);
+            global::ac.milaza.ucStick.BackupPath = AppConfig.GetInstance.BackupPath;
+            global::ac.milaza.ucStick.FormatPath = AppConfig.GetInstance.FormatPath;
+            Milaza = global::ac.milaza.cStick.UserControl();
+            ((global::ac.milaza.ucStick)Milaza).ApplicationForm = this;
             if (Milaza != null) flUSB.Controls.Add(Milaza);
             ShowLanguages(flLanguage);
             ShowExtPrograms();

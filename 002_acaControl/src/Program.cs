@@ -230,7 +230,8 @@ namespace ac.aControl
         {
             try
             {
-                var culture = new CultureInfo(AppConfig.GetInstance.Language);
+                // Formatting needs a specific culture ("de" gives "de-DE"); the texts take the language.
+                var culture = CultureInfo.CreateSpecificCulture(AppConfig.GetInstance.Language);
                 thread.CurrentCulture = culture;
                 thread.CurrentUICulture = culture;
                 NGResource.Culture = culture;

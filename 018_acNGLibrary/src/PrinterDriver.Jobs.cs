@@ -115,7 +115,7 @@ namespace ac.NGLibrary
 
         #region Formats
 
-        internal byte[] CachedFormat;
+        public byte[] CachedFormat;
         internal byte[] CachedCompleteFormat;
         public bool CacheFormats { get; set; }
         public string WorkingFormatName { get; set; } = "";

@@ -85,6 +85,8 @@ namespace ac.milaza
             foreach (DriveInfo d in allDrives)
             {
                 DriveInfo drvInfo = new DriveInfo(d.RootDirectory.FullName);
+                // A Linux mount point such as "/media/root/stick" has no trailing separator; the callers append file names directly.
+                string root = d.RootDirectory.FullName.EndsWith(Program.PathSep) ? d.RootDirectory.FullName : d.RootDirectory.FullName + Program.PathSep;
 
                 if (d.DriveType != DriveType.Network && Directory.Exists(d.RootDirectory.FullName))
                 {
@@ -92,16 +94,16 @@ namespace ac.milaza
                     {
                         if (bRemoveable)
                         {
-                            if ((drvInfo.DriveType == DriveType.Removable || (drvInfo.RootDirectory.FullName.StartsWith("/media/root/"))) && (File.Exists(d.RootDirectory.FullName + "COMMAND.COM")))
+                            if ((drvInfo.DriveType == DriveType.Removable || (drvInfo.RootDirectory.FullName.StartsWith("/media/root/"))) && (File.Exists(root + "COMMAND.COM")))
                             {
-                                ListDrives.Add(d.RootDirectory.FullName);
+                                ListDrives.Add(root);
                             }
                         }
                         else
                         {
-                            if (File.Exists(d.RootDirectory.FullName + "COMMAND.COM"))
+                            if (File.Exists(root + "COMMAND.COM"))
                             {
-                                ListDrives.Add(d.RootDirectory.FullName);
+                                ListDrives.Add(root);
                             }
                         }
                     }
@@ -111,12 +113,12 @@ namespace ac.milaza
                         {
                             if (drvInfo.DriveType == DriveType.Removable || drvInfo.RootDirectory.FullName.StartsWith("/media/root/"))
                             {
-                                ListDrives.Add(d.RootDirectory.FullName);
+                                ListDrives.Add(root);
                             }
                         }
                         else
                         {
-                            ListDrives.Add(d.RootDirectory.FullName);
+                            ListDrives.Add(root);
                         }
                     }
                 }

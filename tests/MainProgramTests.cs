@@ -1,0 +1,153 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ac.aControl;
+using ac.aControl.Classes.HelpWrappers;
+using ac.aControl.NGForms;
+using ac.Controls;
+using PrinterStandIn;
+using Program = ac.aControl.Program;
+using TabPage = System.Windows.Forms.TabPage;
+using Xunit;
+
+namespace aControl.Tests
+{
+    /// <summary>The program's start, as aControl.exe runs it: main window, tabs, a printer on the stand-in, closing.</summary>
+    public class MainProgramTests : IDisposable
+    {
+        private readonly StandInPrinter _printer = new StandInPrinter();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "MainProgramTests" + Guid.NewGuid().ToString("N"));
+
+        public MainProgramTests()
+        {
+            _printer.Start(0);
+            Directory.CreateDirectory(Path.Combine(_dir, "Config"));
+            File.WriteAllText(Path.Combine(_dir, "Config", "Printers.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Printer><Name>NG printer</Name><Series>NG</Series>" +
+                "<InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + "</Interface>" +
+                "<AutoConnect>True</AutoConnect></Printer></config>");
+            // No web services in this test: their ports are fixed in the settings.
+            File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language></config>");
+            Filesystem.DataPathCommon = _dir;
+            Filesystem.DataPathLocal = _dir;
+            // The program reads its tab and flag images from Img beside the running executable
+            // (here the test host), where its installation puts them.
+            var img = Path.Combine(Application.StartupPath, "Img");
+            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
+        }
+
+        private static void CopyFolder(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+            foreach (var dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        public void Dispose()
+        {
+            _printer.Stop();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                try { if (condition()) return true; } catch (Exception) { }
+                Thread.Sleep(200);
+            }
+            return false;
+        }
+
+        private static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
+
+        [Fact]
+        public void StartOpensTheMainWindowConnectsTheConfiguredPrinterAndSavesOnClose()
+        {
+            Program.WebService = false;
+            // A fresh start: the configuration, controllers and main window of earlier tests are dropped.
+            typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FormControllerManager.DefInstance = null;
+            ApplicationForm.DefInstance = null;
+            Program.Mdi = null;
+            Exception failure = null;
+            var run = new Thread(() =>
+            {
+                try
+                {
+                    Program.CommandLine = new Arguments(new[] { "/quiet", "/width=900", "/height=700" });
+                    Program.Start();
+                }
+                catch (Exception ex) { failure = ex; }
+            });
+            run.SetApartmentState(ApartmentState.STA);
+            run.Start();
+            try
+            {
+                // The windows belong to the program's thread: they are only read through it.
+                Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && Program.Mdi != null && Program.Mdi.IsHandleCreated
+                    && OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Count) == 1, 60),
+                    "running " + Program.Running + ", loading " + Program.IsLoading + ", window " + (Program.Mdi != null) + " " + failure);
+                Assert.Equal(900, OnUi(() => Program.Mdi.Width));
+                Assert.Equal(700, OnUi(() => Program.Mdi.Height));
+                Assert.Equal(new[] { "tabPrinters", "tabLanguage", "tabPrograms", "tabUSB" }.OrderBy(n => n),
+                    OnUi(() => ApplicationForm.DefInstance.tabControlMain.TabPages.Cast<TabPage>().Select(t => t.Name).OrderBy(n => n).ToArray()));
+
+                // AutoConnect: the tile's printer is connected to the stand-in at the start.
+                var controller = OnUi(() => FormControllerManager.DefInstance.ControllerList.Single());
+                Assert.True(WaitFor(() => OnUi(() => controller.Driver != null && controller.Driver.IsConnected), 60));
+
+                OnUi(() => { Program.Mdi.Close(); return true; });
+                Assert.True(run.Join(30000));
+                Assert.False(Program.Running);
+                // Closing saved the configuration: the short file of the test is written out in full.
+                var saved = File.ReadAllText(Path.Combine(_dir, "Config", "Config.xml"));
+                Assert.Contains("<Language>en</Language>", saved);
+                Assert.Contains("<ViewHorizontal>", saved);
+            }
+            finally
+            {
+                if (run.IsAlive && Program.Mdi != null) try { Program.Mdi.Invoke(new Action(Application.ExitThread)); } catch (Exception) { }
+                run.Join(10000);
+            }
+        }
+
+        [Fact]
+        public void PasswordsGuardFunctionsByRoleAndLogOff()
+        {
+            Password.InitializePasswordTables();
+            var function = Guid.NewGuid();
+            var operatorRole = Password.GetRole("Operator");
+            Password.PW.Roles.Add(operatorRole.ID, operatorRole);
+            var user = Password.GetDefaultUser(Guid.NewGuid(), "worker", "secret");
+            Password.PW.User.Add(user.ID, user);
+            Password.PW.Name.Add("worker", user.ID);
+            Password.PW.UserRoles.Add(user.ID, operatorRole.ID);
+            Password.PW.Controls[function] = new System.Collections.Generic.List<Guid> { Password.g_Role_ADMIN };
+
+            // The operator's role may not use the function, a wrong password never passes, the admin may.
+            Assert.False(Password.Validate("worker", Password.GetMD5Hash("secret"), function, false));
+            Assert.False(Password.Validate("admin", Password.GetMD5Hash("wrong"), function, false));
+            Assert.True(Password.Validate("admin", Password.GetMD5Hash("admin"), function, true));
+            Assert.Equal("admin", Password.PW.CurrentUser);
+
+            string loggedOff = null;
+            Password.delLogoff handler = (u, expired) => loggedOff = u;
+            Password.OnLogoff += handler;
+            Password.Logoff(true, "test");
+            Password.OnLogoff -= handler;
+            Assert.Equal("admin", loggedOff);
+            Assert.True(Password.PW.LoginExpired);
+
+            // Saved and read again, the tables keep the role list of the function.
+            Password.SavePasswordTables();
+            Password.LoadPasswordTables();
+            Assert.Equal(new[] { Password.g_Role_ADMIN }, Password.PW.Controls[function]);
+            Assert.Null(Password.PW.Controls[Guid.NewGuid()]);
+        }
+    }
+}
