@@ -18,6 +18,9 @@ namespace ac.aControl
 
         public string ExecuteExePath { get; set; } = "";
 
+        /// <summary>The start-up picture that the firmware recovery window shows behind its progress.</summary>
+        public static Image CurrentBootImage { get; set; }
+
         public BootMessage()
         {
             FormBorderStyle = FormBorderStyle.None;

@@ -147,6 +147,40 @@ namespace ac.aControl.Classes.HelpWrappers
     {
         public const int SetupPort = 9999;
 
+        /// <summary>Sends one line to the setup menu and reads what it answers.</summary>
+        private static void Send(NetworkStream stream, string line)
+        {
+            var b = Encoding.ASCII.GetBytes(line + "\r");
+            stream.Write(b, 0, b.Length);
+            Thread.Sleep(300);
+            var buffer = new byte[4096];
+            try { while (stream.DataAvailable) stream.Read(buffer, 0, buffer.Length); }
+            catch (IOException) { }
+        }
+
+        /// <summary>Restarts the XPort: opens its setup menu and leaves it with "save and exit".</summary>
+        public static bool Reboot(string ip, string password)
+        {
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    if (!client.ConnectAsync(ip, SetupPort).Wait(3000)) return false;
+                    var stream = client.GetStream();
+                    stream.ReadTimeout = 3000;
+                    Send(stream, "");
+                    if (!string.IsNullOrEmpty(password)) Send(stream, password);
+                    Send(stream, "9");
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.Log(ex, "XPortUtils.Reboot");
+                return false;
+            }
+        }
+
         public static bool ChangeIpConfigByTelnet(IPAddress oldIp, string password, string setupPassword, IPAddress newIp,
             IPAddress gateway, IPAddress subnetMask, bool dhcp, string dhcpName)
         {
@@ -157,15 +191,7 @@ namespace ac.aControl.Classes.HelpWrappers
                     if (!client.ConnectAsync(oldIp, SetupPort).Wait(3000)) return false;
                     var stream = client.GetStream();
                     stream.ReadTimeout = 3000;
-                    Action<string> send = s =>
-                    {
-                        var b = Encoding.ASCII.GetBytes(s + "\r");
-                        stream.Write(b, 0, b.Length);
-                        Thread.Sleep(300);
-                        var buffer = new byte[4096];
-                        try { while (stream.DataAvailable) stream.Read(buffer, 0, buffer.Length); }
-                        catch (IOException) { }
-                    };
+                    Action<string> send = s => Send(stream, s);
                     send("");
                     if (!string.IsNullOrEmpty(setupPassword)) send(setupPassword);
                     send("0");
