@@ -28,9 +28,11 @@ namespace aControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Printer><Name>NG printer</Name><Series>NG</Series>" +
                 "<InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + "</Interface>" +
                 "<AutoConnect>True</AutoConnect></Printer></config>");
-            // No web services in this test: their ports are fixed in the settings.
+            // The web services on free ports of this machine's loopback.
+            _restUrl = "http://127.0.0.1:" + FreePort() + "/acontrol/";
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language></config>");
+                "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language>" +
+                "<WebServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</WebServicePath><RestServicePath>" + _restUrl + "</RestServicePath></config>");
             Filesystem.DataPathCommon = _dir;
             Filesystem.DataPathLocal = _dir;
             // The program reads its tab and flag images from Img beside the running executable
@@ -44,6 +46,17 @@ namespace aControl.Tests
             Directory.CreateDirectory(to);
             foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
             foreach (var dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        private readonly string _restUrl;
+
+        private static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public void Dispose()
@@ -66,9 +79,9 @@ namespace aControl.Tests
         private static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
         [Fact]
-        public void StartOpensTheMainWindowConnectsTheConfiguredPrinterAndSavesOnClose()
+        public void StartOpensTheMainWindowConnectsThePrinterServesRestAndSavesOnClose()
         {
-            Program.WebService = false;
+            Program.WebService = true;
             // A fresh start: the configuration, controllers and main window of earlier tests are dropped.
             typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             FormControllerManager.DefInstance = null;
@@ -100,6 +113,15 @@ namespace aControl.Tests
                 // AutoConnect: the tile's printer is connected to the stand-in at the start.
                 var controller = OnUi(() => FormControllerManager.DefInstance.ControllerList.Single());
                 Assert.True(WaitFor(() => OnUi(() => controller.Driver != null && controller.Driver.IsConnected), 60));
+
+                // The REST service of the start answers on the configured loopback address.
+                string version = null;
+                Assert.True(WaitFor(() =>
+                {
+                    using (var web = new System.Net.WebClient { Credentials = new System.Net.NetworkCredential("admin", "admin") })
+                        version = web.DownloadString(_restUrl + "Version");
+                    return version.Contains("CAL:");
+                }, 30), version);
 
                 OnUi(() => { Program.Mdi.Close(); return true; });
                 Assert.True(run.Join(30000));

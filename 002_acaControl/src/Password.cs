@@ -198,6 +198,8 @@ namespace ac.aControl
             var roles = PW.Controls[id];
             if (roles.Contains(g_Role_AUTOLOGIN)) return true;
             if (PW.LoginExpired || string.IsNullOrEmpty(PW.CurrentUser)) return false;
+            // A login set from outside (aControl_Driver_Cmd's -username/-password) must carry the user's password.
+            if (!AppConfig.GetInstance.PasswordsLdap && !ValidatePassword(PW.CurrentUser, PW.CurrentPassword, id)) return false;
             var role = RoleOf(PW.CurrentUser);
             return role == g_Role_ADMIN || roles.Contains(role);
         }
