@@ -145,7 +145,7 @@ namespace ac.NGLibrary
         /// <summary>Asks the printer which format is loaded: the slot (3 digits) and its name.</summary>
         public virtual string RequestSlotAndFormat() => SLotAndFormat;
 
-        /// <summary>Slot (3 digits) and name of the loaded format, "000" + NoFormat when there is none.</summary>
+        /// <summary>Slot (3 digits) and name of the loaded format, "000" + NoFormat when there is none; set: a slot, with or without the name.</summary>
         public virtual string SLotAndFormat
         {
             get
@@ -156,7 +156,9 @@ namespace ac.NGLibrary
             }
             set
             {
-                if (value != null && value.Length >= 3 && value.Substring(3) != NoFormat) SetSlot(value.Substring(0, 3));
+                // The screens also hand a bare slot number ("0", "11").
+                if (value != null && value.Length > 0 && value.Length < 3) SetSlot(value);
+                else if (value != null && value.Length >= 3 && value.Substring(3) != NoFormat) SetSlot(value.Substring(0, 3));
             }
         }
 

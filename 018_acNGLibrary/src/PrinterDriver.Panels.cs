@@ -339,7 +339,8 @@ namespace ac.NGLibrary
 
         /// <summary>
         /// Shows only the buttons meant for this printer: a control whose SupportedPrinter list is set
-        /// stays visible when the list holds the printer's family (or the one given).
+        /// stays visible when the list holds the printer's family (or the one given). A list that also names printer
+        /// types of other product lines (values above the families) is left to the panel's own series rules.
         /// </summary>
         public virtual void CheckButtons(Control.ControlCollection controls, SupportedPrinter printer = SupportedPrinter.None)
         {
@@ -349,7 +350,7 @@ namespace ac.NGLibrary
             {
                 var p = c.GetType().GetProperty("SupportedPrinter", typeof(SupportedPrinter[]));
                 var list = p?.GetValue(c, null) as SupportedPrinter[];
-                if (list != null && list.Length > 0)
+                if (list != null && list.Length > 0 && list.All(t => t <= SupportedPrinter.Printer_IJ))
                     c.Visible = list.Contains(family);
                 CheckButtons(c.Controls, printer);
             }
