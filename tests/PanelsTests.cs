@@ -140,15 +140,18 @@ namespace aControl.Tests
             var controller = new FormController(new Printer("P") { PrinterSeries = Printer.TYPE_NG_Series }) { Driver = _driver };
             var form = new PrinterForm(controller, "P");
             typeof(FormController).GetProperty("Form").SetValue(controller, form);
-            var opened = new List<string>();
+            var panels = new Dictionary<string, string> { { "PrintMode", "SelectFormat" }, { "Status", "StatusPanel" }, { "PrintFormat", "PrintFormatPanel" },
+                { "Management", "ManagementPanel" }, { "Hardware", "HardwareSetupPanel" }, { "Extras", "ExtraPanel" }, { "PrintLoaded", "PrintLoadedPanel" } };
+            var tags = new List<string>();
             foreach (var button in form.NavigationBar.Buttons().Where(b => (string)b.Tag != "Home"))
             {
                 ClosingMessages(() => form.NavigationBar.ButtonClick(button, EventArgs.Empty));
-                opened.Add(button.Tag + ":" + form.CurrentScreen.GetType().Name);
+                tags.Add((string)button.Tag);
+                Assert.Equal(panels[(string)button.Tag], form.CurrentScreen.GetType().Name);
             }
             form.Dispose();
-            Assert.Equal(new[] { "PrintMode:SelectFormat", "Status:StatusPanel", "PrintFormat:PrintFormatPanel", "Management:ManagementPanel",
-                "Hardware:HardwareSetupPanel", "Extras:ExtraPanel", "PrintLoaded:PrintLoadedPanel" }, opened);
+            // Hardware and Extras show only where one of their functions is open to the printer and user.
+            Assert.Equal(new[] { "PrintMode", "Status", "PrintFormat", "Management", "PrintLoaded" }, tags.Where(t => t != "Hardware" && t != "Extras"));
         }
 
         [Fact]

@@ -68,11 +68,13 @@ namespace ac.aControl
                         if (IsBroker())
                         {
                             webserviceBindingBasicHttp.Security.Mode = BasicHttpSecurityMode.None;
+                            webserviceBindingBasicHttp.Security.Transport.ClientCredentialType = HttpClientCredentialType.None; // Mono asks for it in mode None too
                         }
                         _webservice.AddServiceEndpoint(typeof(Iws_acontrol),
                             webserviceBindingBasicHttp, "");
                         _webservice.Credentials.UserNameAuthentication.UserNamePasswordValidationMode = System.ServiceModel.Security.UserNamePasswordValidationMode.Custom;
                         _webservice.Credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new ServiceValidator();
+                        _webservice.Description.Behaviors.Add(new ServiceCredentialsParameter());
                         _serviceInitialized = Addbehaviors(_webservice, webserviceUri);
                         AddServiceHandlers_rs(_rs_acontrol);
                         WebHttpBinding restWebBinding = new WebHttpBinding() {
