@@ -130,6 +130,9 @@ namespace aControl.Tests
                 var saved = File.ReadAllText(Path.Combine(_dir, "Config", "Config.xml"));
                 Assert.Contains("<Language>en</Language>", saved);
                 Assert.Contains("<ViewHorizontal>", saved);
+                // ... and the user settings, read back as the next start reads them.
+                ac.aControl.Properties.Settings.Default.Reload();
+                Assert.Equal("http://127.0.0.1:8086/acontrol/", ac.aControl.Properties.Settings.Default.RestURL);
             }
             finally
             {

@@ -216,6 +216,8 @@ namespace ac.aControl
                     Settings.Default.Width = Mdi.Width;
                     Settings.Default.Height = Mdi.Height;
                 }
+                // Mono saves a setting that was only read as an empty value: each value is set again before saving.
+                foreach (System.Configuration.SettingsPropertyValue value in Settings.Default.PropertyValues) value.PropertyValue = value.PropertyValue;
                 Settings.Default.Save();
                 AppConfig.GetInstance.SaveConfig();
             }
