@@ -176,6 +176,17 @@ namespace ac.NGLibrary.NGModels
             return RequestStatus() != null ? "" : null;
         }
 
+        /// <summary>The model from ZRS; asked for when a connection has read no status yet (a connect without Initialize).</summary>
+        public override string PrinterDescription
+        {
+            get
+            {
+                if (base.PrinterDescription == "" && IsConnected && !IsDemoMode) RequestStatus();
+                return base.PrinterDescription;
+            }
+            set { base.PrinterDescription = value; }
+        }
+
         /// <summary>ZRS: model and firmware ("NGT   4.12"), mode, slot and format, error code, print count.</summary>
         private string[] RequestStatus()
         {
