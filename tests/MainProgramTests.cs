@@ -41,7 +41,7 @@ namespace aControl.Tests
             if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
         }
 
-        private static void CopyFolder(string from, string to)
+        internal static void CopyFolder(string from, string to)
         {
             Directory.CreateDirectory(to);
             foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
@@ -50,7 +50,7 @@ namespace aControl.Tests
 
         private readonly string _restUrl;
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             listener.Start();
@@ -65,7 +65,7 @@ namespace aControl.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        private static bool WaitFor(Func<bool> condition, int seconds)
+        internal static bool WaitFor(Func<bool> condition, int seconds)
         {
             var end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
@@ -76,7 +76,7 @@ namespace aControl.Tests
             return false;
         }
 
-        private static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
+        internal static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
         [Fact]
         public void StartOpensTheMainWindowConnectsThePrinterServesRestAndSavesOnClose()

@@ -13,6 +13,7 @@ using ac.Controls;
 using PrinterStandIn;
 using Program = ac.aControl.Program;
 using Xunit;
+using static aControl.Tests.MainProgramTests;
 
 namespace aControl.Tests
 {
@@ -43,40 +44,11 @@ namespace aControl.Tests
             if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
         }
 
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        private static void CopyFolder(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
-            foreach (var dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
-        }
-
         public void Dispose()
         {
             _printer.Stop();
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
-
-        private static bool WaitFor(Func<bool> condition, int seconds)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (DateTime.Now < end)
-            {
-                try { if (condition()) return true; } catch (Exception) { }
-                Thread.Sleep(200);
-            }
-            return false;
-        }
-
-        private static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
         private string Rest(string call)
         {
