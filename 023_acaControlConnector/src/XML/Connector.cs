@@ -53,14 +53,13 @@ namespace ac.aControl.XML
         public MemberElement<CMDType> CMD => new MemberElement<CMDType>(Node, "CMD", n => new CMDType(n));
     }
 
-    /// <summary>A command: action (SetVariable, SetParameter, SetCounter, LoadFormat, LoadConfiguration, Configuration...) and its values.</summary>
-    public class CMDType : TypeBase
+    /// <summary>What a command, a variable and a parameter share: name, value, id and where the value comes from.</summary>
+    public abstract class SourceType : TypeBase
     {
-        public CMDType(System.Xml.XmlNode node) : base(node)
+        protected SourceType(System.Xml.XmlNode node) : base(node)
         {
         }
 
-        public StringAttribute action => new StringAttribute(Node, "action");
         public StringAttribute name
         {
             get => new StringAttribute(Node, "name");
@@ -68,7 +67,6 @@ namespace ac.aControl.XML
         }
         public StringAttribute value2 => new StringAttribute(Node, "value");
         public StringAttribute id => new StringAttribute(Node, "id");
-        public StringAttribute sql => new StringAttribute(Node, "sql");
         public StringAttribute fields => new StringAttribute(Node, "fields");
         public StringAttribute keyfield => new StringAttribute(Node, "keyfield");
         public StringAttribute table => new StringAttribute(Node, "table");
@@ -78,6 +76,17 @@ namespace ac.aControl.XML
         public StringAttribute dbtype => new StringAttribute(Node, "dbtype");
         public StringAttribute base64 => new StringAttribute(Node, "base64");
         public StringAttribute prompt => new StringAttribute(Node, "prompt");
+    }
+
+    /// <summary>A command: action (SetVariable, SetParameter, SetCounter, LoadFormat, LoadConfiguration, Configuration...) and its values.</summary>
+    public class CMDType : SourceType
+    {
+        public CMDType(System.Xml.XmlNode node) : base(node)
+        {
+        }
+
+        public StringAttribute action => new StringAttribute(Node, "action");
+        public StringAttribute sql => new StringAttribute(Node, "sql");
         public IntAttribute start => new IntAttribute(Node, "start");
         public IntAttribute stop => new IntAttribute(Node, "stop");
         public IntAttribute step => new IntAttribute(Node, "step");
@@ -100,7 +109,7 @@ namespace ac.aControl.XML
     }
 
     /// <summary>A variable: name and value, or where the value comes from (sql, table, fields, keyfield).</summary>
-    public class VariableType : TypeBase
+    public class VariableType : SourceType
     {
         public VariableType(System.Xml.XmlNode node) : base(node)
         {
@@ -114,23 +123,7 @@ namespace ac.aControl.XML
             }
         }
 
-        public StringAttribute name
-        {
-            get => new StringAttribute(Node, "name");
-            set => name.Value = value?.Value;
-        }
-        public StringAttribute value2 => new StringAttribute(Node, "value");
-        public StringAttribute id => new StringAttribute(Node, "id");
         public MemberAttribute_sql sql => new MemberAttribute_sql(Node, "sql");
-        public StringAttribute fields => new StringAttribute(Node, "fields");
-        public StringAttribute keyfield => new StringAttribute(Node, "keyfield");
-        public StringAttribute table => new StringAttribute(Node, "table");
-        public StringAttribute global => new StringAttribute(Node, "global");
-        public StringAttribute configuration => new StringAttribute(Node, "configuration");
-        public StringAttribute database => new StringAttribute(Node, "database");
-        public StringAttribute dbtype => new StringAttribute(Node, "dbtype");
-        public StringAttribute base64 => new StringAttribute(Node, "base64");
-        public StringAttribute prompt => new StringAttribute(Node, "prompt");
     }
 
     /// <summary>A counter: start, stop, step, duration (prints per step) and value.</summary>
@@ -164,29 +157,13 @@ namespace ac.aControl.XML
     }
 
     /// <summary>A printer parameter: name and value.</summary>
-    public class ParameterType : TypeBase
+    public class ParameterType : SourceType
     {
         public ParameterType(System.Xml.XmlNode node) : base(node)
         {
         }
 
-        public StringAttribute name
-        {
-            get => new StringAttribute(Node, "name");
-            set => name.Value = value?.Value;
-        }
-        public StringAttribute value2 => new StringAttribute(Node, "value");
-        public StringAttribute id => new StringAttribute(Node, "id");
         public StringAttribute sql => new StringAttribute(Node, "sql");
-        public StringAttribute fields => new StringAttribute(Node, "fields");
-        public StringAttribute keyfield => new StringAttribute(Node, "keyfield");
-        public StringAttribute table => new StringAttribute(Node, "table");
-        public StringAttribute global => new StringAttribute(Node, "global");
-        public StringAttribute configuration => new StringAttribute(Node, "configuration");
-        public StringAttribute database => new StringAttribute(Node, "database");
-        public StringAttribute dbtype => new StringAttribute(Node, "dbtype");
-        public StringAttribute base64 => new StringAttribute(Node, "base64");
-        public StringAttribute prompt => new StringAttribute(Node, "prompt");
     }
 
     /// <summary>An image.</summary>
