@@ -1,9 +1,24 @@
 using System.Net;
 using System.Net.NetworkInformation;
 
-namespace ac.aControl.Classes.HelpWrappers
+namespace LorveNex
 {
-    public partial class cPing
+    internal class cPing
     {
+        public bool Ping(string sIP, int iTimeout)
+        {
+            try
+            {
+                var ping = new Ping();
+                var pReply = ping.Send(IPAddress.Parse(sIP), iTimeout);
+                if (pReply.Status == IPStatus.Success)
+                    return true;
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
     }
 }

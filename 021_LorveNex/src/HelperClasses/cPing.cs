@@ -4,7 +4,7 @@ using System.Net.NetworkInformation;
 
 namespace ac.aControl.Classes.HelpWrappers
 {
-	public partial class cPing
+	public class cPing
 	{
 		/// <summary>Ping a target, simple interface</summary>
 		/// <param name="sIP">IP address of the target</param>

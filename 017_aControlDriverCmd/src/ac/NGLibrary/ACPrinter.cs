@@ -663,7 +663,7 @@ namespace ac.NGLibrary
         /// A null name throws on ToLower inside the try, is logged, and yields an empty string, the
         /// same as an unknown name; callers cannot tell these apart from a genuinely empty value.
         /// </summary>
-        public virtual string GetProperty(string propertyName)
+        public string GetProperty(string propertyName)
         {
             try
             {
@@ -1096,7 +1096,7 @@ namespace ac.NGLibrary
         /// Must stay in step with the branches of SetProperty: a name listed here but not handled
         /// there is reported as writable yet every set returns false.
         /// </summary>
-        public virtual List<string> GetPropertyNames_RW()
+        public List<string> GetPropertyNames_RW()
         {
             var res = new List<string>();
 
@@ -1180,7 +1180,7 @@ namespace ac.NGLibrary
         /// This is the advertised list of names; Busy, IsIdle and IsBusy appear here but have no
         /// branch in GetProperty, so reading them yields an empty string.
         /// </summary>
-        public virtual List<string> GetPropertyNames()
+        public List<string> GetPropertyNames()
         {
             var res = new List<string>();
             try
