@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Principal;
+using System.Text.RegularExpressions;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
@@ -90,6 +91,7 @@ namespace ac.aControl
                 return;
             }
             if (reload) FormControllerManager.DefInstance = null;
+            FormControllerManager.DefInstance.UpdatePrinterGroups();
             flPrinterPanel.SuspendLayout();
             foreach (var button in PrinterInfoButtons) button.Dispose();
             PrinterInfoButtons.Clear();
@@ -114,7 +116,7 @@ namespace ac.aControl
             SetPrinterView(horizontal);
         }
 
-        /// <summary>Horizontal: each tile as wide as the panel, one under another; else side by side.</summary>
+        /// <summary>Horizontal: each tile as wide as the panel, one under another; else side by side at a tile's own width.</summary>
         public void ScalePrinterPanel(bool horizontal = true)
         {
             if (flPrinterPanel == null) return;
@@ -127,8 +129,10 @@ namespace ac.aControl
             flPrinterPanel.WrapContents = !horizontal;
             flPrinterPanel.AutoScroll = true;
             var width = flPrinterPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6;
+            if (!horizontal)
+                using (var tile = new PrinterInfoButton()) width = tile.Width;
             foreach (var button in PrinterInfoButtons)
-                if (horizontal && width > 0) button.Width = width;
+                if (width > 0) button.Width = width;
         }
 
         /// <summary>Keeps the chosen view in the menu and the configuration.</summary>
@@ -166,11 +170,16 @@ namespace ac.aControl
             }
         }
 
-        /// <summary>Starts watching the file-parser data files that are mapped to control files.</summary>
+        /// <summary>
+        /// Starts watching the file-parser data files that are mapped to control files, and each
+        /// printer group's folder, whose files go on to the group's printers.
+        /// </summary>
         public static void InitFileparser()
         {
             if (!Program.FileParser) return;
             PrinterGroup.AddMappedFileSystemWatcher();
+            foreach (var group in FormControllerManager.DefInstance.ControllerListGroups)
+                PrinterGroup.AddFileWatcher(group, AppConfig.GetInstance.FileParserPath + Regex.Replace(group.Printer.PrinterName, @"[^\w\._1234567890]", ""));
         }
 
         /// <summary>Warns when a folder's drive has less than 10 % free.</summary>

@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using System.Threading;
@@ -351,7 +352,9 @@ namespace ac.aControl
 				var xmlDocument = new XmlDocument();
 				xmlDocument.Load(PG.FileName);
 				XmlNode xmlNode = xmlDocument.SelectSingleNode("//PrinterGroup_Controls");
-				var soapFormatter = new SoapFormatter();
+				var surrogates = new SurrogateSelector();
+				surrogates.AddSurrogate(typeof(DateTime), new StreamingContext(StreamingContextStates.All), new DateTimeSurrogate());
+				var soapFormatter = new SoapFormatter { SurrogateSelector = surrogates };
 				if (xmlNode != null)
 					PG.Controls =
 						(Hashtable)
@@ -1334,5 +1337,16 @@ namespace ac.aControl
 		public delegate void delUpdateStatus(FormController FormController);
 	    public static bool Locked { get; set; }
 	    private static bool disconnecting;
+
+		/// <summary>
+		/// Mono's SoapFormatter reads a DateTime field (strucPrinterGroup.CreatedDate) and then
+		/// completes it as a serialized object without data, which throws; this keeps the value read.
+		/// </summary>
+		private sealed class DateTimeSurrogate : ISerializationSurrogate
+		{
+			public void GetObjectData(object obj, SerializationInfo info, StreamingContext context) { }
+
+			public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector) => obj;
+		}
 	}
 }

@@ -48,7 +48,7 @@ namespace ac.aControl
         public static bool UseHostNames;
         public static bool UseUSBPorts = true;
         public static bool WebService = true;
-        public static bool TransparentProxy;
+        public static bool TransparentProxy = true;
         public static bool PluginSupport = true;
         public static bool DisableRegistration;
         public static bool DocumentStorageEnabled = true;

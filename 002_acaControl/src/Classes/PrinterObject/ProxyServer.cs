@@ -35,7 +35,7 @@ namespace ac.aControl.Classes.PrinterObject
         {
             foreach (var item in ConnectionThreads)
             {
-                if (item.Key.Name != null && !item.Key.Name.StartsWith("#", StringComparison.Ordinal))
+                if (item.Key.Name != null && !item.Key.Name.StartsWith("#", StringComparison.Ordinal) || threadName != "" && item.Key.Name != "#" + threadName)
                     continue;
                 var client = (TcpRedirect.Client)item.Value;
 
