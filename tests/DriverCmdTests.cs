@@ -67,6 +67,15 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void AWrongPasswordOrAnUnknownUserIsRefused()
+        {
+            // Checked against the program's users (admin/admin by default); the printer's setting is left alone.
+            Assert.EndsWith("password authentification failed", Run("-password=wrong", "-set=PrintDelay,30").Trim());
+            Assert.EndsWith("password authentification failed", Run("-username=nobody", "-set=PrintDelay,30").Trim());
+            Assert.Equal("0", _printer.Settings["PrintDelay"]);
+        }
+
+        [Fact]
         public void AnUnknownPrinterAddressHasNoDriver()
         {
             Assert.Equal("no driver", Run("-ip=127.0.0.2").Trim());

@@ -167,6 +167,8 @@ namespace ac.aControl
         {
             if (id == Guid.Empty) return true;
             if (id != gITWSERVICE && !AppConfig.GetInstance.Passwords) return true;
+            // A remote login (aControl_Driver_Cmd's -username/-password) is checked against the tables, without the login dialog.
+            if (id == gREMOTE_LOGIN) return Validate(PW.CurrentUser, PW.CurrentPassword, id, false);
             if (IsAllowed(id)) return true;
             var dialog = PasswordDialog.DefInstance(id);
             dialog.Clear();
@@ -198,7 +200,7 @@ namespace ac.aControl
             var roles = PW.Controls[id];
             if (roles.Contains(g_Role_AUTOLOGIN)) return true;
             if (PW.LoginExpired || string.IsNullOrEmpty(PW.CurrentUser)) return false;
-            // A login set from outside (aControl_Driver_Cmd's -username/-password) must carry the user's password.
+            // The logged-in user's password must still be the user's.
             if (!AppConfig.GetInstance.PasswordsLdap && !ValidatePassword(PW.CurrentUser, PW.CurrentPassword, id)) return false;
             var role = RoleOf(PW.CurrentUser);
             return role == g_Role_ADMIN || roles.Contains(role);

@@ -448,6 +448,7 @@ namespace aControl_Driver_Cmd
                             auth = false;
                             if ((!string.IsNullOrEmpty(username)) && (!string.IsNullOrEmpty(password)))
                             {
+                                Password.InitializePasswordTables();
                                 Password.PW.CurrentUser = username;
                                 Password.PW.CurrentPassword = Password.GetMD5Hash(password);
                                 auth = Password.CheckPassword(Password.gREMOTE_LOGIN, true);
