@@ -33,7 +33,7 @@ namespace aControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Printer><Name>NG printer</Name><Series>NG</Series>" +
                 "<InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + "</Interface>" +
                 "<AutoConnect>True</AutoConnect></Printer></config>");
-            // The service addresses of the configuration, on free ports of this machine.
+            // The service addresses of the configuration, on free ports; on Linux the program serves them on this machine's address.
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language>" +
                 "<WebServicePath>http://127.0.0.1:" + _soapPort + "/acontrol/</WebServicePath>" +
@@ -50,10 +50,14 @@ namespace aControl.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        private string Rest(string call)
+        // The services on the addresses that the program reports, with basic authentication.
+        private string Rest(string call, string password = "admin")
         {
             using (var web = new WebClient { Encoding = Encoding.UTF8 })
-                return web.DownloadString("http://127.0.0.1:" + _restPort + "/acontrol/" + call);
+            {
+                web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("admin:" + password));
+                return web.DownloadString(ApplicationForm.RestServicePath + call);
+            }
         }
 
         private string Soap(string operation, string user, string password)
@@ -63,7 +67,7 @@ namespace aControl.Tests
                 web.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
                 web.Headers["SOAPAction"] = "\"http://webservices.tortalin.com/printer/Iws_acontrol/" + operation + "\"";
                 web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
-                return web.UploadString("http://127.0.0.1:" + _soapPort + "/acontrol/",
+                return web.UploadString(ApplicationForm.WebServicePath,
                     "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + operation +
                     " xmlns=\"http://webservices.tortalin.com/printer\"/></s:Body></s:Envelope>");
             }
@@ -94,6 +98,8 @@ namespace aControl.Tests
                 // SOAP with basic authentication against the program's users.
                 Assert.Contains("-R CAL:-1</VersionResult>", Soap("Version", "admin", "admin"));
                 var refused = Assert.Throws<WebException>(() => Soap("Version", "admin", "wrong"));
+                Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
+                refused = Assert.Throws<WebException>(() => Rest("Version", "wrong"));
                 Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
                 Assert.Equal("true", Rest("Auth/X/admin"));
                 Assert.Equal("false", Rest("Auth/X/wrong"));

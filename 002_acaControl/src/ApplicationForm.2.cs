@@ -7,9 +7,13 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using System.Net;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
+using System.Text;
 using System.Xml.Serialization;
 
 using ac.aControl.Classes.Config;
@@ -93,7 +97,8 @@ namespace ac.aControl
                         Uri restserviceUri = new Uri(restServicePath);
                         _restservice?.Abort();
                         _restservice = new WebServiceHost(_rs_acontrol, new Uri[] { restserviceUri });
-                        _restservice.AddServiceEndpoint(typeof(Irs_tortalin_acontrol), restWebBinding, "");
+                        var restEndpoint = _restservice.AddServiceEndpoint(typeof(Irs_tortalin_acontrol), restWebBinding, "");
+                        if (!IsBroker()) restEndpoint.Behaviors.Add(new RestAuthentication());
                         _restservice.Credentials.UserNameAuthentication.UserNamePasswordValidationMode = System.ServiceModel.Security.UserNamePasswordValidationMode.Custom;
                         _restservice.Credentials.UserNameAuthentication.CustomUserNamePasswordValidator = new ServiceValidator();
                         _serviceInitialized = Addbehaviors(_restservice, restserviceUri);
@@ -422,6 +427,66 @@ namespace ac.aControl
             rs.GetNativeDeviceInfoEvent += new rs_acontrol.GetNativeDeviceInfoHandler(WsTortalinAcontrol.GetNativeDeviceInfo);
             // public rs_getallnativedeviceinfos&
             rs.GetAllNativeDeviceInfosEvent += new rs_acontrol.GetAllNativeDeviceInfosHandler(WsTortalinAcontrol.GetAllNativeDeviceInfos);
+        }
+
+        /// <summary>
+        /// Mono's WebHttpBinding leaves its HTTP transport anonymous, whatever its security says, so the REST
+        /// service would serve any caller. Each REST operation therefore checks the caller's basic login with
+        /// the ServiceValidator first and answers 401 without running. On .NET the transport checks it, and
+        /// WCF sets the operations' invokers only after this behavior.
+        /// </summary>
+        private sealed class RestAuthentication : IEndpointBehavior
+        {
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                foreach (var operation in endpointDispatcher.DispatchRuntime.Operations)
+                    if (operation.Invoker != null) operation.Invoker = new AuthenticatedInvoker(operation.Invoker);
+            }
+
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime) { }
+
+            public void Validate(ServiceEndpoint endpoint) { }
+        }
+
+        private sealed class AuthenticatedInvoker : IOperationInvoker
+        {
+            private readonly IOperationInvoker _invoker;
+
+            public AuthenticatedInvoker(IOperationInvoker invoker) { _invoker = invoker; }
+
+            public bool IsSynchronous => _invoker.IsSynchronous;
+
+            public object[] AllocateInputs() => _invoker.AllocateInputs();
+
+            public object Invoke(object instance, object[] inputs, out object[] outputs)
+            {
+                outputs = new object[0];
+                return Authenticated() ? _invoker.Invoke(instance, inputs, out outputs) : null;
+            }
+
+            public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state) => _invoker.InvokeBegin(instance, inputs, callback, state);
+
+            public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result) => _invoker.InvokeEnd(instance, out outputs, result);
+
+            private static bool Authenticated()
+            {
+                try
+                {
+                    var header = WebOperationContext.Current.IncomingRequest.Headers[HttpRequestHeader.Authorization] ?? "";
+                    var login = Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(header.IndexOf(' ') + 1)));
+                    new ServiceValidator().Validate(login.Substring(0, login.IndexOf(':')), login.Substring(login.IndexOf(':') + 1));
+                    return true;
+                }
+                catch (Exception)
+                {
+                    WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.Unauthorized;
+                    WebOperationContext.Current.OutgoingResponse.Headers[HttpResponseHeader.WwwAuthenticate] = "Basic realm=\"\"";
+                    WebOperationContext.Current.OutgoingResponse.SuppressEntityBody = true;
+                    return false;
+                }
+            }
         }
     }
 }
