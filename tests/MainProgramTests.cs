@@ -28,11 +28,10 @@ namespace aControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Printer><Name>NG printer</Name><Series>NG</Series>" +
                 "<InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + "</Interface>" +
                 "<AutoConnect>True</AutoConnect></Printer></config>");
-            // The web services on free ports of this machine's loopback.
-            _restUrl = "http://127.0.0.1:" + FreePort() + "/acontrol/";
+            // The web services on free ports; on Linux the program serves them on this machine's address.
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language>" +
-                "<WebServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</WebServicePath><RestServicePath>" + _restUrl + "</RestServicePath></config>");
+                "<WebServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</WebServicePath><RestServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</RestServicePath></config>");
             Filesystem.DataPathCommon = _dir;
             Filesystem.DataPathLocal = _dir;
             // The program reads its tab and flag images from Img beside the running executable
@@ -47,8 +46,6 @@ namespace aControl.Tests
             foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
             foreach (var dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
-
-        private readonly string _restUrl;
 
         internal static int FreePort()
         {
@@ -114,14 +111,15 @@ namespace aControl.Tests
                 var controller = OnUi(() => FormControllerManager.DefInstance.ControllerList.Single());
                 Assert.True(WaitFor(() => OnUi(() => controller.Driver != null && controller.Driver.IsConnected), 60));
 
-                // The REST service of the start answers on the configured loopback address.
+                // The REST service of the start answers on the address that the program reports: this machine's.
                 string version = null;
                 Assert.True(WaitFor(() =>
                 {
                     using (var web = new System.Net.WebClient { Credentials = new System.Net.NetworkCredential("admin", "admin") })
-                        version = web.DownloadString(_restUrl + "Version");
+                        version = web.DownloadString(ApplicationForm.RestServicePath + "Version");
                     return version.Contains("CAL:");
                 }, 30), version);
+                Assert.Equal(ac.aControl.Classes.PrinterObject.Network.RequestMyIp(), new Uri(ApplicationForm.RestServicePath).Host);
 
                 OnUi(() => { Program.Mdi.Close(); return true; });
                 Assert.True(run.Join(30000));

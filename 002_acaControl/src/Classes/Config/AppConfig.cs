@@ -423,6 +423,7 @@ namespace ac.aControl.Classes.Config {
 		/// </summary>
 		public static string ReplaceLocalIP(string ip) {
 			if (Program.LinuxOS) {
+				ip = ip.Replace("127.0.0.1", Network.RequestMyIp());
 				ip = ip.Replace("localhost", Network.RequestMyIp());
 				return ip;
 			}
