@@ -10,7 +10,8 @@ namespace aControl.Tests
     {
         internal static void Usable(Control screen)
         {
-            foreach (var parent in new[] { screen }.Concat(All(screen)))
+            // Mono lays a NumericUpDown's text box under its own spinner: its parts are not checked.
+            foreach (var parent in new[] { screen }.Concat(All(screen)).Where(p => !(p is UpDownBase)))
             {
                 var shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
                 foreach (var control in shown)
