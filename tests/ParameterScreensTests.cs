@@ -127,12 +127,12 @@ namespace aControl.Tests
                 list.SubItemSelected = 1;
                 list.SMKDoubleClick(this, null);
                 Assert.True(list.EditBox.Visible);
-                list.EditBox.Focus();
+                controller.Form.Activate();
+                Assert.True(MainProgramTests.WaitFor(() => Pumped(list.EditBox.Focus), 5));
                 list.EditBox.Text = "66";
                 // Pressing Change takes the focus from the edited value first.
                 var change = (Button)panel.Controls["cmdApply"];
-                change.Focus();
-                Assert.False(list.EditBox.Visible);
+                Assert.True(MainProgramTests.WaitFor(() => Pumped(change.Focus) && !list.EditBox.Visible, 5));
                 change.PerformClick();
                 Assert.Equal(new byte[] { 66 }, driver.RequestConfiguration("TPH_CONTRAST"));
             }
@@ -142,6 +142,12 @@ namespace aControl.Tests
                 driver.DestroyConnection();
                 server.Close();
             }
+        }
+
+        private static bool Pumped(Func<bool> step)
+        {
+            Application.DoEvents();
+            return step();
         }
     }
 }
