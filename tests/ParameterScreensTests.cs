@@ -23,13 +23,7 @@ namespace aControl.Tests
     {
         private readonly StandInPrinter _printer = new StandInPrinter();
 
-        public ParameterScreensTests()
-        {
-            Program.Mdi = null;
-            ApplicationForm.DefInstance = null;
-            FormControllerManager.DefInstance = null;
-            _printer.Start(0);
-        }
+        public ParameterScreensTests() => _printer.Start(0);
 
         public void Dispose()
         {
@@ -40,6 +34,10 @@ namespace aControl.Tests
         /// <summary>A printer window on the driver, shown at the main window's least size, as FormController creates it.</summary>
         private FormController Controller(PrinterDriver driver, string series, int port = 0)
         {
+            // The screens run on this thread, without the main window of an earlier test's program.
+            Program.Mdi = null;
+            ApplicationForm.DefInstance = null;
+            FormControllerManager.DefInstance = null;
             var printer = new Printer("P") { PrinterSeries = series, PInterfaceType = "Netzwerk", PInterface = "127.0.0.1:" + (port > 0 ? port : _printer.Port) };
             Assert.True(driver.CreateConnection(printer.PInterfaceType, printer.PInterface));
             driver.Initialize(CultureInfo.InvariantCulture);
