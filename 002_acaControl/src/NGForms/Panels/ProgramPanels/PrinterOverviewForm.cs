@@ -103,7 +103,7 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
             List<string> ips = ipRange.Length > 0
                 ? new NetworkParser().GetPossibleIPs(ipRange)
                 : new NetworkParser().GetPossibleIPsOfCurrentNetwork();
-            if (ips.Count == 0) return found;
+            if (ips == null || ips.Count == 0) return found;
             var searcher = new NetworkPrinterSearcher();
             var done = new ManualResetEvent(false);
             searcher.OnSearchFinished += (s, e) => done.Set();
