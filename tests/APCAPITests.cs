@@ -57,6 +57,9 @@ namespace aControl.Tests
             Assert.Throws<APCException>(() => _api.Commands.CONFIG_GET("NO_SUCH_KEY"));
             Assert.Equal(BitConverter.GetBytes((ushort)APCAPI.ERRORS.UNKNOWN_VARIABLE_OR_FONT_ID),
                 _api.Commands.VARIABLE_GET("NO_SUCH_VARIABLE").GetData());
+            // A variable set as the API sends it (type byte, name, value) is found by its name.
+            Assert.Equal(0, ((ResponseMessage)_api.Commands.VARIABLE_SET(1, "APCAPITestsLot", "L7")).ErrorID);
+            Assert.Equal("L7", _api.Commands.VARIABLE_GET("APCAPITestsLot").PlainText);
         }
 
         [Fact]

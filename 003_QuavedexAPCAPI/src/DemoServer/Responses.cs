@@ -830,10 +830,11 @@ namespace Quavedex.APCAPI.DemoServer
                 }
                 else if ((decimal)commandMessage.Command.COMMAND_ID == (decimal)APCAPI.COMMAND_IDS.ID_SET_VARIABLE)
                 {
-                    var asciiPrintvars = Encoding.UTF8.GetString(commandMessage.GetData()).Split("\0".ToCharArray()[0]);
+                    // type byte, name\0, value\0 (as Commands.VARIABLE_SET sends them)
+                    var asciiPrintvars = Encoding.UTF8.GetString(commandMessage.GetData(), 1, commandMessage.GetData().Length - 1).Split("\0".ToCharArray()[0]);
 
                     var aa = asciiPrintvars[0];
-                    var bb = new string(asciiPrintvars[0].Skip(3).ToArray());
+                    var bb = asciiPrintvars.Length > 1 ? asciiPrintvars[1] : "";
 
                     ushort error = (ushort)APCAPI.ERRORS.SUCCESS;
 

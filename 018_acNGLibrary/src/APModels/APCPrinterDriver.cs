@@ -72,6 +72,8 @@ namespace ac.NGLibrary.APModels
             }
             api.OnNotification += Api_OnNotification;
             _api = api;
+            // The link itself is the API's; the program's screens change under a lock on Connection.
+            Connection = new ConnectionManager();
             IsConnected = true;
             return true;
         }
@@ -125,6 +127,27 @@ namespace ac.NGLibrary.APModels
                 Log(ex, "Initialize", this);
                 return null;
             }
+        }
+
+        /// <summary>The firmware version; asked for when a connection has read none yet (a connect without Initialize).</summary>
+        public override string PrinterDescription
+        {
+            get
+            {
+                if (base.PrinterDescription == "" && _api != null && _api.IsConnected && !IsDemoMode)
+                {
+                    try
+                    {
+                        base.PrinterDescription = _api.Methods.GET_VERSION_INFORMATION();
+                    }
+                    catch (Exception ex)
+                    {
+                        Log(ex, "PrinterDescription", this);
+                    }
+                }
+                return base.PrinterDescription;
+            }
+            set { base.PrinterDescription = value; }
         }
 
         /// <summary>The labels (.mli files) in the printer's storage.</summary>
@@ -233,6 +256,35 @@ namespace ac.NGLibrary.APModels
         public override void DeleteFormat(string formatName)
         {
             _api?.Commands.FILE_STORAGE_DELETE(formatName);
+        }
+
+        /// <summary>The printer's variables (VARIABLE_LISTKEYS), each with the value it holds.</summary>
+        public override PrinterVariable[] Variables
+        {
+            get
+            {
+                if (_api == null) return new PrinterVariable[0];
+                try
+                {
+                    return Keys(_api.Commands.VARIABLE_LISTKEYS())
+                        .Select(k => new PrinterVariable { FullName = "VI" + k, Value = _api.Commands.VARIABLE_GET(k).PlainText })
+                        .ToArray();
+                }
+                catch (Exception ex)
+                {
+                    Log(ex, "Variables", this);
+                    return new PrinterVariable[0];
+                }
+            }
+        }
+
+        /// <summary>Sets a variable by its full name ("VI" + name) or its name, as text (type 0).</summary>
+        public override bool SetVariableContent(string varName, string value, string formatName = "")
+        {
+            if (_api == null) return false;
+            var name = varName.StartsWith("VI") && !Variables.Any(v => v.Name == varName) ? varName.Substring(2) : varName;
+            var response = _api.Commands.VARIABLE_SET(0, name, value ?? "") as ResponseMessage;
+            return response != null && response.ErrorID == 0;
         }
 
         /// <summary>Prints the loaded label once; "" when printed, else the printer's error.</summary>
