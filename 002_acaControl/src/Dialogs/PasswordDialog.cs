@@ -178,7 +178,9 @@ namespace ac.aControl.Dialogs
                 else
                 {
                     touchKeyboard1.Visible = false;
-                    Height -= touchKeyboard1.Height;
+                    // Runs again on each DefInstance call, so the keyboard's rows are cut off, not
+                    // subtracted once more.
+                    Height = touchKeyboard1.Top;
                     pnlContent.Height = Height;
                     Width = 600;
                 }
