@@ -2144,6 +2144,8 @@ namespace ac.aControl
             {
                 components.Dispose();
             }
+            // The logoff event is static: a form closed by a reconnect no longer takes it.
+            Password.OnLogoff -= formController_OnLogoff;
             base.Dispose(disposing);
         }
 
