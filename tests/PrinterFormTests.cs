@@ -194,6 +194,8 @@ namespace aControl.Tests
                 Click(options, button);
                 Assert.True(WaitFor(() => OnUi(() => _program.Controller.Driver != null && _program.Controller.Driver.IsConnected) == (button == "cmdShow"), 20), button);
             }
+            // A logoff (here from another thread, as the inactivity timer's) still reaches the screens after the reconnect.
+            Password.Logoff(true, "test");
         }
     }
 }
