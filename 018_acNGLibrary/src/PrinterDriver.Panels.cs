@@ -102,6 +102,7 @@ namespace ac.NGLibrary
 
         public void Dispose()
         {
+            WatchedDirectory = "";
             DestroyConnection();
         }
 

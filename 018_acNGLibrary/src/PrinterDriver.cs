@@ -287,7 +287,53 @@ namespace ac.NGLibrary
         public bool FormatConverter { get; set; }
         public bool Task2 { get; set; }
         public bool Task1AndTask2 { get; set; }
-        public string WatchedDirectory { get; set; } = "";
+        private string _watchedDirectory = "";
+        private FileSystemWatcher _jobFileWatcher;
+        private readonly object _jobFileLock = new object();
+
+        /// <summary>The folder of the printer's XML job files: each job file that arrives in it is applied.</summary>
+        public string WatchedDirectory
+        {
+            get => _watchedDirectory;
+            set
+            {
+                _jobFileWatcher?.Dispose();
+                _jobFileWatcher = null;
+                _watchedDirectory = value ?? "";
+                if (!Directory.Exists(_watchedDirectory)) return;
+                _jobFileWatcher = new FileSystemWatcher(_watchedDirectory, "*.xml");
+                _jobFileWatcher.Created += (s, e) => ApplyJobFile(e);
+                _jobFileWatcher.EnableRaisingEvents = true;
+            }
+        }
+
+        /// <summary>
+        /// Applies a job file through XMLParser, one at a time; XMLParser moves a bad one to invalid/.
+        /// A good one is then deleted, or moved to archive/ with ArchiveFileParserXML.
+        /// </summary>
+        private void ApplyJobFile(FileSystemEventArgs e)
+        {
+            lock (_jobFileLock)
+            {
+                try
+                {
+                    RaiseOnFileRecieved(this, e.ChangeType + ": " + e.FullPath);
+                    if (!IsConnected) return;
+                    // The writer may not be done yet.
+                    Thread.Sleep(200);
+                    using (var parser = new Components.XMLParser(e.FullPath, this))
+                        parser.Apply(this);
+                    if (!File.Exists(e.FullPath)) return;
+                    if (ArchiveFileParserXML)
+                        File.Copy(e.FullPath, Path.Combine(Directory.CreateDirectory(Path.Combine(_watchedDirectory, "archive")).FullName, e.Name), true);
+                    File.Delete(e.FullPath);
+                }
+                catch (Exception ex)
+                {
+                    Log(ex, "ApplyJobFile", e.FullPath);
+                }
+            }
+        }
 
         /// <summary>Lets the read thread run; cleared to stop it.</summary>
         public bool RunThread { get; set; }

@@ -25,7 +25,8 @@ namespace ModbusPrinter
         const int StatusConnection = 0, StatusOperation = 2, StatusWarning = 3, MessageDataSize = 3824;
         const int ItemNumber = 8, ItemNumberCharacter = 32, ComPortOnOff = 9360, RemoteOperation = 9364;
         const int MessageIndexNumber = 16, CallMessage = 4102, SavedMessage = 4108, DeleteMessage = 9712;
-        const int MessageInformation = 3648, MessageNumbers = 3667;
+        const int MessageInformation = 3648, MessageNumbers = 3667, UnitInformation = 16;
+        const string TypeName = "IJP stand-in";
         // The holding registers that make up the current message: item count, item lengths and text, format
         // setup, items and print specification, calendar conditions, and time count ... various print setup.
         static readonly int[][] MessageAreas = { new[] { 8, 9 }, new[] { 32, 2132 }, new[] { 4159, 6582 }, new[] { 6592, 6848 }, new[] { 7380, 9349 } };
@@ -54,6 +55,8 @@ namespace ModbusPrinter
             InputRegisters[StatusOperation] = '0';
             InputRegisters[StatusWarning] = '0';
             HoldingRegisters[ComPortOnOff] = 1;
+            // Unit information: the type name, one character a register.
+            for (int i = 0; i < TypeName.Length; i++) InputRegisters[UnitInformation + i] = TypeName[i];
             // An empty message in separate setup: format setup 1, ink drop use 1, pulse rate division factor 1.
             HoldingRegisters[4159] = 1;
             HoldingRegisters[6561] = 1;

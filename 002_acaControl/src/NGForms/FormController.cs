@@ -2027,6 +2027,8 @@ namespace ac.aControl.NGForms
 
             if (Driver != null)
             {
+                // A lost link, not a disconnect asked for, reaches the tile here.
+                if (!_disconnecting) OnDisconnect?.Invoke(Driver, "");
                 try
                 {
                     RemoveHandlers();

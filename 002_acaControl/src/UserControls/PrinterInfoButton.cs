@@ -685,18 +685,30 @@ namespace ac.aControl.UserControls
                     // progress.
                     FormController.Driver.IsDisconnecting = true;
 
-                    ShowError(false);
-                    IsBlinking=false;
-                    StatusText.BackColor=LayoutPanel.BackColor;
-                    Mini_Name.BackColor=StatusText.BackColor;
-                    SetStatusText(NGResources.NGResource.StrNichtVerbunden);
-                    SetVisible(PrintButton, false);
-                    lblPrintsDone.Text = "";
-                    RibbonLength.Visible = false;
-                    // Repaints at once. This also lets other queued messages, including status
-                    // events, run here.
-                    Application.DoEvents();
+                    // A lost link is told on the driver's read thread, which drops the driver
+                    // next: the tile is reset on its own thread.
+                    if (InvokeRequired) BeginInvoke(new delInvoke(ShowDisconnected));
+                    else ShowDisconnected();
                 }
+            }
+            catch (Exception) { }
+        }
+
+        private void ShowDisconnected()
+        {
+            try
+            {
+                ShowError(false);
+                IsBlinking=false;
+                StatusText.BackColor=LayoutPanel.BackColor;
+                Mini_Name.BackColor=StatusText.BackColor;
+                SetStatusText(NGResources.NGResource.StrNichtVerbunden);
+                SetVisible(PrintButton, false);
+                lblPrintsDone.Text = "";
+                RibbonLength.Visible = false;
+                // Repaints at once. This also lets other queued messages, including status
+                // events, run here.
+                Application.DoEvents();
             }
             catch (Exception) { }
         }

@@ -46,6 +46,10 @@ namespace ac.NGLibrary.IJ
                     PortNumber = (ushort)Val(address.Length > 1 ? address[1] : DefaultPort)
                 };
                 printer.Connect();
+                // The program takes a connect without a model for no printer answering.
+                PrinterDescription = printer.GetUnitInformation().TypeName;
+                // The link is IJP's; the screens take a driver without a Connection for not connected.
+                Connection = new ConnectionManager();
                 ijp = printer;
                 IsConnected = true;
                 PrintMode = IsPrintable() ? PrinterMode.Print : PrinterMode.Stop;
@@ -64,7 +68,6 @@ namespace ac.NGLibrary.IJ
         public override bool DestroyConnection()
         {
             var printer = ijp;
-            var wasConnected = IsConnected;
             ijp = null;
             base.DestroyConnection();
             if (printer != null)
@@ -77,7 +80,6 @@ namespace ac.NGLibrary.IJ
                 {
                     Log(ex, "DestroyConnection", this);
                 }
-                if (wasConnected) RaiseOnConnectionClosed(this, "");
             }
             return true;
         }
