@@ -102,8 +102,9 @@ namespace aControl.Tests
             Assert.Equal(new[] { "job1.xml", "job2.xml" }, Directory.GetFiles(Path.Combine(folder, "archive")).Select(Path.GetFileName).OrderBy(n => n));
 
             File.WriteAllText(Path.Combine(folder, "bad.xml"), "<?xml version=\"1.0\"?><aControl><Printer id=\"" + Guid.Empty + "\"><CMD action=\"LoadFor");
-            Assert.True(WaitFor(() => File.Exists(Path.Combine(folder, "invalid", "bad.xml"))));
-            Assert.True(File.Exists(Path.Combine(folder, "invalid", "bad.xml.log")));
+            // XMLParser writes the error beside the moved file.
+            Assert.True(WaitFor(() => File.Exists(Path.Combine(folder, "invalid", "bad.xml.log"))));
+            Assert.True(File.Exists(Path.Combine(folder, "invalid", "bad.xml")));
             Assert.Equal("Created: " + Path.Combine(folder, "bad.xml"), told.Last());
             Assert.Equal("X1", _printer.FormatVariables["LABEL1"]["Lot"]);
         }
