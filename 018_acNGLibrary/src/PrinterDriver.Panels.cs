@@ -352,7 +352,11 @@ namespace ac.NGLibrary
                 var p = c.GetType().GetProperty("SupportedPrinter", typeof(SupportedPrinter[]));
                 var list = p?.GetValue(c, null) as SupportedPrinter[];
                 if (list != null && list.Length > 0 && list.All(t => t <= SupportedPrinter.Printer_IJ))
-                    c.Visible = list.Contains(family);
+                {
+                    // A FlexButton's own Visible also hides the slot it stands in.
+                    if (c is TorviNor.Buttons.FlexButton button) button.Visible = list.Contains(family);
+                    else c.Visible = list.Contains(family);
+                }
                 CheckButtons(c.Controls, printer);
             }
         }
