@@ -487,13 +487,13 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
                             returnControl = oControl;
                     }
                     break;
-                // Filling assignments can take a while. The wait message is shown and the edit
-                // panel hidden, and DoEvents lets both repaint first.
+                // Filling assignments can take a while. The wait message is shown, and DoEvents lets
+                // it repaint first. The edit panel stays shown: entries added under a hidden panel
+                // are not drawn when it is shown again (Mono).
                 case "tabAssignments_User_Role":
                     wait.Show();
                     wait.Refresh();
                     wait.TopMost = true;
-                    editPanel1.Visible = false;
                     Application.DoEvents();
 
                     editPanel1.pnlEdit.Visible = false;
@@ -506,7 +506,6 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
                     wait.Show();
                     wait.Refresh();
                     wait.TopMost = true;
-                    editPanel1.Visible = false;
                     Application.DoEvents();
 
                     editPanel1.pnlEdit.Visible = false;
@@ -517,8 +516,7 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
                     break;
             }
 
-            // Every branch ends with the edit panel visible again, including the assignment tabs
-            // that hid it.
+            // Every branch ends with the edit panel visible.
             editPanel1.Visible = true;
             if (wait.Visible)
                 wait.Close();
