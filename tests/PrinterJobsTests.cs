@@ -53,7 +53,11 @@ namespace aControl.Tests
         public void Dispose()
         {
             foreach (var controller in FormControllerManager.DefInstance.ControllerList) controller.DisconnectDriver();
-            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) form.Close();
+            // The never-shown main window is disposed with its screens (under Mono, closing its children one by one
+            // breaks the thread's windows for later tests).
+            Program.Mdi.Dispose();
+            ApplicationForm.DefInstance = null;
+            Program.Mdi = null;
             _printer.Stop();
             _inkjet.Stop();
             try { Directory.Delete(_dir, true); } catch (IOException) { }
