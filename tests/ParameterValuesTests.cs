@@ -40,9 +40,11 @@ namespace aControl.Tests
 
         public void Dispose()
         {
-            _confirm.Stop();
+            _confirm.Dispose();
             Program.Touch = _touch;
+            // The windows left open are closed, and the closing is carried out here: pending, it would end the next test's first dialog.
             foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) form.Close();
+            Application.DoEvents();
             _driver?.DestroyConnection();
             _printer.Stop();
         }
