@@ -1,10 +1,12 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ac.aControl;
+using ac.aControl.Classes.Config;
 using ac.aControl.Classes.PrinterObject;
 using ac.aControl.MessageBoxes;
 using ac.aControl.NGForms;
@@ -24,12 +26,19 @@ namespace aControl.Tests
         private readonly NGPrinterDriver _driver = new NGPrinterDriver();
         private readonly FormController _controller;
         private readonly PrinterForm _form;
+        /// <summary>Closes the messages the screens show ("format loaded"), as a user would.</summary>
+        private readonly Timer _closer = new Timer { Interval = 100, Enabled = true };
+        /// <summary>The format and backup folder of the installation, which the format and backup screens list.</summary>
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "PrinterScreensTests" + Guid.NewGuid().ToString("N"));
+        private readonly string[] _paths = { AppConfig.GetInstance.FormatPath, AppConfig.GetInstance.BackupPath };
 
         public PrinterScreensTests()
         {
             Program.Mdi = null;
             ApplicationForm.DefInstance = null;
             FormControllerManager.DefInstance = null;
+            Directory.CreateDirectory(_dir);
+            AppConfig.GetInstance.FormatPath = AppConfig.GetInstance.BackupPath = _dir + Path.DirectorySeparatorChar;
             _printer.Start(0);
             Assert.True(_driver.CreateConnection("Netzwerk", "127.0.0.1:" + _printer.Port));
             _driver.Initialize(CultureInfo.InvariantCulture);
@@ -37,13 +46,18 @@ namespace aControl.Tests
             _form = new PrinterForm(_controller, "P");
             typeof(FormController).GetProperty("Form").SetValue(_controller, _form);
             _form.Show();
+            _closer.Tick += (s, e) => Application.OpenForms.OfType<MessageForm>().ToList().ForEach(m => m.Close());
         }
 
         public void Dispose()
         {
+            _closer.Dispose();
             foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) form.Close();
             _driver.DestroyConnection();
             _printer.Stop();
+            AppConfig.GetInstance.FormatPath = _paths[0];
+            AppConfig.GetInstance.BackupPath = _paths[1];
+            Directory.Delete(_dir, true);
         }
 
         /// <summary>Creates a screen by name, as the program creates it (most screens are internal to it).</summary>
@@ -109,11 +123,7 @@ namespace aControl.Tests
             select.cmdFormatsPrinter.PerformClick();
             Assert.Equal(new[] { "001: LABEL1", "002: LABEL2" }, select.lstFormats.Items.Cast<string>());
             select.lstFormats.SelectedIndex = 1;
-            // The "format loaded" message is closed as a user would.
-            var closer = new Timer { Interval = 100, Enabled = true };
-            closer.Tick += (s, e) => Application.OpenForms.OfType<MessageForm>().ToList().ForEach(m => m.Close());
             select.cmdLoadFormat.PerformClick();
-            closer.Dispose();
             Assert.Equal("LABEL2", _printer.LoadedFormat);
         }
     }
