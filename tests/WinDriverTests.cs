@@ -29,6 +29,8 @@ namespace aControl.Tests
 
             // Mono has no printer here, so its print dialog refuses and the driver shows its error
             // message. Where a printer exists, its dialog is cancelled: nothing is printed for real.
+            // Window closes that earlier tests left queued on this thread would end the dialog at once.
+            Application.DoEvents();
             var dialogs = 0;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
