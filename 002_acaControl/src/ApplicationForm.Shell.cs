@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Principal;
-using System.Text.RegularExpressions;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
@@ -179,7 +178,7 @@ namespace ac.aControl
             if (!Program.FileParser) return;
             PrinterGroup.AddMappedFileSystemWatcher();
             foreach (var group in FormControllerManager.DefInstance.ControllerListGroups)
-                PrinterGroup.AddFileWatcher(group, AppConfig.GetInstance.FileParserPath + Regex.Replace(group.Printer.PrinterName, @"[^\w\._1234567890]", ""));
+                PrinterGroup.AddFileWatcher(group, group.FileParserFolder);
         }
 
         /// <summary>Warns when a folder's drive has less than 10 % free.</summary>

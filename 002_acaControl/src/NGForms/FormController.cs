@@ -137,6 +137,13 @@ namespace ac.aControl.NGForms
 
         public bool PrintModeRequest { get; set; }
 
+        /// <summary>
+        /// The printer's (or group's) job-file folder: the parser base path plus the printer name. Characters
+        /// other than word characters and dots are removed, so "Line 1/A" becomes "Line1A".
+        /// </summary>
+        public string FileParserFolder => AppConfig.GetInstance.FileParserPath +
+            Regex.Replace(Printer.PrinterName, @"[^\w\._1234567890]", "");
+
         public bool ConnectAndShow(bool bConnectOnly, bool silent = false, bool fileParserDisconnect = false)
         {
             PrinterInfoButton pib = PrinterInfoButton;
@@ -458,10 +465,7 @@ namespace ac.aControl.NGForms
 
             if (Program.FileParser && addFileParser)
             {
-                // The watched folder is the parser base path plus the printer name. Characters
-                // other than word characters and dots are removed, so "Line 1/A" becomes "Line1A".
-                string faPath = AppConfig.GetInstance.FileParserPath +
-                    Regex.Replace(Printer.PrinterName, @"[^\w\._1234567890]", "");
+                string faPath = FileParserFolder;
 
                 if (Directory.Exists(faPath) && Driver != null && Driver.WatchedDirectory != faPath)
                     Driver.WatchedDirectory = faPath;

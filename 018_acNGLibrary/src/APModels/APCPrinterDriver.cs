@@ -282,7 +282,7 @@ namespace ac.NGLibrary.APModels
         public override bool SetVariableContent(string varName, string value, string formatName = "")
         {
             if (_api == null) return false;
-            var name = varName.StartsWith("VI") && !Variables.Any(v => v.Name == varName) ? varName.Substring(2) : varName;
+            var name = varName.StartsWith("VI") && !Keys(_api.Commands.VARIABLE_LISTKEYS()).Contains(varName) ? varName.Substring(2) : varName;
             var response = _api.Commands.VARIABLE_SET(0, name, value ?? "") as ResponseMessage;
             return response != null && response.ErrorID == 0;
         }
