@@ -75,27 +75,38 @@ namespace aControl.Tests
 
         internal static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
-        [Fact]
-        public void StartOpensTheMainWindowConnectsThePrinterServesRestAndSavesOnClose()
+        /// <summary>
+        /// Starts the program afresh on its own (STA) thread, as aControl.exe runs it: the configuration, controllers
+        /// and main window of earlier tests are dropped. What the start throws goes to failed, where one is given.
+        /// </summary>
+        internal static Thread StartProgram(string[] args, Action<Exception> failed = null)
         {
-            Program.WebService = true;
-            // A fresh start: the configuration, controllers and main window of earlier tests are dropped.
             typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             FormControllerManager.DefInstance = null;
             ApplicationForm.DefInstance = null;
             Program.Mdi = null;
-            Exception failure = null;
+            // Under Mono the service hosts of earlier starts keep pool threads; the program's connects need free ones.
+            ThreadPool.SetMinThreads(64, 64);
             var run = new Thread(() =>
             {
                 try
                 {
-                    Program.CommandLine = new Arguments(new[] { "/quiet", "/width=900", "/height=700" });
+                    Program.CommandLine = new Arguments(args);
                     Program.Start();
                 }
-                catch (Exception ex) { failure = ex; }
+                catch (Exception ex) when (failed != null) { failed(ex); }
             });
             run.SetApartmentState(ApartmentState.STA);
             run.Start();
+            return run;
+        }
+
+        [Fact]
+        public void StartOpensTheMainWindowConnectsThePrinterServesRestAndSavesOnClose()
+        {
+            Program.WebService = true;
+            Exception failure = null;
+            var run = StartProgram(new[] { "/quiet", "/width=900", "/height=700" }, ex => failure = ex);
             try
             {
                 // The windows belong to the program's thread: they are only read through it.

@@ -44,13 +44,7 @@ namespace aControl.Tests
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
             var img = Path.Combine(Application.StartupPath, "Img");
             if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
-            typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            FormControllerManager.DefInstance = null;
-            ApplicationForm.DefInstance = null;
-            Program.Mdi = null;
-            _run = new Thread(() => { Program.CommandLine = new Arguments(new[] { "/quiet", "/width=869", "/height=638" }); Program.Start(); });
-            _run.SetApartmentState(ApartmentState.STA);
-            _run.Start();
+            _run = StartProgram(new[] { "/quiet", "/width=869", "/height=638" });
             Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && Program.Mdi != null && Program.Mdi.IsHandleCreated, 60));
             OnUi(() =>
             {

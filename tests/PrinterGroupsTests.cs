@@ -70,23 +70,13 @@ namespace aControl.Tests
         [Fact]
         public void GroupTileStopsItsPrintersProxyReachesThePrinterAndViewsResizeTheTiles()
         {
-            typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            FormControllerManager.DefInstance = null;
-            ApplicationForm.DefInstance = null;
-            Program.Mdi = null;
             Program.WebService = false;
             // The proxy of an earlier program in this process was started and shut down: this start starts its own.
             typeof(ProxyServer).GetField("_isStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             var redirect = typeof(ProxyServer).Assembly.GetType("ac.aControl.Classes.PrinterObject.TcpRedirect");
             redirect.GetField("Shutdown").SetValue(null, false);
             redirect.GetNestedType("Client").GetField("Shutdown").SetValue(null, false);
-            var run = new Thread(() =>
-            {
-                Program.CommandLine = new Arguments(new[] { "/quiet", "/width=900", "/height=700" });
-                Program.Start();
-            });
-            run.SetApartmentState(ApartmentState.STA);
-            run.Start();
+            var run = StartProgram(new[] { "/quiet", "/width=900", "/height=700" });
             try
             {
                 Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Count) == 4, 60));

@@ -49,14 +49,8 @@ namespace aControl.Tests
         {
             // Without its web services: under Mono a closed service host keeps its pool threads, which later tests need.
             Program.WebService = false;
-            typeof(AppConfig).GetField("_config", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            FormControllerManager.DefInstance = null;
-            ApplicationForm.DefInstance = null;
-            Program.Mdi = null;
             Exception failure = null;
-            _run = new Thread(() => { try { Program.CommandLine = new Arguments(new[] { "/quiet" }); Program.Start(); } catch (Exception ex) { failure = ex; } });
-            _run.SetApartmentState(ApartmentState.STA);
-            _run.Start();
+            _run = StartProgram(new[] { "/quiet" }, ex => failure = ex);
             Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && Program.Mdi != null && Program.Mdi.IsHandleCreated, 60),
                 "running " + Program.Running + ", loading " + Program.IsLoading + ", window " + (Program.Mdi != null) + " " + failure);
         }

@@ -78,13 +78,7 @@ namespace aControl.Tests
         {
             var webService = Program.WebService;
             Program.WebService = true;
-            typeof(ac.aControl.Classes.Config.AppConfig).GetField("_config", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            FormControllerManager.DefInstance = null;
-            ApplicationForm.DefInstance = null;
-            Program.Mdi = null;
-            var run = new Thread(() => { Program.CommandLine = new Arguments(new[] { "/quiet" }); Program.Start(); });
-            run.SetApartmentState(ApartmentState.STA);
-            run.Start();
+            var run = StartProgram(new[] { "/quiet" });
             try
             {
                 Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && Program.Mdi != null && Program.Mdi.IsHandleCreated, 60));
