@@ -38,7 +38,12 @@ namespace aControl.Tests
             Program.Mdi = null;
             ApplicationForm.DefInstance = null;
             FormControllerManager.DefInstance = null;
-            var printer = new Printer("P") { PrinterSeries = series, PInterfaceType = "Netzwerk", PInterface = "127.0.0.1:" + (port > 0 ? port : _printer.Port) };
+            return PrinterWindow(driver, new Printer("P") { PrinterSeries = series, PInterfaceType = "Netzwerk", PInterface = "127.0.0.1:" + (port > 0 ? port : _printer.Port) });
+        }
+
+        /// <summary>The printer's window on the driver connected to it, shown at the main window's least size, as FormController creates it.</summary>
+        internal static FormController PrinterWindow(PrinterDriver driver, Printer printer)
+        {
             Assert.True(driver.CreateConnection(printer.PInterfaceType, printer.PInterface));
             driver.Initialize(CultureInfo.InvariantCulture);
             var controller = new FormController(printer) { Driver = driver };

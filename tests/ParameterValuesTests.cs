@@ -54,13 +54,7 @@ namespace aControl.Tests
         {
             _driver?.DestroyConnection();
             _driver = series == Printer.TYPE_53_Series ? (PrinterDriver)new NwPrinterDriver() : new NGPrinterDriver();
-            Assert.True(_driver.CreateConnection("Netzwerk", "127.0.0.1:" + _printer.Port));
-            _driver.Initialize(CultureInfo.InvariantCulture);
-            var controller = new FormController(new Printer("P") { PrinterSeries = series }) { Driver = _driver };
-            var form = new PrinterForm(controller, "P") { Size = new System.Drawing.Size(869, 638) };
-            typeof(FormController).GetProperty("Form").SetValue(controller, form);
-            form.Show();
-            return controller;
+            return ParameterScreensTests.PrinterWindow(_driver, new Printer("P") { PrinterSeries = series, PInterfaceType = "Netzwerk", PInterface = "127.0.0.1:" + _printer.Port });
         }
 
         /// <summary>Opens the screen as its caller does and lets it load.</summary>
