@@ -996,9 +996,9 @@ namespace ac.NGLibrary.NWModels
                     }
                     return true;
                 }
-                // A non-empty formatName is used as the format text itself here, not looked up by
-                // name.
-                var fullFormat = formatName;
+                // A non-empty formatName names the format to change (as for LTU); empty means the
+                // loaded one.
+                var fullFormat = formatName == "" ? "" : this.RequestFormat(formatName, false);
                 if (formatName == "")
                 {
                     fullFormat = this.RequestFormat(this.FormatNameInternal, false);

@@ -121,7 +121,7 @@ namespace ac.NGLibrary.NWModels
             if (Series == PrinterSeries.LTU || Series == PrinterSeries.MLI)
                 return SetCounterInformationLtu(obj, internalIndex, formatName);
 
-            var format = formatName;
+            var format = formatName == "" ? "" : RequestFormat(formatName);
 
             // Without a name, the currently loaded format is requested from the printer.
             if (formatName == "")
