@@ -771,6 +771,7 @@ namespace ac.NGLibrary.Components
         private void LoadFormatName(string formatName)
         {
             this._printerDriver.FormatName = formatName;
+            this._printerDriver.WorkingFormatName = formatName;
             this._printerDriver.PrintMode = PrinterDriver.PrinterMode.ReadyToPrint;
         }
 
