@@ -682,6 +682,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         {
             get
             {
+                _selectedUser = new Password.strucUser();
                 foreach (AssignmentPanel pnlUser in flUser.Controls)
                 {
                     if (pnlUser.Button.IsSelected)
