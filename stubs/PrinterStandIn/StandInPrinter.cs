@@ -37,6 +37,12 @@ namespace PrinterStandIn
         public List<KeyValuePair<string, string>> Formats { get; } = new List<KeyValuePair<string, string>>();
         /// <summary>Variable values of each format.</summary>
         public Dictionary<string, Dictionary<string, string>> FormatVariables { get; } = new Dictionary<string, Dictionary<string, string>>();
+        /// <summary>The maximum length of each variable of each format, as the format defines it.</summary>
+        public Dictionary<string, Dictionary<string, int>> VariableLengths { get; } = new Dictionary<string, Dictionary<string, int>>();
+        /// <summary>The settings kept with a format (NG FP), set again when the format is loaded.</summary>
+        public Dictionary<string, Dictionary<string, string>> FormatParameters { get; } = new Dictionary<string, Dictionary<string, string>>();
+        /// <summary>The printer's built-in fonts, numbered from 0 (NG UDT); the font files sent (UFF *.ttf) follow them.</summary>
+        public static readonly string[] BuiltInFonts = { "ocr-b_3", "gill", "helvet_2", "gothic_2", "aribd_2", "arial_2", "ocr-a_2" };
         public Dictionary<string, string> GlobalVariables { get; } = new Dictionary<string, string>();
         /// <summary>Files stored by name (NG UFF).</summary>
         public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
@@ -264,8 +270,24 @@ namespace PrinterStandIn
                     var slot = int.Parse(arg.Trim(), CultureInfo.InvariantCulture);
                     if (slot < 0 || slot >= Formats.Count) return Esc + "ZERROR52" + Vt;
                     LoadedFormat = Formats[slot].Key;
+                    Dictionary<string, string> parameters;
+                    if (FormatParameters.TryGetValue(LoadedFormat, out parameters))
+                        foreach (var p in parameters) Settings[p.Key] = p.Value;
                     return Ok;
                 }
+                case "FP":
+                {
+                    // FP name: whether the format keeps settings; FP name 0xFF 1 keeps the current ones, 0 drops them.
+                    if (Formats.All(f => f.Key != args[0])) return Esc + "ZERROR52" + Vt;
+                    if (args.Length == 1) return NgReply("FP", args[0], FormatParameters.ContainsKey(args[0]) ? "1" : "0");
+                    if (args[1] == "1") FormatParameters[args[0]] = new Dictionary<string, string>(Settings);
+                    else FormatParameters.Remove(args[0]);
+                    return Ok;
+                }
+                case "UD":
+                    // UDT: number and name of each font.
+                    return NgReply(new[] { "UDT" }.Concat(BuiltInFonts.Concat(Files.Keys.Where(k => k.EndsWith(".ttf", StringComparison.OrdinalIgnoreCase)).Select(Path.GetFileNameWithoutExtension))
+                        .SelectMany((n, i) => new[] { i.ToString(CultureInfo.InvariantCulture), n })).ToArray());
                 case "FD":
                     DeleteFormat(arg.Trim());
                     return Ok;
@@ -279,8 +301,11 @@ namespace PrinterStandIn
                 {
                     var fields = new List<string> { "VL" };
                     Dictionary<string, string> vars;
+                    Dictionary<string, int> lengths;
+                    VariableLengths.TryGetValue(LoadedFormat, out lengths);
+                    int length;
                     if (FormatVariables.TryGetValue(LoadedFormat, out vars))
-                        foreach (var v in vars) { fields.Add(v.Key); fields.Add(v.Value); }
+                        foreach (var v in vars) { fields.Add(v.Key); fields.Add(v.Value); fields.Add(lengths != null && lengths.TryGetValue(v.Key, out length) ? length.ToString(CultureInfo.InvariantCulture) : "0"); }
                     return NgReply(fields.ToArray());
                 }
                 case "VS":
@@ -341,19 +366,26 @@ namespace PrinterStandIn
             return i < 0 ? "000" : i.ToString("000", CultureInfo.InvariantCulture) + LoadedFormat;
         }
 
-        /// <summary>ESC F name(10) ... : stores the format and its variables (ESC VI name VT content VT ...).</summary>
+        /// <summary>
+        /// ESC F name(10) ... : stores the format and its variables (ESC VI name VT content VT prompt VT
+        /// "0 00000099" VT VT: the field after the prompt ends with the maximum length).
+        /// </summary>
         string StoreNgFormat(string cmd)
         {
             var name = (cmd.Length > 11 ? cmd.Substring(1, 10) : cmd.Substring(1)).Trim();
             var body = Esc + cmd;
             StoreFormat(name, body);
             var vars = new Dictionary<string, string>();
+            var lengths = new Dictionary<string, int>();
             foreach (var part in cmd.Split(Esc).Where(p => p.StartsWith("VI")))
             {
                 var f = part.Substring(2).Split(Vt);
                 if (f.Length > 1) vars[f[0]] = f[1];
+                int length;
+                if (f.Length > 3 && int.TryParse(f[3].Split(' ').Last(), NumberStyles.None, CultureInfo.InvariantCulture, out length)) lengths[f[0]] = length;
             }
             FormatVariables[name] = vars;
+            VariableLengths[name] = lengths;
             return Ok;
         }
 
@@ -368,6 +400,8 @@ namespace PrinterStandIn
         {
             Formats.RemoveAll(f => f.Key == name);
             FormatVariables.Remove(name);
+            VariableLengths.Remove(name);
+            FormatParameters.Remove(name);
             if (LoadedFormat == name) LoadedFormat = "";
         }
 

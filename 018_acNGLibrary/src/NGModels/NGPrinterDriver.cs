@@ -354,9 +354,40 @@ namespace ac.NGLibrary.NGModels
             return reply.StartsWith("~") ? PrinterEncoding.GetBytes(reply) : new byte[0];
         }
 
-        public override string GetPrintFormat(int number) => PrinterEncoding.GetString(GetPrintFormatBytes(number));
+        /// <summary>The format without its "~1nnnnnn" frame, which its callers (export, copy) put on again.</summary>
+        public override string GetPrintFormat(int number) => Unframed(PrinterEncoding.GetString(GetPrintFormatBytes(number)));
 
-        public override string GetPrintFormat(string formatname) => PrinterEncoding.GetString(GetPrintFormatBytes(-1, formatname));
+        public override string GetPrintFormat(string formatname) => Unframed(PrinterEncoding.GetString(GetPrintFormatBytes(-1, formatname)));
+
+        private static string Unframed(string format) => format.StartsWith("~") && format.Length >= 8 ? format.Substring(8) : format;
+
+        /// <summary>
+        /// The format screens name NG formats with their three-digit row number ("002NGVERB") and the
+        /// rename screen gives the new name the DefaultSuffix; the printer knows the plain names.
+        /// </summary>
+        public override bool RenameFormat(string oldName, string newName)
+        {
+            if (oldName.Length > 3 && !Formats.Contains(oldName))
+            {
+                oldName = oldName.Substring(3);
+                newName = newName.Substring(3);
+            }
+            if (newName.EndsWith(DefaultSuffix)) newName = newName.Substring(0, newName.Length - DefaultSuffix.Length);
+            return base.RenameFormat(oldName, newName);
+        }
+
+        /// <summary>The printer keeps its settings with a format (FP name, 1) and sets them again when it loads it.</summary>
+        public override bool LabelspecificParametersEnabled => true;
+
+        /// <summary>FP + name: whether the format has settings of its own (ESC FP, name, 1 or 0).</summary>
+        public override bool HasLabelspecificParameters(string formatName)
+        {
+            var f = Request("FP" + formatName);
+            return f.Length > 2 && f[0] == "FP" && f[2] == "1";
+        }
+
+        /// <summary>FP + name, 1: the printer's settings become the format's own; 0 removes them.</summary>
+        public override bool SetLabelspecificParameters(string formatName, bool enable) => Command("FP" + formatName + Ff + (enable ? "1" : "0"));
 
         public override void ReloadAktFormat()
         {
@@ -367,6 +398,16 @@ namespace ac.NGLibrary.NGModels
         #endregion
 
         #region Files
+
+        /// <summary>UDT: the printer's fonts, built-in and sent, as number and name one after the other.</summary>
+        public override List<string> FontList
+        {
+            get
+            {
+                var f = Request("UDT" + Ff);
+                return f[0] == "UDT" ? f.Skip(1).ToList() : new List<string>();
+            }
+        }
 
         /// <summary>
         /// Stores a file on the printer: ESC "UFF", the name, 0xFF, the length and the byte sum of the
@@ -394,8 +435,18 @@ namespace ac.NGLibrary.NGModels
 
         #region Variables
 
-        /// <summary>VL: name and value of each variable of the loaded format.</summary>
-        public override PrinterVariable[] Variables => Pairs("VL").Select(p => new PrinterVariable { FullName = "VI" + p.Key, Value = p.Value }).ToArray();
+        /// <summary>VL: name, value and maximum length (as the format defines it) of each variable of the loaded format.</summary>
+        public override PrinterVariable[] Variables
+        {
+            get
+            {
+                var f = Request("VL");
+                var variables = new List<PrinterVariable>();
+                for (var i = 1; f[0] == "VL" && i + 2 < f.Length; i += 3)
+                    variables.Add(new PrinterVariable { FullName = "VI" + f[i], Value = f[i + 1], MaxLength = Val(f[i + 2]) });
+                return variables.ToArray();
+            }
+        }
 
         public override bool SetVariableContent(string varName, string value, string formatName = "")
         {
