@@ -302,6 +302,7 @@ namespace ac.aControl
                             if (oController.PrinterInfoButton != null)
                             {
                                 oController.PrinterInfoButton.AddHandlers(oController);
+                                oController.PrinterInfoButton.SetText(strName, strPinterface, true);
                             }
                         }
                     }

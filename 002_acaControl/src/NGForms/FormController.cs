@@ -2031,8 +2031,8 @@ namespace ac.aControl.NGForms
 
             if (Driver != null)
             {
-                // A lost link, not a disconnect asked for, reaches the tile here.
-                if (!_disconnecting) OnDisconnect?.Invoke(Driver, "");
+                // A lost link or a disconnect asked for reaches the tile here, before its handlers go.
+                OnDisconnect?.Invoke(Driver, "");
                 try
                 {
                     RemoveHandlers();

@@ -843,7 +843,7 @@ namespace ac.aControl.UserControls
             try
             {
                 if (FormController != null && FormController.Driver == null)
-                    oPrinter_OnDisconnect(FormController.Driver, null);
+                    ShowDisconnected();
             }
             catch (Exception) { }
         }//end of private watchdog_Tick(object, EventArgs
