@@ -70,7 +70,8 @@ namespace ac.aControl.Classes.PrinterObject
                 }
                 else
                 {
-                    if (client.Socket.Client != null)
+                    // A connection that ShutDown has ended (gone from Clients) has no remote end to read under Mono.
+                    if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
                         if (client.Socket != null)
                             if (client.Socket.Client.RemoteEndPoint != null)
                             {
