@@ -53,7 +53,7 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
             if (txtPassword.Text.Length == 0 && txtPassword_Conf.Text.Length == 0) return;
             if (txtPassword.Text != txtPassword_Conf.Text)
             {
-                MessageBoxes.WarningMessage.ShowMessage(NGResource.MsgWrongPassword);
+                MessageBoxes.WarningMessage.ShowMessage(NGResource.StrMsgPasswordsNotMatch);
                 return;
             }
             _user.Password = Password.GetMD5Hash(txtPassword.Text);
