@@ -43,7 +43,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 if (!ShowYesNoMsg(text + "?")) return;
                 Cursor.Current = Cursors.WaitCursor;
                 if (PrinterDriver.ResetDefaults(defaults)) ShowMsgValueAssumed(false);
-                else ShowErrorMsg(NGResource.MsgErrorReset);
+                else ShowErrorMsg(NGResource.MsgErrorParameter);
             };
             flButtons.Controls.Add(button);
         }
