@@ -4,6 +4,7 @@
 // - the 53-series protocol of NwPrinterDriver: "<CMD,...>" (or "{...}") frames and the bare C00/C11/C12/C20 codes,
 //   every framed command answered by one "<...>" frame, format uploads (FI/LI) by none.
 // It keeps the formats, variables, counters, settings and parameter blocks it is sent and answers from them.
+// An error set on it is pushed to its NG clients as the printer's notice; it keeps a clock (NG ZT) as an offset from the PC's.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,7 +32,9 @@ namespace PrinterStandIn
         /// <summary>Settings by name (NG PR/PS).</summary>
         public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>
         {
-            { "Speed", "100" }, { "Density", "5" }, { "PrintDelay", "0" }, { "Quantity", "0" }
+            { "Speed", "100" }, { "Density", "5" }, { "PrintDelay", "0" }, { "Quantity", "0" },
+            // IM/CM mode 1, where an NG printer takes a speed, and its speed range.
+            { "IMCMMode", "1" }, { "MinSpeed", "50" }, { "MaxSpeed", "500" }
         };
         /// <summary>Stored formats by name, in the order they came (their slot).</summary>
         public List<KeyValuePair<string, string>> Formats { get; } = new List<KeyValuePair<string, string>>();
@@ -49,7 +52,23 @@ namespace PrinterStandIn
         /// <summary>0 stopped, 1 ready to print, 2 editing.</summary>
         public int Mode { get; private set; }
         public int PrintCount { get; private set; }
-        public string Error { get; set; } = "00";
+        /// <summary>The error code, "00" for none; an error set here is pushed to the NG clients as the printer's notice (ESC ZERROR + code).</summary>
+        public string Error
+        {
+            get { return _error; }
+            set
+            {
+                _error = value;
+                if (value == "00") return;
+                lock (_ngStreams)
+                    foreach (var stream in _ngStreams) try { Reply(stream, Esc + "ZERROR" + value + Vt); } catch (Exception) { }
+            }
+        }
+        string _error = "00";
+        /// <summary>The links that speak NG, to which notices go.</summary>
+        readonly HashSet<Stream> _ngStreams = new HashSet<Stream>();
+        /// <summary>The printer's clock: its offset from the PC's (NG ZT).</summary>
+        public TimeSpan ClockOffset { get; set; }
         /// <summary>The 53-series model it answers ZV with (XL, LTU, TP4000, ...).</summary>
         public string Series53 { get; set; } = "XL";
 
@@ -131,6 +150,7 @@ namespace PrinterStandIn
                     }
                     if (n <= 0) break;
                     buffer.Append(Enc.GetString(chunk, 0, n));
+                    if (buffer[0] == '~' || buffer[0] == Esc) lock (_ngStreams) _ngStreams.Add(stream);
                     string reply;
                     while ((reply = Next(buffer)) != null)
                         Reply(stream, reply);
@@ -142,6 +162,7 @@ namespace PrinterStandIn
             finally
             {
                 lock (_clients) _clients.Remove(client);
+                lock (_ngStreams) _ngStreams.Remove(stream);
                 client.Close();
             }
         }
@@ -150,8 +171,11 @@ namespace PrinterStandIn
         {
             if (string.IsNullOrEmpty(reply)) return;
             var b = Enc.GetBytes(reply);
-            stream.Write(b, 0, b.Length);
-            stream.Flush();
+            lock (stream)
+            {
+                stream.Write(b, 0, b.Length);
+                stream.Flush();
+            }
         }
 
         /// <summary>Takes the next whole command from buffer and answers it: the reply, "" for none, null while incomplete.</summary>
@@ -244,7 +268,7 @@ namespace PrinterStandIn
             {
                 case "ZR":
                     if (cmd.StartsWith("ZRS"))
-                        return NgReply("ZRS", "NGT   4.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
+                        return NgReply("ZRS", "NGT4  4.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
                             PrintCount.ToString(CultureInfo.InvariantCulture));
                     Mode = 0;
                     return Ok;
@@ -308,6 +332,11 @@ namespace PrinterStandIn
                     return Ok;
                 case "ZM":
                     Mode = int.Parse(arg.Trim(), CultureInfo.InvariantCulture);
+                    return Ok;
+                case "ZT":
+                    // ZT reads the clock, ZT yyyyMMddHHmmss sets it.
+                    if (arg == "") return NgReply("ZT", (DateTime.Now + ClockOffset).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
+                    ClockOffset = DateTime.ParseExact(arg, "yyyyMMddHHmmss", CultureInfo.InvariantCulture) - DateTime.Now;
                     return Ok;
                 case "ZE":
                     Error = "00";

@@ -173,7 +173,7 @@ namespace ac.NGLibrary.NGModels
         {
             if (IsDemoMode) return "";
             if (!IsConnected) return null;
-            return RequestStatus() != null ? "" : null;
+            return ReadStatus() != null ? "" : null;
         }
 
         /// <summary>The model from ZRS; asked for when a connection has read no status yet (a connect without Initialize).</summary>
@@ -181,14 +181,14 @@ namespace ac.NGLibrary.NGModels
         {
             get
             {
-                if (base.PrinterDescription == "" && IsConnected && !IsDemoMode) RequestStatus();
+                if (base.PrinterDescription == "" && IsConnected && !IsDemoMode) ReadStatus();
                 return base.PrinterDescription;
             }
             set { base.PrinterDescription = value; }
         }
 
-        /// <summary>ZRS: model and firmware ("NGT   4.12"), mode, slot and format, error code, print count.</summary>
-        private string[] RequestStatus()
+        /// <summary>ZRS: model and firmware ("NGT4  4.12"), mode, slot and format, error code, print count.</summary>
+        private string[] ReadStatus()
         {
             var f = Request("ZRS");
             if (f.Length < 6 || f[0] != "ZRS") return null;
@@ -196,15 +196,21 @@ namespace ac.NGLibrary.NGModels
             PrinterDescription = f[1].Length > 6 ? f[1].Substring(0, 6).Trim() : f[1].Trim();
             decimal fw;
             FirmwareVersion = f[1].Length > 6 && decimal.TryParse(f[1].Substring(6), NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
-            if (PrinterDescription.StartsWith("NGT")) Series = PrinterSeries.NGT;
+            PrinterID = PrinterType.NGT;
             return f;
         }
+
+        /// <summary>The printer's mode from ZRS, as the Status rows show it.</summary>
+        internal override string RequestStatus() => PrintMode.ToString();
+
+        /// <summary>The print count from ZRS.</summary>
+        internal override string RequestPrintCounter() => (ReadStatus() ?? new[] { "", "", "", "", "", "" })[5];
 
         public override PrinterMode PrintMode
         {
             get
             {
-                var f = RequestStatus();
+                var f = ReadStatus();
                 if (f == null) return PrinterMode.Unknown;
                 switch (f[2])
                 {
@@ -255,12 +261,13 @@ namespace ac.NGLibrary.NGModels
         }
 
         /// <summary>The error code of the last status, "00" when there is none.</summary>
-        public string ErrorCode => (RequestStatus() ?? new[] { "", "", "", "", "00" })[4];
+        public string ErrorCode => (ReadStatus() ?? new[] { "", "", "", "", "00" })[4];
 
         /// <summary>The error code of the status, "00" for none.</summary>
         internal override string RequestErrorStatus() => ErrorCode.PadLeft(2, '0');
 
-        public override string ErrorDescription(string sErrorId) => Val(sErrorId) == 0 ? "" : "Error " + sErrorId;
+        /// <summary>"Error" and the code, of an id or of the printer's notice (ESC "ZERROR" + code).</summary>
+        public override string ErrorDescription(string sErrorId) => Val(sErrorId = sErrorId.Replace(Esc + "ZERROR", "")) == 0 ? "" : "Error " + sErrorId;
 
         public override string[] PendingErrorDescriptions()
         {
@@ -283,6 +290,21 @@ namespace ac.NGLibrary.NGModels
         {
             var f = Request("PS" + name + Ff + value);
             return f.Length > 2 && f[0] == "PR" && f[1] == name ? f[2] : RequestSetting(name);
+        }
+
+        /// <summary>ZT: the printer's clock, year to second ("yyyyMMddHHmmss"); MinValue when it does not answer.</summary>
+        internal override DateTime RequestPrinterDateTime()
+        {
+            var f = Request("ZT");
+            DateTime d;
+            return f.Length > 1 && f[0] == "ZT" && DateTime.TryParseExact(f[1], "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+        }
+
+        /// <summary>ZT and the date and time set the printer's clock; returns the clock as the printer then reads it.</summary>
+        internal override DateTime SetPrinterDateTime(DateTime date)
+        {
+            Command("ZT" + date.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
+            return RequestPrinterDateTime();
         }
 
         #endregion
@@ -308,7 +330,7 @@ namespace ac.NGLibrary.NGModels
         {
             get
             {
-                var f = RequestStatus();
+                var f = ReadStatus();
                 return f != null && f[3].Length > 3 ? f[3] : "000" + NoFormat;
             }
         }

@@ -147,6 +147,13 @@ namespace ac.NGLibrary.NWModels
             return f;
         }
 
+        /// <summary>The speed: field 5 of C12.</summary>
+        internal override string RequestSpeed()
+        {
+            var f = RequestC12(false);
+            return f != null && f.Length > 5 ? f[5] : "";
+        }
+
         public override string RequestSlotAndFormat()
         {
             RequestC12(false);

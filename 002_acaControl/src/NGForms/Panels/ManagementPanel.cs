@@ -196,7 +196,7 @@ namespace ac.aControl.NGForms.Panels
                     cmdNumberOfAdvances.Visible = driver.IsIM;
                     // Speed is shown for non-IM NG or AP printers only when the encoder is not
                     // used.
-                    if ((driver.Series == PrinterDriver.PrinterSeries.NG_Series ||
+                    if ((driver.Series == PrinterDriver.PrinterSeries.NG ||
                         driver.Series == PrinterDriver.PrinterSeries.AP_Series) && !driver.IsIM && !driver.EncoderUse)
                         bEncoderButtonVisible = true;
 
