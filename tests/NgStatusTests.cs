@@ -138,6 +138,8 @@ namespace aControl.Tests
         {
             Connect("NG");
             var tile = Tile("NG");
+            // A format loaded on SelectFormat (in an earlier test) holds back the program's next status once.
+            SelectFormat.labelHasVariables = false;
             _printer.Error = "05";
             Assert.True(WaitFor(() => tile.StatusText.Text == "Error 05" && tile.IsBlinking));
         }

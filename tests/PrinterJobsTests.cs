@@ -150,8 +150,8 @@ namespace aControl.Tests
             Assert.NotEqual(NGResource.StrNichtVerbunden, button.StatusText.Text);
 
             _printer.Stop();
-            Assert.True(WaitFor(() => button.StatusText.Text == NGResource.StrNichtVerbunden));
-            Assert.Null(controller.Driver);
+            // The tile hears of the lost link before its controller lets the driver go.
+            Assert.True(WaitFor(() => button.StatusText.Text == NGResource.StrNichtVerbunden && controller.Driver == null));
         }
     }
 }
