@@ -39,7 +39,7 @@ namespace ac.aControl.Classes.PrinterObject
                     continue;
                 var client = (TcpRedirect.Client)item.Value;
 
-                if (client.Socket.Client != null)
+                if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
                     if (client.Socket != null)
                         if (client.Socket.Client.RemoteEndPoint != null)
                         {
