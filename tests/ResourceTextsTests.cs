@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using ac.aControl;
 using ac.aControl.MessageBoxes;
@@ -22,6 +24,17 @@ namespace aControl.Tests
         [Fact]
         public void AnOutOfRangeValueIsRefusedWithASentenceThatNamesItsLimits()
         {
+            // On a thread of its own: a quit that an earlier program left in a test thread's queue would end the warning's loop at once.
+            Exception failure = null;
+            var thread = new Thread(() => { try { RefuseDensity25(); } catch (Exception ex) { failure = ex; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private static void RefuseDensity25()
+        {
             Program.Mdi = null;
             ApplicationForm.DefInstance = null;
             using (var printer = new StandInPrinter())
@@ -31,7 +44,7 @@ namespace aControl.Tests
                 Assert.True(driver.CreateConnection("Netzwerk", "127.0.0.1:" + printer.Port));
                 driver.Initialize(CultureInfo.InvariantCulture);
                 var texts = new List<string>();
-                using (var timer = new Timer { Interval = 50 })
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
                 using (var density = new DensityPanel(driver, null))
                 {
                     timer.Tick += (s, e) => Application.OpenForms.OfType<MessageForm>().ToList().ForEach(m => { texts.Add(m.MessageText); m.Close(); });
