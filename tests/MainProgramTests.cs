@@ -34,10 +34,6 @@ namespace aControl.Tests
                 "<WebServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</WebServicePath><RestServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</RestServicePath></config>");
             Filesystem.DataPathCommon = _dir;
             Filesystem.DataPathLocal = _dir;
-            // The program reads its tab and flag images from Img beside the running executable
-            // (here the test host), where its installation puts them.
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
         }
 
         internal static void CopyFolder(string from, string to)
@@ -87,6 +83,10 @@ namespace aControl.Tests
             Program.Mdi = null;
             // Under Mono the service hosts of earlier starts keep pool threads; the program's connects need free ones.
             ThreadPool.SetMinThreads(64, 64);
+            // The program reads its tab and flag images from Img beside the running executable
+            // (here the test host), where its installation puts them.
+            var img = Path.Combine(Application.StartupPath, "Img");
+            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
             var run = new Thread(() =>
             {
                 try

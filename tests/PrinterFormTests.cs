@@ -42,8 +42,6 @@ namespace aControl.Tests
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"), "<config><Touch>false</Touch><Language>en</Language><WebServicePath>http://127.0.0.1:" + FreePort() +
                 "/acontrol/</WebServicePath><RestServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</RestServicePath></config>");
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
             _run = StartProgram(new[] { "/quiet", "/width=869", "/height=638" });
             Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && Program.Mdi != null && Program.Mdi.IsHandleCreated, 60));
             OnUi(() =>

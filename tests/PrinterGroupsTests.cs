@@ -44,8 +44,6 @@ namespace aControl.Tests
             foreach (var folder in new[] { "Line", "A", "B" }) Directory.CreateDirectory(Path.Combine(_dir, "FileParser", folder));
             Filesystem.DataPathCommon = _dir;
             Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
 
             // The group of A and B, stored as PrinterGroup stores it.
             PrinterGroup.InitializePrinterGroups();

@@ -36,8 +36,6 @@ namespace aControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language>" + ExtProgram("hello", Path.Combine(_dir, "hello.sh")) +
                 ExtProgram("gone", Path.Combine(_dir, "gone.sh")) + "</config>");
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
             Start();
         }
 

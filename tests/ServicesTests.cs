@@ -40,8 +40,6 @@ namespace aControl.Tests
                 "<RestServicePath>http://127.0.0.1:" + _restPort + "/acontrol/</RestServicePath></config>");
             Filesystem.DataPathCommon = _dir;
             Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
         }
 
         public void Dispose()

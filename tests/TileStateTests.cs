@@ -39,8 +39,6 @@ namespace aControl.Tests
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language></config>");
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
             Program.WebService = false;
             _run = StartProgram(new[] { "/quiet" });
             Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Count) == 1, 60));

@@ -43,8 +43,6 @@ namespace aControl.Tests
                 "<WebServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</WebServicePath>" +
                 "<RestServicePath>http://127.0.0.1:" + FreePort() + "/acontrol/</RestServicePath></config>");
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
         }
 
         public void Dispose()
