@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -31,13 +32,13 @@ namespace aControl.Tests
             // message. Where a printer exists, its dialog is cancelled: nothing is printed for real.
             // Window closes that earlier tests left queued on this thread would end the dialog at once.
             Application.DoEvents();
-            var dialogs = 0;
+            var dialogs = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (var open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    dialogs++;
+                    dialogs.Add(open);
                     open.DialogResult = DialogResult.Cancel;
                     open.Close();
                 }
@@ -46,7 +47,7 @@ namespace aControl.Tests
             try
             {
                 Assert.Equal(1, driver.SendDocument(null));
-                Assert.Equal(1, dialogs);
+                Assert.Single(dialogs);
             }
             finally
             {

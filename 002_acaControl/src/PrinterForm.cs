@@ -2146,6 +2146,8 @@ namespace ac.aControl
             }
             // The logoff event is static: a form closed by a reconnect no longer takes it.
             Password.OnLogoff -= formController_OnLogoff;
+            // The timer is no component of the form: left running, it would look for the support program every 2 s.
+            _teamviewerTimer.Dispose();
             base.Dispose(disposing);
         }
 
