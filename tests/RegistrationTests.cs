@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -23,14 +24,14 @@ namespace aControl.Tests
             var dataPath = Path.Combine(Path.GetTempPath(), "aControl.Tests.Registration." + Guid.NewGuid().ToString("N"));
             ac.Controls.Filesystem.DataPathCommon = dataPath;
             var form = new RegistrationForm();
-            var messages = 0;
+            var messages = new HashSet<Form>();
             // Closes the message boxes the form shows, counting them.
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (var open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                 {
-                    messages++;
+                    messages.Add(open);
                     open.Close();
                 }
             };
@@ -48,11 +49,11 @@ namespace aControl.Tests
                 // An empty key is ignored without a message.
                 unlockKey.Text = "";
                 register.Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal(0, messages);
+                Assert.Empty(messages);
 
                 unlockKey.Text = "12345-ABCDE-67890-FGHIJ";
                 register.Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal(1, messages);
+                Assert.Single(messages);
                 Assert.Equal(Color.Red, unlockKey.ForeColor);
                 Assert.False(File.Exists(Path.Combine(dataPath, "License.key")));
                 Assert.True(form.Visible);
