@@ -134,14 +134,21 @@ namespace aControl.Tests
         }
 
         [Fact]
-        public void AnErrorOnThePrinterTurnsItsTileToTheError()
+        public void AnErrorOnThePrinterTurnsItsTileToTheErrorAndTheTilesResetClearsIt()
         {
-            Connect("NG");
+            var c = Connect("NG");
             var tile = Tile("NG");
             // A format loaded on SelectFormat (in an earlier test) holds back the program's next status once.
             SelectFormat.labelHasVariables = false;
             _printer.Error = "05";
             Assert.True(WaitFor(() => tile.StatusText.Text == "Error 05" && tile.IsBlinking));
+            // The error list (the printer window's error screen) names it.
+            var info = Open(c, (PrinterInfoPanel)c.GetPanel(typeof(PrinterInfoPanel), c.Driver, c));
+            Assert.Contains(Field<Control>(info, "panelErrorButtons").Controls.OfType<Control>(), b => b.Visible && b.Text == "[005] Error 005");
+            // The tile's button, on a blinking tile, resets the printer's errors.
+            typeof(PrinterInfoButton).GetMethod("PrintButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tile, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.True(WaitFor(() => _printer.Error == "00" && !tile.IsBlinking && tile.StatusText.BackColor == System.Drawing.Color.Lime));
         }
 
         [Fact]

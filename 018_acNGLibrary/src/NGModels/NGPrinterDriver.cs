@@ -269,11 +269,19 @@ namespace ac.NGLibrary.NGModels
         /// <summary>"Error" and the code, of an id or of the printer's notice (ESC "ZERROR" + code).</summary>
         public override string ErrorDescription(string sErrorId) => Val(sErrorId = sErrorId.Replace(Esc + "ZERROR", "")) == 0 ? "" : "Error " + sErrorId;
 
+        /// <summary>The error as "[005] Error 05": the error list reads the three digits after "[".</summary>
         public override string[] PendingErrorDescriptions()
         {
             var code = ErrorCode;
             var desc = ErrorDescription(code);
-            return new[] { "[" + code.PadLeft(2, '0') + "] " + desc, desc };
+            return new[] { "[" + code.PadLeft(3, '0') + "] " + desc, desc };
+        }
+
+        /// <summary>ZE clears the printer's errors; its reply ZERCLR is the status that clears them on the screens.</summary>
+        public override void ResetError()
+        {
+            if (Command("ZE")) RaiseOnStatusRecieved(this, "ZERCLR");
+            base.ResetError();
         }
 
         #endregion
