@@ -97,7 +97,9 @@ namespace aControl.Tests
             var file = Path.GetTempFileName();
             try
             {
-                // Datei > Formate exportieren, then the printer is emptied and the file is applied as the job-file folder does.
+                // Datei > Formate exportieren, then the printer is emptied and the file is applied as the job-file folder does:
+                // the format is stored and loaded, and its variable takes the exported value.
+                Assert.True(_driver.SetVariableContent("VILot", "B2"));
                 Assert.True(XMLParser.SaveParserXml(new List<PrinterDriver> { _driver }, file, "export", true, false, ""));
                 var format = _printer.Formats.Single();
                 _driver.DeleteFormat("NGVERB");
@@ -105,8 +107,8 @@ namespace aControl.Tests
                 using (var parser = new XMLParser(file, _driver))
                     Assert.True(parser.Apply(_driver));
                 Assert.Equal(format, _printer.Formats.Single());
-                _driver.FormatName = "NGVERB";
                 Assert.Equal("NGVERB", _printer.LoadedFormat);
+                Assert.Equal("B2", _printer.FormatVariables["NGVERB"]["Lot"]);
             }
             finally
             {

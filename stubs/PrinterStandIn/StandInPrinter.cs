@@ -404,6 +404,8 @@ namespace PrinterStandIn
             var name = (cmd.Length > 11 ? cmd.Substring(1, 10) : cmd.Substring(1)).Trim();
             var body = Esc + cmd;
             StoreFormat(name, body);
+            // The format received becomes the loaded one, as the program expects: the variables it sets next are this format's.
+            LoadedFormat = name;
             var vars = new Dictionary<string, string>();
             var lengths = new Dictionary<string, int>();
             foreach (var part in cmd.Split(Esc).Where(p => p.StartsWith("VI")))
