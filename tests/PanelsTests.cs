@@ -206,9 +206,13 @@ namespace aControl.Tests
                 ClosingMessages(() => Assert.True((bool)backup.GetType().GetMethod("CreateBackup").Invoke(backup, new object[] { false, true, false })));
                 Assert.True(File.Exists(Path.Combine(dir, "b1.ngbackup")));
 
-                // The printer loses the format and the setting; the restore brings both back.
+                // The backup ends with the printer disconnected; connected again, the printer loses the format and the
+                // setting, and the restore brings both back.
+                Assert.True(_driver.CreateConnection("Netzwerk", "127.0.0.1:" + _printer.Port));
                 _driver.DeleteFormat("LABEL1");
                 _driver.Density = "2";
+                Assert.Empty(_printer.Formats);
+                Assert.Equal("2", _printer.Settings["Density"]);
                 var restore = panel("RestorePanel");
                 click(restore, "cmdFormatsHarddisk_Click");
                 ((ListBox)member(restore, "lstBackups")).SelectedIndex = 0;

@@ -273,8 +273,9 @@ namespace PrinterStandIn
             switch (code)
             {
                 case "ZR":
+                    // Firmware 5.12: the program backs up the formats of an NG printer from firmware 5 on.
                     if (cmd.StartsWith("ZRS"))
-                        return NgReply("ZRS", "NGT4  4.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
+                        return NgReply("ZRS", "NGT4  5.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
                             PrintCount.ToString(CultureInfo.InvariantCulture));
                     Mode = 0;
                     return Ok;

@@ -367,6 +367,9 @@ namespace ac.NGLibrary.NGModels
             return (byte)(reply.EndsWith("ZOK") ? 1 : 0);
         }
 
+        /// <summary>A backup's format (as GetPrintFormatBytes read it) is sent to the printer again.</summary>
+        public override void SetFormat(int slotnumber, string sFormat, string sName) => SendDocument(PrinterEncoding.GetBytes(sFormat));
+
         public override void DeleteFormat(string formatName)
         {
             Command("FD" + formatName);
