@@ -72,6 +72,16 @@ namespace aControl.Tests
         internal static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
         /// <summary>
+        /// The program reads its tab and flag images from Img beside the running executable (here the test host), where
+        /// its installation puts them: every test that builds the main window puts them there first.
+        /// </summary>
+        internal static void PutProgramImages()
+        {
+            var img = Path.Combine(Application.StartupPath, "Img");
+            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
+        }
+
+        /// <summary>
         /// Starts the program afresh on its own (STA) thread, as aControl.exe runs it: the configuration, controllers
         /// and main window of earlier tests are dropped. What the start throws goes to failed, where one is given.
         /// </summary>
@@ -83,10 +93,7 @@ namespace aControl.Tests
             Program.Mdi = null;
             // Under Mono the service hosts of earlier starts keep pool threads; the program's connects need free ones.
             ThreadPool.SetMinThreads(64, 64);
-            // The program reads its tab and flag images from Img beside the running executable
-            // (here the test host), where its installation puts them.
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
+            PutProgramImages();
             var run = new Thread(() =>
             {
                 try

@@ -31,6 +31,7 @@ namespace aControl.Tests
             _server.StartListening();
             Program.Mdi = null;
             FormControllerManager.DefInstance = null;
+            MainProgramTests.PutProgramImages();
             ApplicationForm.DefInstance = new ApplicationForm(true) { MdiParent = frmMDI.DefInstance() };
         }
 
