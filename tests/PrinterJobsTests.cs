@@ -35,7 +35,8 @@ namespace aControl.Tests
             _inkjet.Start();
             Directory.CreateDirectory(Path.Combine(_dir, "Config"));
             File.WriteAllText(Path.Combine(_dir, "Config", "Printers.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config>" +
-                PrinterXml("Line 1", "NG", _printer.Port) + PrinterXml("Inkjet", "IJ", _inkjet.Port) + "</config>");
+                PrinterXml("Line 1", "NG", _printer.Port) + PrinterXml("Inkjet", "IJ", _inkjet.Port) +
+                PrinterXml("Line 53", "53LT/53XL", _printer.Port) + "</config>");
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language><BackupFileparserXML>true</BackupFileparserXML></config>");
             Filesystem.DataPathCommon = _dir;
@@ -112,6 +113,47 @@ namespace aControl.Tests
             Assert.Equal("Created: " + Path.Combine(folder, "bad.xml"), told.Last());
             Assert.Equal("X1", _printer.FormatVariables["LABEL1"]["Lot"]);
         }
+
+        [Fact]
+        public void JobFilesForThreeFormatsOfA53PrinterAreAppliedInTurn()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(_dir, "FileParser", "Line53")).FullName;
+            foreach (var name in new[] { "P53A", "P53B", "P53C" })
+                _printer.Formats.Add(new KeyValuePair<string, string>(name, "1000\rA,1,NAME,Hello\r"));
+            Connect("Line 53");
+            foreach (var name in new[] { "P53A", "P53B", "P53C" })
+            {
+                File.WriteAllText(Path.Combine(folder, name + ".xml"),
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                    "<CMD action=\"LoadFormat\" name=\"" + name + "\"/></Printer></aControl>");
+                Assert.True(WaitFor(() => _printer.LoadedFormat == name && !File.Exists(Path.Combine(folder, name + ".xml"))));
+            }
+        }
+
+        [Fact]
+        public void A53FormatRenamedOnTheFormatScreenKeepsItsPlainNameAndTheLoadedFormat()
+        {
+            foreach (var name in new[] { "P53A", "P53B" })
+                _printer.Formats.Add(new KeyValuePair<string, string>(name, "1000\rA,1,NAME,Hello\r"));
+            var controller = Connect("Line 53");
+            controller.Driver.FormatName = "P53A";
+            Assert.True(ApplicationForm.DefInstance.Connect(controller.PrinterInfoButton, false, true));
+            // The Format screen's Rename opens the copy screen in rename mode; its source is the printer.
+            controller.SetFormScreen(controller.GetPanel(typeof(PrintFormatPanel), controller.Driver, controller));
+            Field<Button>(controller.CurrentScreen, "cmdRenameFormat").PerformClick();
+            var copy = controller.CurrentScreen;
+            Field<Button>(copy, "cmdFormatsPrinter").PerformClick();
+            Field<ListBox>(copy, "lstFormats").SelectedIndex = 1;
+            Field<Button>(copy, "cmdRename").PerformClick();
+            var rename = Assert.IsType<RenameFormatPanel>(controller.CurrentScreen);
+            rename.txtName.Text = "P53C";
+            rename.cmdRename.PerformClick();
+            Assert.Equal(new[] { "P53A", "P53C" }, _printer.Formats.Select(f => f.Key));
+            Assert.Equal("P53A", _printer.LoadedFormat);
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         [Fact]
         public void InkjetPrinterConnectsFromItsTileListsItsMessagesAndCallsOne()

@@ -145,8 +145,12 @@ namespace ac.NGLibrary
             return true;
         }
 
+        /// <summary>The rename screen gives the new name the DefaultSuffix; the printer knows the plain names.
+        /// Reading the old format may select it (53 series), so the format loaded before is loaded again.</summary>
         public virtual bool RenameFormat(string oldName, string newName)
         {
+            if (newName.EndsWith(DefaultSuffix)) newName = newName.Substring(0, newName.Length - DefaultSuffix.Length);
+            var loaded = FormatName;
             var formats = Formats;
             if (!formats.Contains(oldName) || formats.Contains(newName)) return false;
             var bytes = GetPrintFormatBytes(formats.IndexOf(oldName), oldName);
@@ -162,6 +166,7 @@ namespace ac.NGLibrary
                 System.IO.File.Delete(tmp);
             }
             DeleteFormat(oldName);
+            if (FormatName != loaded) FormatName = loaded;
             return Formats.Contains(newName);
         }
 

@@ -183,7 +183,10 @@ namespace ac.NGLibrary.Components
                             _mutex.WaitOne();
                             if ((labelNameRemember[0] != null) && (labelNameRemember[1] != null) &&
                                 !(labelNameRemember[0] == labelNameRemember[1]))
+                            {
+                                _mutex.ReleaseMutex();
                                 return false;
+                            }
                             _XML_Label_Vector.Add(this._printerDriver.WorkingFormatName);
                             this._printerDriver.SendSequence("<I," + this._printerDriver.WorkingFormatName + ",0>");
                             Application.DoEvents();

@@ -384,8 +384,7 @@ namespace ac.NGLibrary.NGModels
         private static string Unframed(string format) => format.StartsWith("~") && format.Length >= 8 ? format.Substring(8) : format;
 
         /// <summary>
-        /// The format screens name NG formats with their three-digit row number ("002NGVERB") and the
-        /// rename screen gives the new name the DefaultSuffix; the printer knows the plain names.
+        /// The format screens name NG formats with their three-digit row number ("002NGVERB").
         /// </summary>
         public override bool RenameFormat(string oldName, string newName)
         {
@@ -394,7 +393,6 @@ namespace ac.NGLibrary.NGModels
                 oldName = oldName.Substring(3);
                 newName = newName.Substring(3);
             }
-            if (newName.EndsWith(DefaultSuffix)) newName = newName.Substring(0, newName.Length - DefaultSuffix.Length);
             return base.RenameFormat(oldName, newName);
         }
 
