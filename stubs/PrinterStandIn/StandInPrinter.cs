@@ -273,8 +273,9 @@ namespace PrinterStandIn
             switch (code)
             {
                 case "ZR":
+                    // Firmware 5.12: the program backs up the formats of an NG printer from firmware 5 on.
                     if (cmd.StartsWith("ZRS"))
-                        return NgReply("ZRS", "NGT4  4.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
+                        return NgReply("ZRS", "NGT4  5.12", Mode.ToString(CultureInfo.InvariantCulture), SlotAndFormat(), Error,
                             PrintCount.ToString(CultureInfo.InvariantCulture));
                     Mode = 0;
                     return Ok;
@@ -404,6 +405,8 @@ namespace PrinterStandIn
             var name = (cmd.Length > 11 ? cmd.Substring(1, 10) : cmd.Substring(1)).Trim();
             var body = Esc + cmd;
             StoreFormat(name, body);
+            // The format received becomes the loaded one, as the program expects: the variables it sets next are this format's.
+            LoadedFormat = name;
             var vars = new Dictionary<string, string>();
             var lengths = new Dictionary<string, int>();
             foreach (var part in cmd.Split(Esc).Where(p => p.StartsWith("VI")))
