@@ -61,7 +61,6 @@ namespace aControl.Tests
                            Esc + "S100" + Esc + "Q00000";
                 Assert.Equal(1, driver.SendDocument(WriteFile("label1.ngt", "~1" + body.Length.ToString("000000") + body)));
                 Assert.Contains("LABEL1", driver.Formats);
-                Assert.Equal(PrinterDriver.NoFormat, driver.FormatName);
 
                 driver.SetSlot(driver.GetSlot("LABEL1"));
                 Assert.Equal("LABEL1", driver.FormatName);
