@@ -178,6 +178,42 @@ namespace aControl.Tests
             Assert.False(Password.Validate("anna", Password.GetMD5Hash("pw2"), programSettings.Password_ID, false));
         }
 
+        /// <summary>Clicks the control's middle with the mouse under X, as a user does.</summary>
+        private static void MouseClick(Control control)
+        {
+            var p = OnUi(() => control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2)));
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+        }
+
+        [Fact]
+        public void APasswordTypedAfterClickingIntoAUsersBoxesLogsThatUserIn()
+        {
+            var programSettings = Field<MenuItem>(OnUi(() => ApplicationForm.DefInstance), "programmeinstellungenToolStripMenuItem");
+            var settings = OnUi(OpenSettings);
+            var row = OnUi(() =>
+            {
+                settings.tabControlSettings.SelectedIndex = 1;
+                var edit = settings.tabControlSettings.SelectedTab.Controls.OfType<UserAdministrationPanel>().Single().editPanel1;
+                edit.cmdAdd.PerformClick();
+                return edit.flEdit.Controls.OfType<UsersControl>().Single(u => u.txtName.Text == "admin");
+            });
+            foreach (var box in new[] { row.txtPassword, row.txtPassword_Conf })
+            {
+                MouseClick(box);
+                Assert.True(WaitFor(() => OnUi(() => box.Focused), 10));
+                System.Diagnostics.Process.Start("xdotool", "type pw9").WaitForExit();
+                Assert.True(WaitFor(() => OnUi(() => box.Text) == "pw9", 10), "typed: " + OnUi(() => box.Text));
+            }
+            MouseClick(settings.cmdOK);
+            Assert.True(WaitFor(() => OnUi(() => Application.OpenForms.OfType<MessageForm>().Any()), 10));
+            OnUi(() => { foreach (var m in Application.OpenForms.OfType<MessageForm>().ToList()) m.Close(); return true; });
+            Assert.True(WaitFor(() => OnUi(() => settings.IsDisposed), 10));
+
+            Password.PW = new Password.PasswordTables();
+            Password.InitializePasswordTables();
+            Assert.True(Password.Validate("admin", Password.GetMD5Hash("pw9"), programSettings.Password_ID, false));
+        }
+
         [Fact]
         public void AnExternalProgramIsATileThatStartsWithItsArgumentsAndAMissingOneIsNotOffered()
         {

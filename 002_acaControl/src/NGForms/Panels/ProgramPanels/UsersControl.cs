@@ -28,6 +28,10 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
             txtName.Text = user.Name;
             txtName.LostFocus += (s, e) => ApplyName();
             txtPassword_Conf.LostFocus += (s, e) => ApplyPassword();
+            // Under Mono a click soon after one into the other box arrives as a double click, which
+            // does not move the focus: the box takes it itself, or the keys go to the other box.
+            txtPassword.MouseDown += (s, e) => txtPassword.Focus();
+            txtPassword_Conf.MouseDown += (s, e) => txtPassword_Conf.Focus();
             Controls.AddRange(new Control[] { txtName, txtPassword, txtPassword_Conf });
         }
 
