@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text;
 using LorveNex;
@@ -33,6 +34,12 @@ namespace aControl.Tests
             bytes = Config.GetBytesFromString(mac, "0A:1B:2C:3D:4E:5F", ref invalid);
             Assert.False(invalid);
             Assert.Equal("0A:1B:2C:3D:4E:5F", Config.GetStringFromBytes(mac, bytes));
+
+            // An address goes low byte first, as the numbers above do, and reads back as it was set.
+            var ip = Column("ip");
+            bytes = Config.GetBytesFromString(ip, "192.168.1.20", ref invalid);
+            Assert.Equal(BitConverter.GetBytes(0xC0A80114u), bytes);
+            Assert.Equal("192.168.1.20", Config.GetStringFromBytes(ip, bytes));
 
             var ascii = Column("ascii[20]");
             Assert.Equal(new byte[] { 65, 66, 0 }, Config.GetBytesFromString(ascii, "AB", ref invalid));

@@ -838,7 +838,7 @@ namespace LorveNex
                         {
                             var parts = valueString.Split(".".ToCharArray()[0]);
                             if (IsIP(valueString) && parts.Length == 4)
-                                valueBytes = new byte[] { Convert.ToByte(parts[0]), Convert.ToByte(parts[1]), Convert.ToByte(parts[2]), Convert.ToByte(parts[3]) };
+                                valueBytes = new byte[] { Convert.ToByte(parts[3]), Convert.ToByte(parts[2]), Convert.ToByte(parts[1]), Convert.ToByte(parts[0]) };
                             else
                                 invalidCast = true;
                         }
