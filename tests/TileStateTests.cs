@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -9,7 +10,9 @@ using System.Windows.Forms;
 using ac.aControl;
 using ac.aControl.Classes.HelpWrappers;
 using ac.aControl.Classes.PrinterObject;
+using ac.aControl.Classes.Services;
 using ac.aControl.NGForms;
+using ac.aControl.NGForms.Panels;
 using ac.aControl.NGForms.Panels.ProgramPanels;
 using ac.aControl.NGResources;
 using ac.aControl.UserControls;
@@ -29,19 +32,20 @@ namespace aControl.Tests
         private readonly bool _webService = Program.WebService;
         private Thread _run;
 
-        /// <summary>Starts the program with one NG printer on the stand-in (Interface 127.0.0.1:PORT and more, its other settings).</summary>
-        private void Start(string more, string settings)
+        public TileStateTests() => _printer.Start(0);
+
+        /// <summary>Starts the program with one NG printer on the stand-in (Interface 127.0.0.1:PORT and more, its other settings) and the other printers' entries.</summary>
+        private void Start(string more, string settings, string others = "", int tiles = 1)
         {
-            _printer.Start(0);
             Directory.CreateDirectory(Path.Combine(_dir, "Config"));
             File.WriteAllText(Path.Combine(_dir, "Config", "Printers.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Printer><Name>NG</Name>" +
-                "<Series>NG</Series><InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + more + "</Interface>" + settings + "</Printer></config>");
+                "<Series>NG</Series><InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + more + "</Interface>" + settings + "</Printer>" + others + "</config>");
             File.WriteAllText(Path.Combine(_dir, "Config", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\" ?><config><Touch>false</Touch><Language>en</Language></config>");
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
             Program.WebService = false;
             _run = StartProgram(new[] { "/quiet" });
-            Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Count) == 1, 60));
+            Assert.True(WaitFor(() => Program.Running && !Program.IsLoading && OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Count) == tiles, 60));
         }
 
         public void Dispose()
@@ -54,6 +58,12 @@ namespace aControl.Tests
         }
 
         private static PrinterInfoButton Tile => OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Single());
+
+        private static PrinterInfoButton TileOf(string name) => OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Single(b => b.FormController.Printer.PrinterName == name));
+
+        /// <summary>The entry of a 53-series printer on the stand-in, with its settings.</summary>
+        private string Printer53(string settings) => "<Printer><Name>53</Name><Series>53LT/53XL</Series><InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:"
+            + _printer.Port + "</Interface>" + settings + "</Printer>";
 
         private static string Status(PrinterInfoButton tile) => OnUi(() => tile.StatusText.Text);
 
@@ -92,6 +102,56 @@ namespace aControl.Tests
             var controller = tile.FormController;
             Assert.True(WaitFor(() => OnUi(() => controller.Driver != null && controller.Driver.IsConnected), 30));
             Assert.True(WaitFor(() => Status(tile).StartsWith(NGResource.StrOK), 10), Status(tile));
+        }
+
+        [Fact]
+        public void TileOfA53PrinterTurnsGreenWithTheFormatAJobFileLoadsAndItsGroupWithAnNgPrinterShowsOk()
+        {
+            _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));
+            // The group of the NG and the 53 printer, stored as PrinterGroup stores it, and the job-file folders.
+            foreach (var folder in new[] { "Line", "NG", "53" }) Directory.CreateDirectory(Path.Combine(_dir, "FileParser", folder));
+            Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
+            PrinterGroup.InitializePrinterGroups();
+            var group = (PrinterGroup.strucPrinterGroup)typeof(PrinterGroup).GetMethod("GetPrinterGroup", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "Line" });
+            PrinterGroup.PG.PrinterGroups.Add(group.ID, group);
+            foreach (var series in new[] { "NG", "53LT/53XL" })
+                PrinterGroup.PG.PrinterPrinterGroups.Add(new Printer { PrinterName = series == "NG" ? "NG" : "53", PrinterSeries = series, PInterface = "127.0.0.1:" + _printer.Port }.ID, group);
+            typeof(PrinterGroup).GetMethod("SavePrinterGroupTables", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            // The reconnect watchdog of an earlier program in this process ran on that program's thread: this start starts its own.
+            typeof(ApplicationForm).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            const string always = "<AutoConnect>True</AutoConnect><AlwaysConnected>True</AlwaysConnected>";
+            Start("", always, Printer53(always), 3);
+            var tile = TileOf("53");
+            Func<string, bool> green = text => OnUi(() => tile.StatusText.Text == NGResource.StrOK + " - " + text && tile.StatusText.BackColor == System.Drawing.Color.Lime && !tile.IsBlinking);
+            Assert.True(WaitFor(() => green(ac.NGLibrary.PrinterDriver.NoFormat), 30), Status(tile));
+            Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - " + ac.NGLibrary.PrinterDriver.NoFormat, 10), Status(TileOf("Line")));
+            // A job file in the group's folder loads the format on both printers.
+            File.WriteAllText(Path.Combine(_dir, "FileParser", "Line", "job.xml"), "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53A\"/></Printer></aControl>");
+            Assert.True(WaitFor(() => green("P53A"), 30), Status(tile));
+            Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - P53A" && !OnUi(() => TileOf("Line").IsBlinking), 10), Status(TileOf("Line")));
+        }
+
+        [Fact]
+        public void StatusScreenOfA53PrinterShowsItsModeAndPrintCountAndRestGivesTheCount()
+        {
+            _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));
+            Start("", "", Printer53("<AutoConnect>True</AutoConnect>"), 2);
+            var c = OnUi(() => TileOf("53").FormController);
+            Assert.True(WaitFor(() => OnUi(() => c.Driver != null && c.Driver.IsConnected), 30));
+            OnUi(() => { c.Driver.SetSlot("000"); for (var i = 0; i < 3; i++) c.Driver.TriggerPrint(); return true; });
+            // The printer window, opened as a click on the tile opens it, and its Status screen.
+            var rows = OnUi(() =>
+            {
+                TileOf("53").ConnectAndShow();
+                var status = (StatusPanel)c.GetPanel(typeof(StatusPanel), c.Driver, c);
+                c.SetFormScreen(status);
+                return status.GetRowValue(NGResource.StrStatus) + " " + status.GetRowValue(NGResource.StrPrintCount);
+            });
+            Assert.Equal("ReadyToPrint 3", rows);
+            // REST GetPrintCounter, as the broker's service (no client licence needed) calls it.
+            Program.Broker = true;
+            try { Assert.Equal(3, WsTortalinAcontrol.GetPrintCounter(c.Printer.ID.ToString())); }
+            finally { Program.Broker = false; }
         }
 
         [Fact]

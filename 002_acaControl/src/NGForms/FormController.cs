@@ -133,7 +133,7 @@ namespace ac.aControl.NGForms
 
         public bool ApplyingMode { get; set; }
 
-        public string RaiseErrorAfterPolling { get; set; }
+        public string RaiseErrorAfterPolling { get; set; } = "";
 
         public bool PrintModeRequest { get; set; }
 

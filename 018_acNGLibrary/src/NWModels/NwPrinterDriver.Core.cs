@@ -154,6 +154,21 @@ namespace ac.NGLibrary.NWModels
             return f != null && f.Length > 5 ? f[5] : "";
         }
 
+        /// <summary>The printer's mode from C12 (field 3: 0 stopped, 1 ready to print), as the Status rows show it.</summary>
+        internal override string RequestStatus()
+        {
+            var f = RequestC12(false);
+            if (f == null || f.Length < 4) return "";
+            return (f[3] == "0" ? PrinterMode.Stopped : f[3] == "1" ? PrinterMode.ReadyToPrint : PrinterMode.Unknown).ToString();
+        }
+
+        /// <summary>The printed count: field 7 of C12.</summary>
+        internal override string RequestPrintCounter()
+        {
+            var f = RequestC12();
+            return f != null && f.Length > 7 ? f[7] : "";
+        }
+
         public override string RequestSlotAndFormat()
         {
             RequestC12(false);
