@@ -58,6 +58,9 @@ namespace aControl.Tests
                 form.Activate();
                 box.Select();
                 PumpUntil(() => box.Focused, 2000);
+                // Without a window manager X gives the keys to the window under the pointer, where the finger touches.
+                var finger = box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2));
+                Process.Start("xdotool", "mousemove " + finger.X + " " + finger.Y).WaitForExit();
 
                 Press(Keys(keyboard).First(k => k.ControlText == "a"));
                 Assert.True(PumpUntil(() => box.Text == "a"), "keyboard: " + box.Text);
