@@ -20,6 +20,10 @@ namespace aControl.Tests
         private readonly StandInPrinter _printer = new StandInPrinter();
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "MainProgramTests" + Guid.NewGuid().ToString("N"));
 
+        // Mono shows a window's exception to a user; in the test host, without a handler, it ends every program's message
+        // loop (Application.Exit), and one more while that closes the windows ends the test host (Environment.Exit).
+        static MainProgramTests() => Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
+
         public MainProgramTests()
         {
             _printer.Start(0);
