@@ -31,12 +31,14 @@ namespace aControl.Tests
             // Mono has no printer here, so its print dialog refuses and the driver shows its error
             // message. Where a printer exists, its dialog is cancelled: nothing is printed for real.
             // Window closes that earlier tests left queued on this thread would end the dialog at once.
+            // Windows that earlier tests left open are not the driver's.
             Application.DoEvents();
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             var dialogs = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var open in Application.OpenForms.Cast<Form>().ToList())
+                foreach (var open in Application.OpenForms.Cast<Form>().Except(earlier).ToList())
                 {
                     dialogs.Add(open);
                     open.DialogResult = DialogResult.Cancel;
