@@ -65,9 +65,10 @@ namespace aControl.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        private static string PrinterXml(string name, string series, int port) =>
+        /// <summary>A printer's entry in Printers.xml, on a stand-in's port, with its other settings.</summary>
+        internal static string PrinterXml(string name, string series, int port, string settings = "") =>
             "<Printer><Name>" + name + "</Name><Series>" + series + "</Series><InterfaceType>Netzwerk</InterfaceType>" +
-            "<Interface>127.0.0.1:" + port + "</Interface></Printer>";
+            "<Interface>127.0.0.1:" + port + "</Interface>" + settings + "</Printer>";
 
         /// <summary>Connects the printer of a tile as a click on the tile does, without showing its screen.</summary>
         private static FormController Connect(string name)

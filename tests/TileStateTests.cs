@@ -62,8 +62,7 @@ namespace aControl.Tests
         private static PrinterInfoButton TileOf(string name) => OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Single(b => b.FormController.Printer.PrinterName == name));
 
         /// <summary>The entry of a 53-series printer on the stand-in, with its settings.</summary>
-        private string Printer53(string settings) => "<Printer><Name>53</Name><Series>53LT/53XL</Series><InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:"
-            + _printer.Port + "</Interface>" + settings + "</Printer>";
+        private string Printer53(string settings) => PrinterJobsTests.PrinterXml("53", "53LT/53XL", _printer.Port, settings);
 
         private static string Status(PrinterInfoButton tile) => OnUi(() => tile.StatusText.Text);
 
