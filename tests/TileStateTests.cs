@@ -104,9 +104,10 @@ namespace aControl.Tests
         }
 
         [Fact]
-        public void TileOfA53PrinterTurnsGreenWithTheFormatAJobFileLoadsAndItsGroupWithAnNgPrinterShowsOk()
+        public void TileOfA53PrinterTurnsGreenWithTheFormatsJobFilesLoadAndItsGroupWithAnNgPrinterShowsOk()
         {
             _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));
+            _printer.Formats.Add(new KeyValuePair<string, string>("P53B", ""));
             // The group of the NG and the 53 printer, stored as PrinterGroup stores it, and the job-file folders.
             foreach (var folder in new[] { "Line", "NG", "53" }) Directory.CreateDirectory(Path.Combine(_dir, "FileParser", folder));
             Filesystem.DataPathCommon = Filesystem.DataPathLocal = _dir;
@@ -128,6 +129,9 @@ namespace aControl.Tests
             File.WriteAllText(Path.Combine(_dir, "FileParser", "Line", "job.xml"), "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53A\"/></Printer></aControl>");
             Assert.True(WaitFor(() => green("P53A"), 30), Status(tile));
             Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - P53A" && !OnUi(() => TileOf("Line").IsBlinking), 10), Status(TileOf("Line")));
+            // A job file in the 53 printer's own folder loads another format.
+            File.WriteAllText(Path.Combine(_dir, "FileParser", "53", "second.xml"), "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53B\"/></Printer></aControl>");
+            Assert.True(WaitFor(() => green("P53B"), 30), Status(tile));
         }
 
         [Fact]

@@ -129,14 +129,16 @@ namespace ac.NGLibrary
         /// <summary>Names of the formats stored in the printer.</summary>
         public virtual List<string> Formats => new List<string>();
 
-        /// <summary>Name of the loaded format, or NoFormat; set, it loads the format of that name.</summary>
+        /// <summary>Name of the loaded format, or NoFormat; set, it loads the format of that name and offers it to the program as picked from outside (FormatNameDesired).</summary>
         public string FormatName
         {
             get => RequestFormatName();
             set
             {
                 var slot = GetSlot(value);
-                if (slot != "") SetSlot(slot);
+                if (slot == "") return;
+                SetSlot(slot);
+                FormatNameDesired = value;
             }
         }
 

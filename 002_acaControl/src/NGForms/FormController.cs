@@ -595,6 +595,7 @@ namespace ac.aControl.NGForms
                     //Check driver and format changing
                     lock (driver)
                     {
+                        ApplyExternChanges();
                         nError = driver.ErrorStatus;
                         HasError = nError != "00";
                         // After more than five polling errors the IVIEW shell quits, unless
