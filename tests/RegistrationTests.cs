@@ -25,11 +25,12 @@ namespace aControl.Tests
             ac.Controls.Filesystem.DataPathCommon = dataPath;
             var form = new RegistrationForm();
             var messages = new HashSet<Form>();
-            // Closes the message boxes the form shows, counting them.
+            // Closes the message boxes the form shows, counting them; windows open before it are left alone.
+            var earlier = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (var open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                foreach (var open in Application.OpenForms.Cast<Form>().Except(earlier).Where(f => f != form).ToList())
                 {
                     messages.Add(open);
                     open.Close();

@@ -130,8 +130,11 @@ namespace aControl.Tests
             Assert.True(WaitFor(() => green("P53A"), 30), Status(tile));
             Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - P53A" && !OnUi(() => TileOf("Line").IsBlinking), 10), Status(TileOf("Line")));
             // A job file in the 53 printer's own folder loads another format.
-            File.WriteAllText(Path.Combine(_dir, "FileParser", "53", "second.xml"), "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53B\"/></Printer></aControl>");
+            var second = Path.Combine(_dir, "FileParser", "53", "second.xml");
+            File.WriteAllText(second, "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53B\"/></Printer></aControl>");
             Assert.True(WaitFor(() => green("P53B"), 30), Status(tile));
+            // The job ends with its file (a job still running would go on into the next test's program).
+            Assert.True(WaitFor(() => !File.Exists(second), 30));
         }
 
         [Fact]
