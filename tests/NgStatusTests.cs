@@ -63,7 +63,7 @@ namespace aControl.Tests
         private string PrinterXml(string name, string series) =>
             "<Printer><Name>" + name + "</Name><Series>" + series + "</Series><InterfaceType>Netzwerk</InterfaceType><Interface>127.0.0.1:" + _printer.Port + "</Interface></Printer>";
 
-        private static PrinterInfoButton Tile(string name) => ApplicationForm.DefInstance.PrinterInfoButtons.Single(b => b.FormController.Printer.PrinterName == name);
+        internal static PrinterInfoButton Tile(string name) => ApplicationForm.DefInstance.PrinterInfoButtons.Single(b => b.FormController.Printer.PrinterName == name);
 
         /// <summary>Connects the tile's printer and shows its window as a click on the tile does, and tells the tile, as the start's auto-connect does.</summary>
         private static FormController Connect(string name)

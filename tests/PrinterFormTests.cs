@@ -80,7 +80,7 @@ namespace aControl.Tests
 
         public PrinterFormTests(PrinterProgram program) => _program = program;
 
-        private static T Field<T>(object owner, string name) =>
+        internal static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 
         private static void Click(object owner, string button) => OnUi(() => { Field<Button>(owner, button).PerformClick(); return 0; });

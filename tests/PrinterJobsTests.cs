@@ -142,20 +142,17 @@ namespace aControl.Tests
             Assert.True(ApplicationForm.DefInstance.Connect(controller.PrinterInfoButton, false, true));
             // The Format screen's Rename opens the copy screen in rename mode; its source is the printer.
             controller.SetFormScreen(controller.GetPanel(typeof(PrintFormatPanel), controller.Driver, controller));
-            Field<Button>(controller.CurrentScreen, "cmdRenameFormat").PerformClick();
+            PrinterFormTests.Field<Button>(controller.CurrentScreen, "cmdRenameFormat").PerformClick();
             var copy = controller.CurrentScreen;
-            Field<Button>(copy, "cmdFormatsPrinter").PerformClick();
-            Field<ListBox>(copy, "lstFormats").SelectedIndex = 1;
-            Field<Button>(copy, "cmdRename").PerformClick();
+            PrinterFormTests.Field<Button>(copy, "cmdFormatsPrinter").PerformClick();
+            PrinterFormTests.Field<ListBox>(copy, "lstFormats").SelectedIndex = 1;
+            PrinterFormTests.Field<Button>(copy, "cmdRename").PerformClick();
             var rename = Assert.IsType<RenameFormatPanel>(controller.CurrentScreen);
             rename.txtName.Text = "P53C";
             rename.cmdRename.PerformClick();
             Assert.Equal(new[] { "P53A", "P53C" }, _printer.Formats.Select(f => f.Key));
             Assert.Equal("P53A", _printer.LoadedFormat);
         }
-
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         [Fact]
         public void InkjetPrinterConnectsFromItsTileListsItsMessagesAndCallsOne()

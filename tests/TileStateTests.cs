@@ -59,7 +59,7 @@ namespace aControl.Tests
 
         private static PrinterInfoButton Tile => OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Single());
 
-        private static PrinterInfoButton TileOf(string name) => OnUi(() => ApplicationForm.DefInstance.PrinterInfoButtons.Single(b => b.FormController.Printer.PrinterName == name));
+        private static PrinterInfoButton TileOf(string name) => OnUi(() => NgStatusTests.Tile(name));
 
         /// <summary>The entry of a 53-series printer on the stand-in, with its settings.</summary>
         private string Printer53(string settings) => PrinterJobsTests.PrinterXml("53", "53LT/53XL", _printer.Port, settings);
@@ -126,12 +126,13 @@ namespace aControl.Tests
             Assert.True(WaitFor(() => green(ac.NGLibrary.PrinterDriver.NoFormat), 30), Status(tile));
             Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - " + ac.NGLibrary.PrinterDriver.NoFormat, 10), Status(TileOf("Line")));
             // A job file in the group's folder loads the format on both printers.
-            File.WriteAllText(Path.Combine(_dir, "FileParser", "Line", "job.xml"), "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53A\"/></Printer></aControl>");
+            Func<string, string> job = format => "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"" + format + "\"/></Printer></aControl>";
+            File.WriteAllText(Path.Combine(_dir, "FileParser", "Line", "job.xml"), job("P53A"));
             Assert.True(WaitFor(() => green("P53A"), 30), Status(tile));
             Assert.True(WaitFor(() => Status(TileOf("Line")) == NGResource.StrOK + " - P53A" && !OnUi(() => TileOf("Line").IsBlinking), 10), Status(TileOf("Line")));
             // A job file in the 53 printer's own folder loads another format.
             var second = Path.Combine(_dir, "FileParser", "53", "second.xml");
-            File.WriteAllText(second, "<aControl><Printer id=\"00000000-0000-0000-0000-000000000000\" name=\"\"><CMD action=\"LoadFormat\" name=\"P53B\"/></Printer></aControl>");
+            File.WriteAllText(second, job("P53B"));
             Assert.True(WaitFor(() => green("P53B"), 30), Status(tile));
             // The job ends with its file (a job still running would go on into the next test's program).
             Assert.True(WaitFor(() => !File.Exists(second), 30));
