@@ -106,18 +106,20 @@ namespace ac.NGLibrary.NGModels
         {
             var buffer = new List<byte>();
             var chunk = new byte[64 * 1024];
-            while (RunThread && Connection != null && Connection.Stream != null)
+            // The thread reads the connection it was started for; a reconnect starts a thread of its own.
+            var connection = Connection;
+            while (RunThread && Connection == connection && connection != null && connection.Stream != null)
             {
                 try
                 {
-                    var count = Connection.GetReadByteCount();
+                    var count = connection.GetReadByteCount();
                     if (count == 0)
                     {
-                        if (!Connection.IsConnected) break;
+                        if (!connection.IsConnected) break;
                         Thread.Sleep(2);
                         continue;
                     }
-                    var n = Connection.Stream.Read(chunk, 0, Math.Min(count, chunk.Length));
+                    var n = connection.Stream.Read(chunk, 0, Math.Min(count, chunk.Length));
                     if (n <= 0) break;
                     buffer.AddRange(chunk.Take(n));
                     byte[] message;
@@ -140,6 +142,7 @@ namespace ac.NGLibrary.NGModels
                     break;
                 }
             }
+            if (Connection != null && Connection != connection) return;
             RunThread = false;
             RaisePrinterDisconnected();
         }
