@@ -11,9 +11,25 @@ using PrinterStandIn;
 using Program = ac.aControl.Program;
 using TabPage = System.Windows.Forms.TabPage;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestFramework("aControl.Tests.ProgramImages", "aControl.Tests")]
 
 namespace aControl.Tests
 {
+    /// <summary>
+    /// Before any test: the program's images beside the test host (Application.StartupPath under dotnet test), where the
+    /// main window and the printer windows load them from.
+    /// </summary>
+    public class ProgramImages : Xunit.Sdk.XunitTestFramework
+    {
+        public ProgramImages(IMessageSink sink) : base(sink)
+        {
+            var img = Path.Combine(Application.StartupPath, "Img");
+            if (!Directory.Exists(img)) MainProgramTests.CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
+        }
+    }
+
     /// <summary>The program's start, as aControl.exe runs it: main window, tabs, a printer on the stand-in, closing.</summary>
     public class MainProgramTests : IDisposable
     {
@@ -79,11 +95,6 @@ namespace aControl.Tests
         /// The program reads its tab and flag images from Img beside the running executable (here the test host), where
         /// its installation puts them: every test that builds the main window puts them there first.
         /// </summary>
-        internal static void PutProgramImages()
-        {
-            var img = Path.Combine(Application.StartupPath, "Img");
-            if (!Directory.Exists(img)) CopyFolder(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Img"), img);
-        }
 
         /// <summary>
         /// Starts the program afresh on its own (STA) thread, as aControl.exe runs it: the configuration, controllers
@@ -97,7 +108,6 @@ namespace aControl.Tests
             Program.Mdi = null;
             // Under Mono the service hosts of earlier starts keep pool threads; the program's connects need free ones.
             ThreadPool.SetMinThreads(64, 64);
-            PutProgramImages();
             var run = new Thread(() =>
             {
                 try

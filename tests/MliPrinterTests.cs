@@ -31,7 +31,6 @@ namespace aControl.Tests
             _server.StartListening();
             Program.Mdi = null;
             FormControllerManager.DefInstance = null;
-            MainProgramTests.PutProgramImages();
             ApplicationForm.DefInstance = new ApplicationForm(true) { MdiParent = frmMDI.DefInstance() };
         }
 

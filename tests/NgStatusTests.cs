@@ -43,7 +43,6 @@ namespace aControl.Tests
             FormControllerManager.DefInstance = null;
             ApplicationForm.DefInstance = null;
             Program.Mdi = null;
-            MainProgramTests.PutProgramImages();
             ApplicationForm.DefInstance.MdiParent = frmMDI.DefInstance();
             ApplicationForm.DefInstance.RefreshScreen(false);
             _closer.Tick += (s, e) => Application.OpenForms.OfType<MessageForm>().ToList().ForEach(m => m.Close());

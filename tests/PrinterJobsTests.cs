@@ -46,7 +46,6 @@ namespace aControl.Tests
             FormControllerManager.DefInstance = null;
             ApplicationForm.DefInstance = null;
             Program.Mdi = null;
-            MainProgramTests.PutProgramImages();
             // The main window as Program.Start makes it, with its tiles; not shown, so nothing connects by itself.
             ApplicationForm.DefInstance.MdiParent = frmMDI.DefInstance();
             ApplicationForm.DefInstance.RefreshScreen(false);
