@@ -145,7 +145,11 @@ namespace aControl.Tests
             Assert.True(WaitFor(() => tile.StatusText.Text == "Error 05" && tile.IsBlinking));
             // The error list (the printer window's error screen) names it.
             var info = Open(c, (PrinterInfoPanel)c.GetPanel(typeof(PrinterInfoPanel), c.Driver, c));
-            Assert.Contains(Field<Control>(info, "panelErrorButtons").Controls.OfType<Control>(), b => b.Visible && b.Text == "[005] Error 005");
+            var entry = Field<Control>(info, "panelErrorButtons").Controls.OfType<Button>().Single(b => b.Visible && b.Text == "[005] Error 005");
+            // The entry's detail: the entry and, on the line under it inside the box, its description.
+            entry.PerformClick();
+            var detail = Field<TextBox>(info, "labDetail");
+            Assert.InRange(detail.GetPositionFromCharIndex(detail.TextLength - 1).Y, detail.GetPositionFromCharIndex(0).Y + 1, detail.ClientSize.Height);
             // The tile's button, on a blinking tile, resets the printer's errors.
             typeof(PrinterInfoButton).GetMethod("PrintButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(tile, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
