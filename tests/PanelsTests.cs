@@ -207,11 +207,12 @@ namespace aControl.Tests
                 Assert.True(File.Exists(Path.Combine(dir, "b1.ngbackup")));
 
                 // The backup ends with the printer disconnected; connected again, the printer loses the format and the
-                // setting, and the restore brings both back.
+                // setting and takes five formats of its own; the restore deletes those and brings both back.
                 Assert.True(_driver.CreateConnection("Netzwerk", "127.0.0.1:" + _printer.Port));
                 _driver.DeleteFormat("LABEL1");
+                for (int n = 5; n < 10; n++) _driver.SendDocument(Encoding.GetEncoding(1252).GetBytes(body.Replace("LABEL1", "LABEL" + n)));
                 _driver.Density = "2";
-                Assert.Empty(_printer.Formats);
+                Assert.Equal(5, _printer.Formats.Count);
                 Assert.Equal("2", _printer.Settings["Density"]);
                 var restore = panel("RestorePanel");
                 click(restore, "cmdFormatsHarddisk_Click");

@@ -487,7 +487,7 @@ namespace ac.aControl.NGForms.Panels
 							                               "(" + NGResources.NGResource.StrFormat + ": " + i.ToString("000") + ")");
 							        _waitDialog.Refresh();
 							        _waitDialog.BringToFront();
-							        PrinterDriver.SetSlot(i.ToString("000"));
+							        PrinterDriver.SetSlot("000");
 							        PrinterDriver.DeleteAktFormat();
 							    }
 						    }
