@@ -100,6 +100,7 @@ namespace aControl.Tests
                 Program.Broker = true;
                 var id = controller.Printer.ID.ToString("N").ToUpperInvariant();
                 Assert.Equal("[{\"key\":\"" + id + "\",\"value\":\"NG printer\"}]", Rest("GetPrinterIDs"));
+                Assert.Equal("\"5.12\"", Rest("GetProperty/" + id + "/Firmware"));
                 var body = Esc + "FLABEL1    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
                 var file = Path.Combine(_dir, "label1.ngt");
                 File.WriteAllBytes(file, Encoding.GetEncoding(1252).GetBytes("~1" + body.Length.ToString("000000") + body));

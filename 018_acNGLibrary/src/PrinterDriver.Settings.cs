@@ -827,7 +827,9 @@ namespace ac.NGLibrary
             set => SetFirmware(value);
         }
 
-        internal virtual string RequestFirmware() => RequestSetting("Firmware");
+        /// <summary>The firmware text as the driver read it from the printer (NG: ZRS, 53: ZV); the "Firmware" setting while it has read none.</summary>
+        internal string FirmwareText = "";
+        internal virtual string RequestFirmware() => FirmwareText != "" ? FirmwareText : RequestSetting("Firmware");
         internal virtual string SetFirmware(string value) => SetSetting("Firmware", value);
 
         public string HeadVersion

@@ -106,6 +106,7 @@ namespace ac.NGLibrary.NWModels
                 PrinterSeries series;
                 if (Enum.TryParse(f[1], true, out series)) Series = series;
                 PrinterDescription = f.Length > 2 ? f[2] : f[1];
+                FirmwareText = f.Length > 3 ? f[3] : "";
                 decimal fw;
                 FirmwareVersion = f.Length > 3 && decimal.TryParse(f[3], NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
                 IsIM = Series == PrinterSeries.TP4000 || Series == PrinterSeries.TP4100 || Series == PrinterSeries.MLI;
