@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ac.aControl;
 using ac.aControl.Classes.HelpWrappers;
@@ -16,6 +17,7 @@ using ac.aControl.NGForms.Panels;
 using ac.aControl.NGForms.Panels.ProgramPanels;
 using ac.aControl.NGResources;
 using ac.aControl.UserControls;
+using ac.NGLibrary;
 using ac.Controls;
 using PrinterStandIn;
 using Program = ac.aControl.Program;
@@ -109,8 +111,8 @@ namespace aControl.Tests
             Assert.True(WaitFor(() => Status(tile).StartsWith(NGResource.StrOK), 10), Status(tile));
         }
 
-        [Fact]
-        public void TileOfA53PrinterTurnsGreenWithTheFormatsJobFilesLoadAndItsGroupWithAnNgPrinterShowsOk()
+        /// <summary>Starts the program with the NG and a 53 printer (AlwaysConnected) and their group "Line".</summary>
+        private void StartGroup()
         {
             _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));
             _printer.Formats.Add(new KeyValuePair<string, string>("P53B", ""));
@@ -127,6 +129,12 @@ namespace aControl.Tests
             typeof(ApplicationForm).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             const string always = "<AutoConnect>True</AutoConnect><AlwaysConnected>True</AlwaysConnected>";
             Start("", always, Printer53(always), 3);
+        }
+
+        [Fact]
+        public void TileOfA53PrinterTurnsGreenWithTheFormatsJobFilesLoadAndItsGroupWithAnNgPrinterShowsOk()
+        {
+            StartGroup();
             var tile = TileOf("53");
             Func<string, bool> green = text => OnUi(() => tile.StatusText.Text == NGResource.StrOK + " - " + text && tile.StatusText.BackColor == System.Drawing.Color.Lime && !tile.IsBlinking);
             Assert.True(WaitFor(() => green(ac.NGLibrary.PrinterDriver.NoFormat), 30), Status(tile));
@@ -142,6 +150,41 @@ namespace aControl.Tests
             Assert.True(WaitFor(() => green("P53B"), 30), Status(tile));
             // The job ends with its file (a job still running would go on into the next test's program).
             Assert.True(WaitFor(() => !File.Exists(second), 30));
+        }
+
+        /// <summary>Starts the group of StartGroup and clicks its tile, which connects its printers, all but the last without a screen,
+        /// and shows the group screen (the last printer's); returns the group's printers' controllers, in its order.</summary>
+        private List<FormController> OpenGroupScreen()
+        {
+            StartGroup();
+            var c = TileOf("Line").FormController.Printer.Group;
+            OnUi(() => { TileOf("Line").ConnectAndShow(); return true; });
+            Assert.True(WaitFor(() => OnUi(() => c[1].Form != null && c[1].Form.Visible
+                && ApplicationForm.DefInstance.PrinterInfoButtons.All(b => b.Tag as string != "connecting")), 30));
+            return c;
+        }
+
+        [Fact]
+        public void GroupScreenStaysOpenWhenTheConnectOfItsFirstPrinterRunsAfterIt()
+        {
+            var c = OpenGroupScreen();
+            // The first printer's connect of the click, when it runs after the last printer's, leaves the group screen open.
+            Assert.True(OnUi(() => c[0].ConnectAndShow(true, true)));
+            Assert.True(OnUi(() => c[1].Form.Visible));
+        }
+
+        [Fact]
+        public void PollOfTheGroupsNgPrinterEndsWhileThe53PrintersDriverIsHeld()
+        {
+            var c = OpenGroupScreen();
+            var ng = c.Single(m => m.Printer.PrinterName == "NG");
+            var c53 = c.Single(m => m.Printer.PrinterName == "53");
+            // A format loaded on the group's printers puts the 53 printer's screen into production, which switches the modes of all
+            // the group's printers: from then on the 53 printer's controller polls the NG printer's driver too.
+            OnUi(() => { c53.ApplyMode(PrinterDriver.PrinterMode.Normal, true, true); return true; });
+            // While the 53 printer's own poll holds its driver (it sets up its screen there), a poll of the NG printer ends.
+            lock (c53.Driver)
+                Assert.True(Task.Run(() => ng.Driver.RaiseDoPolling()).Wait(10000));
         }
 
         [Fact]

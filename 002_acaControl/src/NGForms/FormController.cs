@@ -237,6 +237,7 @@ namespace ac.aControl.NGForms
                 Program.SetLanguage(Thread.CurrentThread, Driver);
 
                 //Close all opened instances of printer forms
+                if (!connectOnly)
                 foreach (System.Windows.Forms.Form f in ApplicationForm.DefInstance.MdiParent.MdiChildren)
                 {
                     // Forms still needing Invoke are closed as well, even when hidden or disposed.
@@ -595,7 +596,7 @@ namespace ac.aControl.NGForms
                     //Check driver and format changing
                     lock (driver)
                     {
-                        ApplyExternChanges();
+                        if (driver == Driver) ApplyExternChanges();
                         nError = driver.ErrorStatus;
                         HasError = nError != "00";
                         // After more than five polling errors the IVIEW shell quits, unless
