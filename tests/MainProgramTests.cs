@@ -92,9 +92,17 @@ namespace aControl.Tests
         internal static T OnUi<T>(Func<T> f) => (T)Program.Mdi.Invoke(f);
 
         /// <summary>
-        /// The program reads its tab and flag images from Img beside the running executable (here the test host), where
-        /// its installation puts them: every test that builds the main window puts them there first.
+        /// Closes a program that StartProgram started. The program ends its process with its window; here its printers are
+        /// disconnected first, or their polling would go on into the next test's program.
         /// </summary>
+        internal static void CloseProgram(Thread run)
+        {
+            if (run != null && run.IsAlive && Program.Mdi != null) try { Program.Mdi.Invoke(new Action(() =>
+            {
+                foreach (var controller in FormControllerManager.DefInstance.ControllerList) controller.DisconnectDriver();
+                Program.Mdi.Close();
+            })); } catch (Exception) { }
+        }
 
         /// <summary>
         /// Starts the program afresh on its own (STA) thread, as aControl.exe runs it: the configuration, controllers

@@ -52,13 +52,7 @@ namespace aControl.Tests
 
         public void Dispose()
         {
-            // The program ends its process with its window; here its printers are disconnected, or their polling would go on
-            // into the next test's program.
-            if (_run != null && _run.IsAlive && Program.Mdi != null) try { Program.Mdi.Invoke(new Action(() =>
-            {
-                foreach (var controller in FormControllerManager.DefInstance.ControllerList) controller.DisconnectDriver();
-                Program.Mdi.Close();
-            })); } catch (Exception) { }
+            CloseProgram(_run);
             _run?.Join(30000);
             Program.WebService = _webService;
             _printer.Stop();
