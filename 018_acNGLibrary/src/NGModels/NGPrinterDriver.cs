@@ -199,7 +199,7 @@ namespace ac.NGLibrary.NGModels
             PrinterDescription = f[1].Length > 6 ? f[1].Substring(0, 6).Trim() : f[1].Trim();
             FirmwareText = f[1].Length > 6 ? f[1].Substring(6).Trim() : "";
             decimal fw;
-            FirmwareVersion = f[1].Length > 6 && decimal.TryParse(f[1].Substring(6), NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
+            FirmwareVersion = decimal.TryParse(FirmwareText, NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
             PrinterID = PrinterType.NGT;
             return f;
         }

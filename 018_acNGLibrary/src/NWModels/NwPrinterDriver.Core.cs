@@ -108,7 +108,7 @@ namespace ac.NGLibrary.NWModels
                 PrinterDescription = f.Length > 2 ? f[2] : f[1];
                 FirmwareText = f.Length > 3 ? f[3] : "";
                 decimal fw;
-                FirmwareVersion = f.Length > 3 && decimal.TryParse(f[3], NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
+                FirmwareVersion = decimal.TryParse(FirmwareText, NumberStyles.Number, CultureInfo.InvariantCulture, out fw) ? fw : 0;
                 IsIM = Series == PrinterSeries.TP4000 || Series == PrinterSeries.TP4100 || Series == PrinterSeries.MLI;
                 _printerType = Series == PrinterSeries.XL ? PrinterType.NW_53_XL_5000
                     : Series == PrinterSeries.MLI ? PrinterType.MLi : PrinterType.Undefined;
