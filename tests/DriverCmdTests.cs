@@ -67,6 +67,19 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void FirmwareIsTheOneTheNgAndThe53PrinterReport()
+        {
+            // The tool connects without the program's Initialize: the drivers read ZRS (NG) or ZV (53) when asked.
+            // A first run in the process may log a line before the value.
+            Assert.EndsWith("5.12", Run("-get=Firmware"));
+            Assert.Equal("5.12", Run("-get=FirmwareVersion"));
+            var printer = new Printer("53") { PrinterSeries = Printer.TYPE_53_Series, PInterfaceType = "Netzwerk", PInterface = "127.0.0.1:" + _printer.Port };
+            FormControllerManager.DefInstance.ControllerList = new List<FormController> { new FormController(printer) };
+            Assert.Equal("1.0", Run("-get=Firmware"));
+            Assert.Equal("1.0", Run("-get=FirmwareVersion"));
+        }
+
+        [Fact]
         public void AWrongPasswordOrAnUnknownUserIsRefused()
         {
             // Checked against the program's users (admin/admin by default); the printer's setting is left alone.

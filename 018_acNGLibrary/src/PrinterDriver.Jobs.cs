@@ -36,7 +36,8 @@ namespace ac.NGLibrary
         public virtual bool PostviewAble => false;
         public virtual string DefaultFirstChar => "";
         public virtual string PrinterDescription { get; set; } = "";
-        public virtual decimal FirmwareVersion { get; set; }
+        private decimal _firmwareVersion;
+        public virtual decimal FirmwareVersion { get { RequestFirmwareText(); return _firmwareVersion; } set => _firmwareVersion = value; }
         public string SendError { get; set; } = "";
 
         /// <summary>Prepares the driver after connecting; null when the printer does not answer.</summary>

@@ -829,7 +829,17 @@ namespace ac.NGLibrary
 
         /// <summary>The firmware text as the driver read it from the printer (NG: ZRS, 53: ZV); the "Firmware" setting while it has read none.</summary>
         internal string FirmwareText = "";
-        internal virtual string RequestFirmware() => FirmwareText != "" ? FirmwareText : RequestSetting("Firmware");
+        internal virtual string RequestFirmware() => RequestFirmwareText() != "" ? FirmwareText : RequestSetting("Firmware");
+
+        /// <summary>FirmwareText, read with ReadFirmware while a connection has read none yet (a connect without Initialize).</summary>
+        internal string RequestFirmwareText()
+        {
+            if (FirmwareText == "" && IsConnected && !IsDemoMode) ReadFirmware();
+            return FirmwareText;
+        }
+
+        /// <summary>Reads FirmwareText and FirmwareVersion from the printer (overridden by the drivers that read them).</summary>
+        internal virtual void ReadFirmware() { }
         internal virtual string SetFirmware(string value) => SetSetting("Firmware", value);
 
         public string HeadVersion

@@ -190,6 +190,8 @@ namespace ac.NGLibrary.NGModels
             set { base.PrinterDescription = value; }
         }
 
+        internal override void ReadFirmware() => ReadStatus();
+
         /// <summary>ZRS: model and firmware ("NGT4  4.12"), mode, slot and format, error code, print count.</summary>
         private string[] ReadStatus()
         {

@@ -98,6 +98,8 @@ namespace ac.NGLibrary.NWModels
             set => _printerType = value;
         }
 
+        internal override void ReadFirmware() => RequestPrinterType();
+
         private PrinterType RequestPrinterType()
         {
             var f = Fields(SendSequence(CreateSequence("ZV")));
