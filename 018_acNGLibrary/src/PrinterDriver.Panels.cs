@@ -102,7 +102,7 @@ namespace ac.NGLibrary
 
         public void Dispose()
         {
-            WatchedDirectory = "";
+            WatchedDirectory = null;
             DestroyConnection();
         }
 

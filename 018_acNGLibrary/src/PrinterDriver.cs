@@ -287,11 +287,11 @@ namespace ac.NGLibrary
         public bool FormatConverter { get; set; }
         public bool Task2 { get; set; }
         public bool Task1AndTask2 { get; set; }
-        private string _watchedDirectory = "";
+        private string _watchedDirectory;
         private FileSystemWatcher _jobFileWatcher;
         private readonly object _jobFileLock = new object();
 
-        /// <summary>The folder of the printer's XML job files: each job file that arrives in it is applied.</summary>
+        /// <summary>The folder of the printer's XML job files (null while it watches none): each job file that arrives in it is applied.</summary>
         public string WatchedDirectory
         {
             get => _watchedDirectory;
@@ -299,7 +299,7 @@ namespace ac.NGLibrary
             {
                 _jobFileWatcher?.Dispose();
                 _jobFileWatcher = null;
-                _watchedDirectory = value ?? "";
+                _watchedDirectory = value;
                 if (!Directory.Exists(_watchedDirectory)) return;
                 _jobFileWatcher = new FileSystemWatcher(_watchedDirectory, "*.xml");
                 _jobFileWatcher.Created += (s, e) => ApplyJobFile(e);
