@@ -182,6 +182,21 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void GroupClickAfterAGroupJobLeavesTheGroupScreenAndThe53PrintersDriver()
+        {
+            var c = OpenGroupScreen();
+            var ng = c.Single(m => m.Printer.PrinterName == "NG");
+            var c53 = c.Single(m => m.Printer.PrinterName == "53");
+            // A group job file subscribes the 53 printer's controller to the NG printer's driver (see the test above). The NG
+            // printer's part of the next group click (connect only, but for the group's last printer) drops its screen, which is
+            // no group screen, and connects it again.
+            var d53 = OnUi(() => { c53.ApplyMode(PrinterDriver.PrinterMode.Normal, true, true); return c53.Driver; });
+            OnUi(() => typeof(ApplicationForm).GetMethod("DoConnect", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(ApplicationForm.DefInstance, new object[] { ng.PrinterInfoButton, ng == c[0], true }));
+            Assert.True(OnUi(() => c[1].Form.Visible && c53.Driver == d53 && d53.IsConnected));
+        }
+
+        [Fact]
         public void StatusScreenOfA53PrinterShowsItsModeAndPrintCountAndRestGivesTheCount()
         {
             _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));

@@ -2029,6 +2029,8 @@ namespace ac.aControl.NGForms
 
         private void Driver_OnConnectionClosed(object sender, string eventData)
         {
+            // A group member's controller listens to the other members' drivers too: only its own driver's close is its own.
+            if (sender != Driver) return;
             if (Form != null) CloseForm(Form);
 
             if (Driver != null)
