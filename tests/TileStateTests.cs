@@ -197,6 +197,27 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void GroupScreenLeftByLogoffNoLongerSwitchesTheGroupsModesAfterTheNextGroupClick()
+        {
+            var c = OpenGroupScreen();
+            var c53 = c.Single(m => m.Printer.PrinterName == "53");
+            // Logoff hides the group screen; the next group click drops it and shows a new one, but it stays subscribed to the
+            // group's controllers, so each try would add one more switch of all the group's printers' modes to each production event.
+            var first = OnUi(() => { c53.Hide(); return c53.Form; });
+            OnUi(() => { TileOf("Line").ConnectAndShow(); return true; });
+            Assert.True(WaitFor(() => OnUi(() => c53.Form != first && c53.Form.Visible
+                && ApplicationForm.DefInstance.PrinterInfoButtons.All(b => b.Tag as string != "connecting")), 30));
+            var onProduction = (Delegate)typeof(FormController).GetField("OnProduction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c53);
+            Assert.True(OnUi(() =>
+            {
+                c53.Driver.PrintMode = PrinterDriver.PrinterMode.Stopped;
+                Assert.Contains(first, onProduction.GetInvocationList().Select(h => h.Target));
+                foreach (var handler in onProduction.GetInvocationList().Where(h => h.Target == first)) handler.DynamicInvoke(c53, "P53A");
+                return c53.Driver.PrintMode == PrinterDriver.PrinterMode.Stopped;
+            }));
+        }
+
+        [Fact]
         public void StatusScreenOfA53PrinterShowsItsModeAndPrintCountAndRestGivesTheCount()
         {
             _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));

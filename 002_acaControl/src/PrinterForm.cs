@@ -2120,6 +2120,9 @@ namespace ac.aControl
 
         private void formController_OnProduction(object sender, string formatName)
         {
+            // A form its controller has replaced by a reconnect (a group click drops and replaces the members' forms) stays
+            // subscribed to the group's controllers: only the controller's own form switches the modes.
+            if (FormController.Form != this) return;
             if (InvokeRequired)
             {
                 BeginInvoke(new FormController.delEventdata(formController_OnProduction), sender, formatName);
