@@ -218,6 +218,18 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void ProductionEventOfAPollLeavesTheScreenOfTheGroupsPrinterWithoutScreen()
+        {
+            var c = OpenGroupScreen();
+            // The group's first printer connects without a screen; that screen, which has no window, takes the group's events too.
+            Assert.True(OnUi(() => !c[0].Form.IsHandleCreated && c[0].Form.CurrentScreen.Parent == null));
+            // A poll of the printer with the group screen, with a format loaded, raises the production event on the polling thread.
+            var production = (Delegate)typeof(FormController).GetField("OnProduction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c[1]);
+            Assert.True(Task.Run(() => production.DynamicInvoke(c[1], "P53A")).Wait(30000));
+            Assert.True(OnUi(() => c[0].Form.CurrentScreen.Parent == null));
+        }
+
+        [Fact]
         public void StatusScreenOfA53PrinterShowsItsModeAndPrintCountAndRestGivesTheCount()
         {
             _printer.Formats.Add(new KeyValuePair<string, string>("P53A", ""));

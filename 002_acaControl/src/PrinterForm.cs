@@ -2120,9 +2120,10 @@ namespace ac.aControl
 
         private void formController_OnProduction(object sender, string formatName)
         {
-            // A form its controller has replaced by a reconnect (a group click drops and replaces the members' forms) stays
-            // subscribed to the group's controllers: only the controller's own form switches the modes.
-            if (FormController.Form != this) return;
+            // Only the controller's own screen with a window takes the production. A screen replaced by a reconnect (a group click
+            // drops the members' screens) stays subscribed to the group's controllers; one without a window (a connect-only member's,
+            // never shown) has InvokeRequired false on the polling thread, which would switch the modes and build its screen there.
+            if (FormController.Form != this || !IsHandleCreated) return;
             if (InvokeRequired)
             {
                 BeginInvoke(new FormController.delEventdata(formController_OnProduction), sender, formatName);
