@@ -201,12 +201,11 @@ namespace aControl.Tests
         {
             var c = OpenGroupScreen();
             var c53 = c.Single(m => m.Printer.PrinterName == "53");
-            // Logoff hides the group screen; the next group click drops it and shows a new one, but it stays subscribed to the
-            // group's controllers, so each try would add one more switch of all the group's printers' modes to each production event.
+            // Logoff hides the group screen; the next group click drops it and connects the 53 printer with a new one, but the old one
+            // stays subscribed to the group's controllers, so each try would add one more switch of all the group's printers' modes to
+            // each production event.
             var first = OnUi(() => { c53.Hide(); return c53.Form; });
-            OnUi(() => { TileOf("Line").ConnectAndShow(); return true; });
-            Assert.True(WaitFor(() => OnUi(() => c53.Form != first && c53.Form.Visible
-                && ApplicationForm.DefInstance.PrinterInfoButtons.All(b => b.Tag as string != "connecting")), 30));
+            Assert.True(OnUi(() => c53.ConnectAndShow(false, true) && c53.Form != first && c53.Form.Visible));
             var onProduction = (Delegate)typeof(FormController).GetField("OnProduction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c53);
             Assert.True(OnUi(() =>
             {
