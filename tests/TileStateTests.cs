@@ -217,6 +217,19 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void GroupClickAfterLogoffDisposesTheScreensItDrops()
+        {
+            var c = OpenGroupScreen();
+            // The next group click drops the group screen hidden by Logoff and the first printer's never shown screen, which the
+            // close loop leaves: left undisposed, each keeps its timer on the UI thread.
+            var dropped = OnUi(() => { c[1].Hide(); return new[] { c[0].Form, c[1].Form }; });
+            OnUi(() => { TileOf("Line").ConnectAndShow(); return true; });
+            Assert.True(WaitFor(() => OnUi(() => c[1].Form != dropped[1] && c[1].Form.Visible
+                && ApplicationForm.DefInstance.PrinterInfoButtons.All(b => b.Tag as string != "connecting")), 30));
+            Assert.True(OnUi(() => dropped.All(f => f.IsDisposed)));
+        }
+
+        [Fact]
         public void ProductionEventOfAPollLeavesTheScreenOfTheGroupsPrinterWithoutScreen()
         {
             var c = OpenGroupScreen();
