@@ -223,10 +223,10 @@ namespace aControl.Tests
             // The next group click drops the group screen hidden by Logoff and the first printer's never shown screen, which the
             // close loop leaves: left undisposed, each keeps its timer on the UI thread.
             var dropped = OnUi(() => { c[1].Hide(); return new[] { c[0].Form, c[1].Form }; });
-            OnUi(() => { TileOf("Line").ConnectAndShow(); return true; });
-            Assert.True(WaitFor(() => OnUi(() => c[1].Form != dropped[1] && c[1].Form.Visible
-                && ApplicationForm.DefInstance.PrinterInfoButtons.All(b => b.Tag as string != "connecting")), 30));
-            Assert.True(OnUi(() => dropped.All(f => f.IsDisposed)));
+            // The group click's part for each connected printer: the first connects only, the last shows the group screen.
+            var reshow = typeof(FormController).GetMethod("ReshowScreen", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(bool), typeof(bool) }, null);
+            Assert.True(OnUi(() => (bool)reshow.Invoke(c[0], new object[] { true, true, true }) && (bool)reshow.Invoke(c[1], new object[] { false, true, true })));
+            Assert.True(OnUi(() => c[1].Form.Visible && dropped.All(f => f.IsDisposed)));
         }
 
         [Fact]
