@@ -1122,7 +1122,7 @@ namespace ac.aControl.NGForms
                 // A disposed form, a form on another thread, or a form that does not match the
                 // printer's group state is dropped, and the printer is connected again. A dropped form on this thread is disposed:
                 // the close loop of ConnectAndShow leaves a hidden (the group screen after Logoff) or never shown (a connect-only
-                // member's) one, which kept its 2 s support-program timer on the UI thread, two more with each group click.
+                // member's) one, which would keep its 2 s support-program timer running on the UI thread, two more with each group click.
                 if ((Form != null && Form.IsDisposed) || (Form != null && Form.InvokeRequired) || (Printer != null && Printer.IsInPrinterGroup && Form != null && !Form.IsPrinterGroupForm))
                 {
                     DestroyController();
