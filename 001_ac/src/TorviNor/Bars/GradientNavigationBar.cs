@@ -82,6 +82,7 @@ namespace TorviNor.Bars
             Image arrowImage = ac.Controls.Properties.Resources.control_play_blue;
 
             // remove all
+            for (int c = this.Controls.Count - 1; c >= 0; c--) this.Controls[c].Dispose();
             this.Controls.Clear();
 
             int i = 0;
