@@ -247,7 +247,7 @@ namespace TorviNor.Buttons
 
         private void OnHandleCreated(object sender, EventArgs eventArgs)
         {
-            AddHandlers();
+            if (!_suppressUpdate) AddHandlers();
         }
 
         #endregion
