@@ -100,12 +100,14 @@ namespace TorviNor.Buttons
       {
         newEntry.Click -= ButtonClick;
         ChildControls.Remove(newEntry);
+        picControls.Controls.Remove(newEntry);
         RefreshControls();
       }
 
       public void RemoveButtonAt(int index)
       {
         ChildControls[index].Click -= ButtonClick;
+        picControls.Controls.Remove(ChildControls[index]);
         ChildControls.RemoveAt(index);
         RefreshControls();
       }
