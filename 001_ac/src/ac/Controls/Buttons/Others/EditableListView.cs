@@ -119,9 +119,12 @@ namespace ac.Controls.Buttons.Others
         ComboBox.Hide();
         EditBox.Hide();
       }
-      // Key 27 is Escape; both editors are hidden without assigning text here.
+      // Key 27 is Escape; both editors get the cell's original text back before they are hidden,
+      // so the LostFocus handlers that hiding raises write back the original text.
       if (e.KeyChar == 27)
       {
+        EditBox.Text = _subItemText;
+        ComboBox.Text = _subItemText;
         EditBox.Hide();
         ComboBox.Hide();
       }
