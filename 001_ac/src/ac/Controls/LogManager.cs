@@ -447,9 +447,12 @@ namespace ac.Controls
 		public bool AppendLogEntry(string item, string printerName, string sElement, bool bSigned)
 		{
             // Runs on the caller's thread. The entry is written later by LogThread, so the return
-            // value only means the entry was queued.
+            // value only means the entry was accepted. Nothing is queued while logging is off.
+            if (!_useLogfile)
+                return true;
             var buf = new LogBuffer {UserName= CurrentUser, Item = item, PrinterName = printerName, Element = sElement, Signed = bSigned};
-			_logbuffer.Add(buf);
+			lock (_logbuffer)
+				_logbuffer.Add(buf);
 			return true;
 		}
 
@@ -501,11 +504,12 @@ namespace ac.Controls
                     buffer.PrinterName =
                         ValidName(buffer.PrinterName);
 
-                    // An empty item returns false, while a null item goes on to be written.
+                    // An empty item is discarded without writing, while a null item goes on to be
+                    // written.
                     if (buffer.Item != null && buffer.Item.Length == 0)
                     {
                         IsWorking = false;
-                        return false;
+                        return true;
                     }
 
                     if (buffer.Signed)
