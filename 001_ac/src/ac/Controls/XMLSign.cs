@@ -124,7 +124,9 @@ namespace ac.Controls
                 xmlDoc.DocumentElement.AppendChild(xmlDoc.ImportNode(xmlDigitalSignature, true));    
             }
 			catch (Exception)
-			{}
+			{
+				throw;
+			}
             
 		}
 
