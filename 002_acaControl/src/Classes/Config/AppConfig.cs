@@ -1145,6 +1145,7 @@ namespace ac.aControl.Classes.Config {
 
 		public void SavePrinterConfiguration() {
 			string path = "";
+			bool result = false;
 			try {
 				if (CheckConfigDir()) {
 					path = Program.ApplicationDataPath() + Program.PathSep + "Config" + Program.PathSep + "Printers.xml";
@@ -1178,6 +1179,7 @@ namespace ac.aControl.Classes.Config {
 							xmlElement.AppendChild(CreateXmlElement("AlwaysConnected", printer.AlwaysConnected.ToString()));
 						}
 					}
+					result = true;
 				}
 			} catch (Exception ex) {
 				Logger.Log(ex, "", this);
@@ -1186,7 +1188,7 @@ namespace ac.aControl.Classes.Config {
 								MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 			try {
-				_xmlDoc.Save(path); // Save
+				if (result) _xmlDoc.Save(path); // Save
 			} catch (Exception ex) {
 				Logger.Log(ex, "", this);
 				// Fehler beim Speichern der Drucker-Konfigurationsdatei
