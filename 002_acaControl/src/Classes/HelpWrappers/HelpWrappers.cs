@@ -139,7 +139,7 @@ namespace ac.aControl.Classes.HelpWrappers
             {
                 // A new instance is created when none exists or when the current one has no
                 // client.
-                if (_bluetooth == null || (_bluetooth!=null && _bluetooth.btClient==null)) _bluetooth = new Bluetooth();
+                if (_bluetooth == null || (_bluetooth!=null && _bluetooth.btClient==null && !_bluetooth._active)) _bluetooth = new Bluetooth();
                 return _bluetooth;
             }
         }
@@ -150,11 +150,11 @@ namespace ac.aControl.Classes.HelpWrappers
             // starts.
             if (!Program.BlueToothEnabled) return;
             Error = "--";
+            _active = true;
             var task = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 try
                 {
-                    _active = true;
                     btClient = new InTheHand.Net.Sockets.BluetoothClient();
                     // Discovery loops until Stop clears _active. Only after that does the single
                     // receive call run, on the same background task.
@@ -163,6 +163,7 @@ namespace ac.aControl.Classes.HelpWrappers
                 }
                 catch(Exception e)
                 {
+                    _active = false;
                     Error = e.Message;
                 }
             });
@@ -197,14 +198,14 @@ namespace ac.aControl.Classes.HelpWrappers
                         BluetoothDeviceInfos = btClient.DiscoverDevices();
                         RaiseOnBluetootDevice(this, BluetoothDeviceInfos);
                     }
-                    // Waits INTERVAL (300 ms) between discovery rounds. The wait is also skipped
-                    // when EnableSearch is off, so the loop still sleeps instead of spinning.
-                    System.Threading.Thread.Sleep(INTERVAL);
                 }
                 catch (Exception exception)
                 {
                     Error = "Error DiscoverDevices: "+ exception.Message;
                 }
+                // Waits INTERVAL (300 ms) between discovery rounds. The wait also runs when
+                // EnableSearch is off or discovery fails, so the loop sleeps instead of spinning.
+                System.Threading.Thread.Sleep(INTERVAL);
             }
 
             DiscoveringDevices = false;
@@ -351,6 +352,7 @@ namespace ac.aControl.Classes.HelpWrappers
             {
                 // Blocks until one client connects. A single Read takes at most bufferLen bytes
                 // (128 here), and only the bytes actually read are passed on.
+                btListener.Start();
                 var bl = btListener.AcceptBluetoothClient();
 
                 ns = bl.GetStream();
