@@ -28,7 +28,7 @@ namespace ac.aControl.Classes.HelpWrappers
             var m_entry = new List<string>();
             try
             {
-                DirectorySearcher mySearcher = new DirectorySearcher(GetDomain(domain))
+                DirectorySearcher mySearcher = new DirectorySearcher(new DirectoryEntry("LDAP://" + GetDomain(domain)))
                 {
                     Filter = ("(&(objectClass=user)(objectCategory=person))")
                 };
@@ -156,7 +156,7 @@ namespace ac.aControl.Classes.HelpWrappers
                     };
 
                     // FindOne returns null for an unknown user. The resulting exception is caught
-                    // below, and an empty list is cached for that key.
+                    // below, and an empty list is returned without being cached.
                     SearchResult pobjSearchResults = ds.FindOne();
 
                     result = new DirectoryEntry(pobjSearchResults.Path);
@@ -167,10 +167,9 @@ namespace ac.aControl.Classes.HelpWrappers
                     foreach (var groupname in myPropertyCollection["memberOf"])
                     {
                         // Each memberOf DN costs a separate directory bind to read its
-                        // sAMAccountName. A failed read returns null, which throws here and ends
-                        // the lookup with an empty list.
-                        string g = GetSamAccountName(groupname.ToString()).ToLower(CultureInfo.InvariantCulture);
-                        if (!rgstrGroups.Contains(g))
+                        // sAMAccountName. A failed read returns null, and that group is skipped.
+                        string g = GetSamAccountName(groupname.ToString())?.ToLower(CultureInfo.InvariantCulture);
+                        if (g != null && !rgstrGroups.Contains(g))
                             rgstrGroups.Add(g);
                     }
 
@@ -189,6 +188,7 @@ namespace ac.aControl.Classes.HelpWrappers
                 catch (Exception ex)
                 {
                     Logger.Log(ex,"","Ldap.GetGroupsForUser");
+                    return foundGroups;
                 }
                 finally
                 {
@@ -201,7 +201,7 @@ namespace ac.aControl.Classes.HelpWrappers
                     if (ds != null)
                         ds.Dispose();
                 }
-                // Reached after success and failure alike, so a failed lookup is cached too.
+                // Reached only after success, so a failed lookup is not cached.
                 // Callers receive the cached list itself, not a copy.
                 CachedLDAPGroupsForUser.Add(key, foundGroups);
             }
