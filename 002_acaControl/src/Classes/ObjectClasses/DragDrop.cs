@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -156,10 +157,17 @@ namespace ac.aControl.Classes.ObjectClasses
                             // "~". Any other content is sent as read.
                             if (fi.Name.ToLower(CultureInfo.InvariantCulture).EndsWith(".acc", StringComparison.Ordinal))
                             {
-                                var data = PrintFormat.GetPrintFormatFromACC(fi.FullName);
-                                var content = Encoding.UTF8.GetString(data);
-                                if (content.StartsWith("~",StringComparison.Ordinal))
-                                {f = Converter.FormatConversion.ReplaceExtObjects;}
+                                try
+                                {
+                                    var data = PrintFormat.GetPrintFormatFromACC(fi.FullName);
+                                    var content = Encoding.UTF8.GetString(data);
+                                    if (content.StartsWith("~",StringComparison.Ordinal))
+                                    {f = Converter.FormatConversion.ReplaceExtObjects;}
+                                }
+                                catch (Exception ex)
+                                {
+                                    Logger.Log(ex, "FileDragDrop", "DragDrop");
+                                }
                             }
                             else
                             {
@@ -225,10 +233,12 @@ namespace ac.aControl.Classes.ObjectClasses
                         // Workers are counted before any are queued. Counting while queuing would
                         // let an early worker reach a partial total and set the event too soon.
                         _iWorkers = 0;
+                        var members = new List<FormController>();
                         foreach (var controller1 in controller.Printer.Group)
                         {
                             if (PrinterGroup.CheckGroupConnection(controller1))
                             {
+                                members.Add(controller1);
                                 _iWorkers++;
                             }
                         }
@@ -239,7 +249,7 @@ namespace ac.aControl.Classes.ObjectClasses
 
                         foreach (var controller1 in controller.Printer.Group)
                         {
-                            if (PrinterGroup.CheckGroupConnection(controller1))
+                            if (members.Contains(controller1))
                             {
                                 var struc = new StrucLoadFormat();
 
@@ -254,8 +264,8 @@ namespace ac.aControl.Classes.ObjectClasses
                         // Blocks the UI thread until the last queued worker signals. The count was
                         // taken in the first pass, so the second pass must queue exactly as many
                         // workers. If no member passes CheckGroupConnection, nothing is queued and
-                        // this wait never returns.
-                        _doneEvent.WaitOne();
+                        // the wait is skipped.
+                        if (_iWorkers > 0) _doneEvent.WaitOne();
 
                         if (!quiet)
                         {
