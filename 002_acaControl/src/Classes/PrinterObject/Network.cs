@@ -624,9 +624,9 @@ namespace ac.aControl.Classes.PrinterObject
             {
                 if (p != null) p.Close();
             }
-            // The split characters are '/', 'r' and 'n', not CR and LF. Lines are still separated
-            // because the token scan below ignores fragments without a dot or dash.
-            foreach (string sLine in sOutput.Split("/r/n".ToCharArray()))
+            // The output is split into lines at CR and LF. Empty fragments are skipped because
+            // the token scan below ignores fragments without a dot or dash.
+            foreach (string sLine in sOutput.Split("\r\n".ToCharArray()))
             {
                 string[] sChar = sLine.Split(" ".ToCharArray());
 
