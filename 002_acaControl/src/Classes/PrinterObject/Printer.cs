@@ -428,7 +428,10 @@ namespace ac.aControl.Classes.PrinterObject
                     return newPrinterName;
             }
 
-            return printerName + " (1)";
+            int n = 1;
+            while (PrinterNameExists(printerName + " (" + n + ")"))
+                n++;
+            return printerName + " (" + n + ")";
         }
 
 
