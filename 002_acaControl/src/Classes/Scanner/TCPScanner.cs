@@ -42,7 +42,7 @@ namespace ac.aControl.Classes.Scanner
             {
                 try
                 {
-                    _isConnected = Connection != null && Connection.ConStream != null;
+                    _isConnected = Connection != null && Connection.ConStream != null && Connection.IsConnected;
                 }
                 catch (Exception e)
                 {
@@ -186,9 +186,13 @@ namespace ac.aControl.Classes.Scanner
                             _runThread = false;
                         }
 
-                        // ReadByte returns -1 at end of stream; the loop stops, but this pass
-                        // still queues the cast value 255 as the last byte of the message.
-                        if (byteCount == -1) _runThread = false;
+                        // ReadByte returns -1 at end of stream; the loop stops and this pass
+                        // queues nothing as a message.
+                        if (byteCount == -1 || !_runThread)
+                        {
+                            _runThread = false;
+                            continue;
+                        }
 
                         incomingData.Add((byte)byteCount);
 
@@ -431,9 +435,9 @@ namespace ac.aControl.Classes.Scanner
         {
             if (IsConnected)
                 if (SerialPort != null)
-                    while (SerialPort.BaseStream.Length > 0)
+                    while (SerialPort.BytesToRead > 0)
                     {
-                        long length = SerialPort.BaseStream.Length;
+                        long length = SerialPort.BytesToRead;
                         if (length > 0)
                         {
                             byte[] bString = new byte[length];
@@ -584,9 +588,9 @@ namespace ac.aControl.Classes.Scanner
 
                             var data = new byte[1024];
 
-                            // Add throws if this address is already a key; the outer catch then
-                            // drops the connection and the loop reconnects.
-                            _scanServers.Add(cScannerServer, "");
+                            // The address is added once; on a reconnect its last code is kept.
+                            if (!_scanServers.ContainsKey(cScannerServer))
+                                _scanServers.Add(cScannerServer, "");
                             while (Program.Running)
                             {
                                 try
@@ -594,9 +598,9 @@ namespace ac.aControl.Classes.Scanner
                                     int bytes = stream.Read(data, 0, data.Length);
                                     if (bytes <= 0)
                                     {
-                                        // A read of 0 bytes means the peer closed; the loop keeps
-                                        // retrying on the same stream.
-                                        continue;
+                                        // A read of 0 bytes means the peer closed; the stream is
+                                        // closed and the outer loop reconnects.
+                                        break;
                                     }
                                     // Only the text before the first '|' counts as the code.
                                     string responseData = Encoding.ASCII.GetString(data, 0, bytes).Split('|')[0];
@@ -628,6 +632,7 @@ namespace ac.aControl.Classes.Scanner
                                 }
                                 catch (Exception)
                                 {
+                                    break;
                                 }
                             }
                             // Close everything.
@@ -636,6 +641,8 @@ namespace ac.aControl.Classes.Scanner
                         }
                         catch (Exception)
                         {
+                            // The server is not reachable yet; wait before the next attempt.
+                            Thread.Sleep(1000);
                         }
                     }
                     // Entries are cleared only when the program stops running, so a new call while
