@@ -474,7 +474,7 @@ namespace ac.aControl.Classes.Services
 			string str = string.Empty;
 			try
 			{
-				str = OperationContext.Current.IncomingMessageProperties.Via.Host;
+				str = ((System.ServiceModel.Channels.RemoteEndpointMessageProperty)OperationContext.Current.IncomingMessageProperties[System.ServiceModel.Channels.RemoteEndpointMessageProperty.Name]).Address;
 			}
 			catch (Exception exception1)
 			{
@@ -889,7 +889,6 @@ namespace ac.aControl.Classes.Services
 				string str = "";
 				if (controllerListCal.Printer.PInterface.Contains<char>(':'))
 				{
-					empty = controllerListCal.Printer.ID;
 					str = controllerListCal.Printer.PInterface.Split(new char[] { ':' })[1];
 				}
 				if (!Program.Broker)
@@ -905,6 +904,7 @@ namespace ac.aControl.Classes.Services
 				{
 					if (controllerListCal.Printer.PInterface.Contains<char>(':'))
 					{
+						empty = controllerListCal.Printer.ID;
 						controllerListCal.Printer.PInterface = string.Concat(connectionstring, ":", str);
 						if (controllerListCal.Driver == null)
 						{
@@ -1356,7 +1356,7 @@ namespace ac.aControl.Classes.Services
 			{
 				throw new ArgumentNullException("propertyName");
 			}
-			if (propertyName.ToLower(CultureInfo.InvariantCulture) == PropertyNames.TerminalName.ToString().ToLower(CultureInfo.InvariantCulture))
+			if (propertyName.ToLower(CultureInfo.InvariantCulture) == PropertyNames.TerminalName.ToString().ToLower(CultureInfo.InvariantCulture) && (!Program.Broker || WsGarlaVioAcontrol.authentificatedIPs.Contains(WsGarlaVioAcontrol.GetClientIP())))
 			{
 				AppConfig.GetInstance.TerminalName = propertyValue;
 				AppConfig.GetInstance.SaveConfig();
@@ -2557,7 +2557,7 @@ namespace ac.aControl.Classes.Services
 						MemoryStream memoryStream = new MemoryStream(File.ReadAllBytes(tempFileName));
 						Image.FromStream(memoryStream);
 						memoryStream.Close();
-						string str = formatName.Substring(0, 14).Trim();
+						string str = Path.GetFileName(formatName.Substring(0, 14).Trim());
 						string str1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 						Directory.CreateDirectory(str1);
 						string str2 = string.Concat(str1, Path.DirectorySeparatorChar, str);
