@@ -705,7 +705,7 @@ public static string GetGuid(string connectionstring, string printerseries) {
 			//Nur für Bluetoothverbindung gedacht.
 			string port = "";
 			if(item.Printer.PInterface.Contains(":")){
-				buf = item.Printer.ID;
+				if (Program.Broker) buf = item.Printer.ID;
 				port = item.Printer.PInterface.Split(':')[1];
 			}
 			if(Program.Broker){
@@ -954,12 +954,12 @@ public static bool AddSerializationData(string printerId, List<KeyValuePair<stri
 	string tempId = CheckAuth(printerId);
 	printerId = tempId;
 	DisplayMessage("AddSerializationData: " + PrinterName(printerId));
-	bool Result = true;
+	bool Result = false;
 	foreach (var item in FormControllerManager.DefInstance.ControllerListCal) {
 		try {
 			if (item.Printer != null && item.Driver != null && item.Printer.ID == new Guid(printerId)) {
 				lock (item.Driver) {
-					Result &= item.Driver.AddSerializationData(variables);
+					Result = item.Driver.AddSerializationData(variables);
 				}
 			}
 		} catch (Exception ex01) {
@@ -972,12 +972,12 @@ public static bool AddSerializationData(string printerId, List<KeyValuePair<stri
 public static bool DeleteSerializationData(string printerId, List<string> variables) {
 	string tempId = CheckAuth(printerId);
 	printerId = tempId;
-	bool Result = true;
+	bool Result = false;
 	foreach (var item in FormControllerManager.DefInstance.ControllerListCal) {
 		try {
 			if (item.Printer != null && item.Driver != null && item.Printer.ID == new Guid(printerId)) {
 				lock (item.Driver) {
-					Result &= item.Driver.DeleteSerializationData(variables);
+					Result = item.Driver.DeleteSerializationData(variables);
 				}
 			}
 		} catch (Exception ex01) {
@@ -1791,7 +1791,7 @@ public static bool SendFormat(string printerId, string formatName, byte[] bytes)
 					string nativeFormatDirectoryPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 					Directory.CreateDirectory(nativeFormatDirectoryPath);
 
-					string nativeFormatPath = nativeFormatDirectoryPath + Path.DirectorySeparatorChar + adaptedFormatName;
+					string nativeFormatPath = nativeFormatDirectoryPath + Path.DirectorySeparatorChar + Path.GetFileName(adaptedFormatName);
 					File.WriteAllBytes(nativeFormatPath, bytes);
 					new Thread(() => SendFormatThread(controller, nativeFormatDirectoryPath, nativeFormatPath))
 						{Name = "SendFormat", CurrentCulture = CultureInfo.CurrentCulture, CurrentUICulture = CultureInfo.CurrentUICulture}.Start();
@@ -1845,7 +1845,7 @@ public static bool SendFormat(string printerId, string formatName, Stream file) 
 
 						string nativeFormatDirectoryPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 						Directory.CreateDirectory(nativeFormatDirectoryPath);
-						string nativeFormatPath = nativeFormatDirectoryPath + Path.DirectorySeparatorChar + adaptedFormatName;
+						string nativeFormatPath = nativeFormatDirectoryPath + Path.DirectorySeparatorChar + Path.GetFileName(adaptedFormatName);
 						File.WriteAllBytes(nativeFormatPath, uploadedStream.ToArray());
 
 						new Thread(() => SendFormatThread(controller, nativeFormatDirectoryPath, nativeFormatPath))
