@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using System;
 using ac.aControl.Classes.HelpWrappers;
 using System.Collections.Generic;
@@ -66,6 +67,7 @@ namespace ac.aControl
                     Formatting = Formatting.Indented,
                     MetadataPropertyHandling = MetadataPropertyHandling.ReadAhead,
                     PreserveReferencesHandling = PreserveReferencesHandling.Objects,
+                    Binder = new AppTypesBinder(),
                 };
                 T readObject = JsonConvert.DeserializeObject<T>(DecryptedJSon, settings);
                 return readObject;
@@ -86,9 +88,34 @@ namespace ac.aControl
                 Formatting = Formatting.Indented,
                 MetadataPropertyHandling = MetadataPropertyHandling.ReadAhead,
                 PreserveReferencesHandling = PreserveReferencesHandling.Objects,
+                Binder = new AppTypesBinder(),
             };
 
             return JsonConvert.DeserializeObject<T>(toDeserialize, settings);
+        }
+
+        private sealed class AppTypesBinder : DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = base.BindToType(assemblyName, typeName);
+                if (!IsAllowed(type))
+                    throw new JsonSerializationException("Type not allowed: " + typeName);
+                return type;
+            }
+
+            private bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                    return IsAllowed(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsAllowed);
+                if (type.Assembly == typeof(Functions).Assembly)
+                    return true;
+                if (type.IsValueType || type == typeof(string))
+                    return true;
+                return type.Namespace == "System.Collections.Generic";
+            }
         }
         public static string Serialize<T>(T toSerialize)
         {
@@ -128,6 +155,8 @@ namespace ac.aControl
                     {
                         try
                         {
+                            if (pVal.Trim().StartsWith("-", StringComparison.Ordinal))
+                                return -Convert.ToInt32(intValue);
                             return Convert.ToInt32(intValue);
                         }
                         catch
