@@ -159,6 +159,9 @@ namespace ac.aControl
                 {
                     if (sVariable.ToLower(System.Globalization.CultureInfo.InvariantCulture).Trim() == ("#" + pVar.Name).ToLower(System.Globalization.CultureInfo.InvariantCulture).Trim())
                     {
+                        if (pVar.Value.Contains("<->"))
+                            pVar.Value = pVar.Value.Split(new string[] { "<->" }, StringSplitOptions.None)[0];
+
                         // Wenn select nicht getestet wird
                         if (printerVariable != null &&
                             (pVar.Value.ToLower(System.Globalization.CultureInfo.InvariantCulture).StartsWith("select ") ||
