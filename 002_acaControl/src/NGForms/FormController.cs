@@ -254,9 +254,11 @@ namespace ac.aControl.NGForms
                 //Setup the type of connection to the printer
                 if (Driver != null && !demoMode)
                 {
-                    // These two are added without first being removed. AddHandlers then removes
+                    // These two are removed before they are added. AddHandlers later removes
                     // and re-adds them, which leaves one subscription each.
+                    Driver.OnConnectionClosed -= Driver_OnConnectionClosed;
                     Driver.OnConnectionClosed += Driver_OnConnectionClosed;
+                    Driver.OnRaiseMessage -= Driver_OnRaiseMessage;
                     Driver.OnRaiseMessage += Driver_OnRaiseMessage;
 
                     Printer.UpdatePInterface();
@@ -516,9 +518,8 @@ namespace ac.aControl.NGForms
                     formcontroller.Form.Enabled = false;
 
                     PrinterDriver drv = formcontroller.Driver;
-                    // A stopped printer is first asked to go to standby with no format, and the
-                    // code waits for that. The loop waits for PrintMode to leave Stopped, and
-                    // Thread.Sleep blocks the UI thread meanwhile.
+                    // A stopped printer is first asked to go to standby with no format. The loop
+                    // after it only waits while PrintMode is not Stopped, so it does not wait here.
                     if (drv.PrintMode == PrinterDriver.PrinterMode.Stopped)
                     {
                         drv.DesiredMode = PrinterDriver.PrinterMode.Standby;
@@ -565,6 +566,7 @@ namespace ac.aControl.NGForms
         /// </summary>
         public void DoPolling(PrinterDriver driver)
         {
+            bool pollingSet = false;
             try
             {
                 if (driver == null) return;
@@ -588,6 +590,7 @@ namespace ac.aControl.NGForms
                     && !driver.IsBusy)
                 {
                     driver.IsPolling = true;
+                    pollingSet = true;
 
                     Application.DoEvents();
 
@@ -673,8 +676,10 @@ namespace ac.aControl.NGForms
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Log(ex, "", this);
+                if (pollingSet && driver != null) driver.IsPolling = false;
             }
         }
 
@@ -932,8 +937,8 @@ namespace ac.aControl.NGForms
                 {
                     al.Add(f.Driver);
                     firmwareupdating |= f.Driver.FirmwareUpdating;
+                    if (!firmwareupdating) CloseForm(f.Form);
                 }
-                if (!firmwareupdating) CloseForm(f.Form);
             }
 
             foreach (PrinterDriver driver in al)
