@@ -179,6 +179,8 @@ namespace ac.aControl.NGForms.Panels
 		public bool CreateBackup(bool transferToPrinter = false, bool silent = true, bool backupFonts = false)
 		{
 			var iFailCount = 0;
+			var printModeToRestore = default(PrinterDriver.PrinterMode);
+			var restorePrintMode = false;
 			try
 			{
 
@@ -318,6 +320,8 @@ namespace ac.aControl.NGForms.Panels
 					// The current mode is saved so it can be restored after the slots and fonts
 					// have been read in Ready mode.
 					var printMode = PrinterDriver.PrintMode;
+					printModeToRestore = printMode;
+					restorePrintMode = true;
 					FormController.ApplyMode(PrinterDriver.PrinterMode.Ready, true, true);
 					var formats = PrinterDriver.Formats;
 					Application.DoEvents();
@@ -424,6 +428,7 @@ namespace ac.aControl.NGForms.Panels
 
 
 					FormController.ApplyMode(printMode, true, true);
+					restorePrintMode = false;
 				}
 				else
 				{
@@ -491,6 +496,18 @@ namespace ac.aControl.NGForms.Panels
 			catch (Exception ex)
 			{
 				if(_waitDialog != null && !_waitDialog.IsDisposed) _waitDialog.Close();
+				if (restorePrintMode)
+				{
+					try
+					{
+						FormController.ApplyMode(printModeToRestore, true, true);
+					}
+					catch (Exception modeEx)
+					{
+						Logger.Log(modeEx, "", this);
+					}
+				}
+				FormController.AddHandlers(null);
 				iFailCount++;
 				var msg = new ErrorMessage(NGResource.MsgErrorSaveBackup + @": " + iFailCount);
 				msg.ShowDialog();
@@ -760,21 +777,27 @@ namespace ac.aControl.NGForms.Panels
 					var tempFileDir = tempFilePath + @"Dir";
 					Directory.CreateDirectory(tempFileDir);
 
-					File.WriteAllText(tempFileDir + Program.PathSep + @"PasswordInfo.txt", buffer.ToString());
+					try
+					{
+						File.WriteAllText(tempFileDir + Program.PathSep + @"PasswordInfo.txt", buffer.ToString());
 
-					xmldoc.Save(tempFileDir + Program.PathSep + @"NGBackup.xml");
-					Thread.Sleep(50);
+						xmldoc.Save(tempFileDir + Program.PathSep + @"NGBackup.xml");
+						Thread.Sleep(50);
 
-					var listToZip = new List<string>();
-					listToZip.Add(tempFileDir + Program.PathSep + @"PasswordInfo.txt");
-					listToZip.Add(tempFileDir + Program.PathSep + @"NGBackup.xml");
-					var bResult = ZipHelper.ZipFiles(tempFileDir + Program.PathSep + @"NGInfo.zip", listToZip, CompressionOption.Normal);
+						var listToZip = new List<string>();
+						listToZip.Add(tempFileDir + Program.PathSep + @"PasswordInfo.txt");
+						listToZip.Add(tempFileDir + Program.PathSep + @"NGBackup.xml");
+						var bResult = ZipHelper.ZipFiles(tempFileDir + Program.PathSep + @"NGInfo.zip", listToZip, CompressionOption.Normal);
 
-					PrinterDriver.Upload("NGInfo.zip", tempFileDir + Program.PathSep + @"NGInfo.zip");
+						PrinterDriver.Upload("NGInfo.zip", tempFileDir + Program.PathSep + @"NGInfo.zip");
 
-					Thread.Sleep(50);
-					Directory.Delete(tempFileDir, true);
-					File.Delete(tempFilePath);
+						Thread.Sleep(50);
+					}
+					finally
+					{
+						Directory.Delete(tempFileDir, true);
+						File.Delete(tempFilePath);
+					}
 
 
 					return true;
