@@ -1508,7 +1508,7 @@ namespace ac.aControl.NGForms.Panels
 										{
 											// The converted file takes the destination name with
 											// ".acc" replaced by ".imp".
-											var convertedP = dest.Replace(".acc", ".imp");
+											var convertedP = Path.GetFileName(dest.Replace(".acc", ".imp"));
 											b = CopyToCloud(convertedP, convertedBytes);
 										}
 										else
@@ -1808,12 +1808,11 @@ namespace ac.aControl.NGForms.Panels
 			}
 
 			// Holds the empty slots as zero-based indices; the n-th item goes to the n-th empty
-			// slot. With no empty slot, nSlot stays 0.
+			// slot. With no empty slot left for an item, nSlot is 0.
 			ArrayList FreeSlotList = GetEmptySlotNumbers();
 			foreach (LocalPrintFormat aSelectedItem in configuredFormatsSources)
 			{
-				if (FreeSlotList.Count > 0)
-					nSlot = (int)FreeSlotList[dummy];
+				nSlot = dummy < FreeSlotList.Count ? (int)FreeSlotList[dummy] : 0;
 				if (FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_53_Series &&
 					FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_APC_Series &&
 					FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_LORVENEX_Series)
