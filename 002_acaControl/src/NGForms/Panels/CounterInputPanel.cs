@@ -299,6 +299,17 @@ namespace ac.aControl.NGForms.Panels
             catch (Exception ex)
             {
                 Logger.Log(ex,string.Empty, this);
+                Cursor.Current = Cursors.Default;
+                ErrorMessage.ShowMessage(NGResource.StrCounterRefreshNAK);
+                try
+                {
+                    RefreshCounterList();
+                    elem_OnItemChosen(_counterElement);
+                }
+                catch (Exception refreshEx)
+                {
+                    Logger.Log(refreshEx, string.Empty, this);
+                }
             }
 
             // Runs after the catch, so Apply is re-enabled whether the send succeeded, failed or
