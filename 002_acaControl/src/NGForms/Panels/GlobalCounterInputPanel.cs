@@ -105,6 +105,7 @@ namespace ac.aControl.NGForms.Panels
             catch (Exception e)
             {
                 Logger.Log(e,"",this);
+                oCounterCollection = Array.FindAll(oCounterCollection, c => c != null);
             }
 
             return oCounterCollection;
