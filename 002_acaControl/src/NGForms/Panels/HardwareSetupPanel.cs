@@ -603,6 +603,7 @@ namespace ac.aControl.NGForms.Panels
         private void cmdReadyStrings_Click(object sender, EventArgs e)
         {
             if (!Password.CheckPassword(this.cmdReadyStrings)) return;
+            if (this.FormController == null) return;
             ParameterForms.ReadyStringsPanel panel = new ReadyStringsPanel(this.PrinterDriver, this.FormController);            
             this.FormController.SetFormScreen(panel);
         }
@@ -610,6 +611,7 @@ namespace ac.aControl.NGForms.Panels
         private void cmdSerialization_Click(object sender, EventArgs e)
         {
             if (!Password.CheckPassword(this.cmdSerialization)) return;
+            if (this.FormController == null) return;
             ParameterForms.SerializationPanel panel = new SerializationPanel(this.PrinterDriver, this.FormController);            
             this.FormController.SetFormScreen(panel);
         }
@@ -617,6 +619,7 @@ namespace ac.aControl.NGForms.Panels
         private void cmdLowBuffer_Click(object sender, EventArgs e)
         {
             if (!Password.CheckPassword(this.cmdLowBuffer)) return;
+            if (this.FormController == null) return;
             ParameterForms.LowBufferPanel panel = new LowBufferPanel(this.PrinterDriver, this.FormController);
             this.FormController.SetFormScreen(panel);
         }
@@ -624,6 +627,7 @@ namespace ac.aControl.NGForms.Panels
         private void cmdPrintSpeedBack_Click(object sender, EventArgs e)
         {
             if (!Password.CheckPassword(this.cmdPrintSpeedBack)) return;
+            if (this.FormController == null) return;
             PrintSpeedBackPanel panel = new PrintSpeedBackPanel(this.PrinterDriver, this.FormController);
             this.FormController.SetFormScreen(panel);
         }
