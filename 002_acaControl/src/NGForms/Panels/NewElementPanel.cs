@@ -188,10 +188,14 @@ namespace ac.aControl.NGForms.Panels
             txtFontSize.Text = element.SizeFactor.ToString();
             try
             {
-                // Both combos take element.ID as an index, and each assignment fires its selection
-                // handler, which writes Element.ID back. An out-of-range ID throws, and both
-                // combos fall back to index 0.
-                cbFontID.SelectedIndex = cbBarcodeID.SelectedIndex = element.ID;
+                // Only the combo matching the element type is set: the barcode combo takes
+                // element.ID as an index, the font combo the index mapped to that font id. The
+                // assignment fires its selection handler, which writes Element.ID back. An unknown
+                // or out-of-range ID throws, and both combos fall back to index 0.
+                if (element is BarcodeElement)
+                    cbBarcodeID.SelectedIndex = element.ID;
+                else
+                    cbFontID.SelectedIndex = FontIndexOf(element.ID);
             }
             catch (Exception exc)
             {
@@ -211,6 +215,13 @@ namespace ac.aControl.NGForms.Panels
             // This replaces the earlier font size text with the three-digit form, for example 12
             // becomes "012".
             txtFontSize.Text = element.SizeFactor.ToString("000");
+        }
+
+        private int FontIndexOf(int fontId)
+        {
+            foreach (DictionaryEntry entry in _htFonts)
+                if ((int)entry.Value == fontId) return (int)entry.Key;
+            throw new ArgumentOutOfRangeException("fontId");
         }
 
         private void txtYPosition_Click(object sender, EventArgs e)
