@@ -138,7 +138,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                              }
                         };
                         addClickHandlers(ap.Button);
-                        userDic.Add(user.Name, ap);
+                        userDic.Add(user.Name + user.ID, ap);
                     }
 
                     foreach (AssignmentPanel pnl in userDic.Values)
@@ -159,7 +159,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                             }
                         };
                         addClickHandlers(panel.Button);
-                        userDic.Add(user.Name, panel);
+                        userDic.Add(user.Name + user.ID, panel);
                     }
 
                     foreach (AssignmentPanel pnl in userDic.Values)
@@ -182,7 +182,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                     };
                     panel.Button.Enabled = CurrentFunction == PanelFunction.RoleFunction;
                     addClickHandlers(panel.Button);
-                    roleDic.Add(role.Name, panel);
+                    roleDic.Add(role.Name + role.ID, panel);
                 }
 
                 foreach (AssignmentPanel pnl in roleDic.Values)
