@@ -602,21 +602,15 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         }
 
         /// <summary>
-        /// Returns true only if the array editor was open and has now been folded back. Its rows
-        /// are first recorded as a change in the main row. If the text keyboard was open, the typed
-        /// text goes into the selected array row, and all rows are joined as "5,7" into the text
-        /// box for PrepareMaskedInput to write back.
+        /// Returns true only if the array editor was open and has now been folded back. If the
+        /// text keyboard was open, the typed text first goes into the selected array row, and all
+        /// rows are joined as "5,7" into the text box. The rows are then recorded as a change in
+        /// the main row.
         /// </summary>
         private bool HideEditArray()
         {
             if (lvEditArray.Visible)
             {
-                ApplyEditArray();
-                cmdApply.ControlText = NGResource.StrChange;
-                cmdApply.BackImage = Resources._001_06;
-                cmdApply.ButtonImage = Resources._001_06;
-                HideKeyboard();
-
                 if (txtAlphanumeric.Visible && lvEditArray.SelectedItems.Count > 0)
                 {
                     if (lvEditArray.SelectedItems.Count > 0)
@@ -626,6 +620,12 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                         s += "," + li.SubItems[1].Text;
                     txtAlphanumeric.Text = s.Substring(1);
                 }
+
+                ApplyEditArray();
+                cmdApply.ControlText = NGResource.StrChange;
+                cmdApply.BackImage = Resources._001_06;
+                cmdApply.ButtonImage = Resources._001_06;
+                HideKeyboard();
 
                 lvEditArray.Visible = false;
                 lvEditArray.EditBox.Visible = false;
@@ -726,6 +726,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                             if (yes.ShowDialog() != DialogResult.Yes)
                             {
                                 ErrorMessage.ShowMessage(NGResource.MsgErrorParameter+errors);
+                                if (this.FormController.Driver != null) this.FormController.Driver.CommitTransaction(false);
+                                cmdApply.Enabled = true;
                                 return;
                             }
                             this.FormController.Driver.Stop(false);
@@ -1053,7 +1055,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                         }
                         break;
                     case "int8":
-                        valueBytes = BitConverter.GetBytes((Int16)Convert.ToSByte(valueString));
+                        valueBytes = new byte[] { (byte)Convert.ToSByte(valueString) };
                         break;
                     case "int16":
                         if (colInfo.IsVector)
@@ -1235,13 +1237,15 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 case "float":
                     if (colInfo.IsVector)
                     {
-                        for (int i = 0; i < valueBytes.Length / 2; i++)
+                        for (int i = 0; i < valueBytes.Length / 4; i++)
                         {
-                            var valueByte_1 = valueBytes[i * 2];
-                            var valueByte_2 = valueBytes[i * 2 + 1];
-                            var UInt16 = BitConverter.ToSingle(new byte[2] { valueByte_2, valueByte_1 }, 0);
+                            var valueByte_1 = valueBytes[i * 4];
+                            var valueByte_2 = valueBytes[i * 4 + 1];
+                            var valueByte_3 = valueBytes[i * 4 + 2];
+                            var valueByte_4 = valueBytes[i * 4 + 3];
+                            var UInt16 = BitConverter.ToSingle(new byte[4] { valueByte_4, valueByte_3, valueByte_2, valueByte_1 }, 0);
                             if (PrinterDriver.GetType() == typeof(ac.NGLibrary.LorveNexModels.LorveNexPrinterDriver))
-                                UInt16 = BitConverter.ToUInt16(new byte[2] { valueByte_1, valueByte_2 }, 0);
+                                UInt16 = BitConverter.ToSingle(new byte[4] { valueByte_1, valueByte_2, valueByte_3, valueByte_4 }, 0);
                             retString = retString + "," + UInt16.ToString();
                         }
                         retString = retString.Substring(1);
@@ -1282,15 +1286,12 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 case "double":
                     if (colInfo.IsVector)
                     {
-                        for (int i = 0; i < valueBytes.Length / 4; i++)
+                        for (int i = 0; i < valueBytes.Length / 8; i++)
                         {
-                            var valueByte_1 = valueBytes[i * 4];
-                            var valueByte_2 = valueBytes[i * 4 + 1];
-                            var valueByte_3 = valueBytes[i * 4 + 2];
-                            var valueByte_4 = valueBytes[i * 4 + 3];
-                            var UInt32 = BitConverter.ToDouble(new byte[4] { valueByte_4, valueByte_3, valueByte_2, valueByte_1 }, 0);
+                            var chunk = valueBytes.Skip(i * 8).Take(8).ToArray();
+                            var UInt32 = BitConverter.ToDouble(chunk.Reverse().ToArray(), 0);
                             if (PrinterDriver.GetType() == typeof(ac.NGLibrary.LorveNexModels.LorveNexPrinterDriver))
-                                UInt32 = BitConverter.ToDouble(new byte[4] { valueByte_1, valueByte_2, valueByte_3, valueByte_4 }, 0);
+                                UInt32 = BitConverter.ToDouble(chunk, 0);
                             retString = retString + "," + UInt32.ToString();
                         }
                         retString = retString.Substring(1);
@@ -1303,7 +1304,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                     }
                     break;
                 case "int8":
-                    retString = Convert.ToSByte(valueBytes).ToString();
+                    retString = ((sbyte)valueBytes[0]).ToString();
                     break;
                 case "int16":
                     if (colInfo.IsVector)
@@ -1530,7 +1531,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                                 var msg = NGResource.StrChangeValues + ": " + lvEdit.SelectedItems[0].SubItems[1].Text;
                                WarningMessage.ShowMessage(msg);
                            }
-                            if (!_changedKeys.ContainsKey(keyPair.Name))
+                            else if (!_changedKeys.ContainsKey(keyPair.Name))
                                 _changedKeys.Add(keyPair.Name, keyPair);
                             else
                                 _changedKeys[keyPair.Name] = keyPair;
