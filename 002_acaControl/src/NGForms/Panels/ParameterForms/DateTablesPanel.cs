@@ -89,11 +89,11 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         {
             cmdApply.Enabled = false;
 
-            // Pushes both text boxes into the tables again. Where the entry exists, the stored
-            // text then matches, so _changesMade ends up false.
+            // Pushes both text boxes into the tables again, then saves and clears _changesMade.
             txtWeekdayValue_TextChanged(this, null);
             txtMonthValue_TextChanged(this, null);
             SaveChanges(true);
+            _changesMade = false;
             
             cmdApply.Enabled = true;
         }
@@ -133,8 +133,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             }
             catch (Exception ex)
             {
-                // An exception stops sending to the remaining printers and leaves the return value
-                // as it was.
+                // An exception stops sending to the remaining printers and makes the result false.
+                retVal = false;
                 Logger.Log(ex, "", this);
             }
 
@@ -172,6 +172,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             // An empty reply keeps the list already held for that table.
             if (dtab.Month.Count > 0) _dtab[(int)nmMonth.Value - 1] = dtab;
             RefreshValues();
+            _changesMade = false;
 
             tableNr_loaded = (int)nmMonth.Value;
             Cursor.Current = Cursors.Default;
@@ -190,6 +191,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             // An empty reply keeps the list already held for that table.
             if (dtab.Day.Count > 0) _dtab[(int)nmWeek.Value - 1] = dtab;
             RefreshValues();
+            _changesMade = false;
 
             tableNr_loaded = (int)nmWeek.Value;
             Cursor.Current = Cursors.Default;
@@ -284,9 +286,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 var day = _dtab[(int) (nmWeek.Value - 1)].Day;
                 if (day!= null && day.Count > (int)(numericUpDownWeek.Value - 1))
                 {
-                    // Each edit overwrites the flag, so it only says whether the latest text
-                    // differed from the stored one.
-                    _changesMade = day[(int)(numericUpDownWeek.Value-1)] != txtWeekdayValue.Text;
+                    // The flag stays set once any text differed from the stored one.
+                    _changesMade |= day[(int)(numericUpDownWeek.Value-1)] != txtWeekdayValue.Text;
                     day[(int)(numericUpDownWeek.Value-1)] = txtWeekdayValue.Text;
                 }
             }
@@ -299,9 +300,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 var month = _dtab[(int) (nmMonth.Value - 1)].Month;
                 if (month!= null && month.Count > (int)(numericUpDownMonth.Value - 1))
                 {
-                    // Each edit overwrites the flag, so it only says whether the latest text
-                    // differed from the stored one.
-                    _changesMade = month[(int)(numericUpDownMonth.Value-1)] != txtMonthValue.Text;
+                    // The flag stays set once any text differed from the stored one.
+                    _changesMade |= month[(int)(numericUpDownMonth.Value-1)] != txtMonthValue.Text;
                     month[(int)(numericUpDownMonth.Value-1)] = txtMonthValue.Text;
                 }
             }
