@@ -133,10 +133,14 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
                 // Second:  Query the printer for the values themselves. 
                 GetPrinterConfig();
-                lvEdit.EndUpdate();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Log(ex, "Failed to load device information");
+            }
+            finally
+            {
+                lvEdit.EndUpdate();
             }
 
             Cursor.Current = Cursors.Default;
