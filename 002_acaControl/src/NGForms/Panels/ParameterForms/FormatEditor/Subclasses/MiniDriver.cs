@@ -337,11 +337,11 @@ namespace ac.aControl.NGForms.Panels.ParameterForms.FormatEditor.Subclasses
             }
 
             // X == -1 centres the element. Example: format width 2 and element width 134 give
-            // 53.3*12/2 - 67, which is 252. A centred element wider than the format gives a
-            // negative x, which formats with a leading minus sign.
+            // 53.3*12/2 - 67, which is 252. A centred element wider than the format is placed
+            // at x 0.
             int x;
             if (element.X == -1)
-                x = (int)((_maxFormatWidth * 12 / 2d) - (width / 2));
+                x = Math.Max(0, (int)((_maxFormatWidth * 12 / 2d) - (width / 2)));
             else
                 x = element.X * 12;
 
