@@ -505,7 +505,7 @@
         {
           ApplyEditArray();
           cmdApply.ControlText = ac.aControl.NGResources.NGResource.StrChange;
-          UpdateFix();
+          UpdateFix(false);
           cmdApply.BackImage = ac.aControl.Properties.Resources._001_06;
           cmdApply.ButtonImage = ac.aControl.Properties.Resources._001_06;
           HideKeyboard();
@@ -591,19 +591,25 @@
         // afterwards, including when the user declines.
         FormController.RemoveHandlers();
         PrinterDriver.SuppressStop = true;
-        if (FormController.Printer.PrinterSeries == ac.aControl.Classes.PrinterObject.Printer.TYPE_APC_Series || FormController.Printer.PrinterSeries != ac.aControl.Classes.PrinterObject.Printer.TYPE_LORVENEX_Series)
+        try
         {
-          var yesNoMessage = new ac.aControl.MessageBoxes.YesNoMessage(ac.aControl.NGResources.NGResource.MsgLeavePrintMode, "", "", "");
-          if (yesNoMessage.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
+          if (FormController.Printer.PrinterSeries == ac.aControl.Classes.PrinterObject.Printer.TYPE_APC_Series || FormController.Printer.PrinterSeries != ac.aControl.Classes.PrinterObject.Printer.TYPE_LORVENEX_Series)
           {
-            // The format is reloaded before the changes are written.
-            PrinterDriver.ReloadAktFormat();
-            DoApply();
+            var yesNoMessage = new ac.aControl.MessageBoxes.YesNoMessage(ac.aControl.NGResources.NGResource.MsgLeavePrintMode, "", "", "");
+            if (yesNoMessage.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
+            {
+              // The format is reloaded before the changes are written.
+              PrinterDriver.ReloadAktFormat();
+              DoApply();
+            }
           }
         }
-        PrinterDriver.SuppressStop = false;
-        FormController.AddHandlers();
-        waitMessage.Close();
+        finally
+        {
+          PrinterDriver.SuppressStop = false;
+          FormController.AddHandlers();
+          waitMessage.Close();
+        }
       }
 
       private bool DoApply()
@@ -862,7 +868,7 @@
               break;
 
             case "int8":
-              valueBytes = BitConverter.GetBytes(Convert.ToSByte(valueString));
+              valueBytes = new[] { (byte)Convert.ToSByte(valueString) };
               break;
 
             case "int16":
@@ -1057,22 +1063,28 @@
           case "float":
             if (colInfo.IsVector)
             {
-              for (var i = 0; i < valueBytes.Length / 2; i++)
+              for (var i = 0; i < valueBytes.Length / 4; i++)
               {
-                var val1 = valueBytes[i * 2];
-                var val2 = valueBytes[i * 2 + 1];
-                var val3 = BitConverter.ToSingle(new[]
+                var val1 = valueBytes[i * 4];
+                var val2 = valueBytes[i * 4 + 1];
+                var val3 = valueBytes[i * 4 + 2];
+                var val4 = valueBytes[i * 4 + 3];
+                var val5 = BitConverter.ToSingle(new[]
                 {
+                  val4,
+                  val3,
                   val2,
                   val1
                 }, 0);
                 if (PrinterDriver.GetType() == typeof(LorveNexPrinterDriver))
-                  val3 = BitConverter.ToUInt16(new[]
+                  val5 = BitConverter.ToSingle(new[]
                   {
                     val1,
-                    val2
+                    val2,
+                    val3,
+                    val4
                   }, 0);
-                valueString = valueString + "," + val3;
+                valueString = valueString + "," + val5;
               }
               valueString = valueString.Substring(1);
             }
@@ -1131,27 +1143,12 @@
           case "double":
             if (colInfo.IsVector)
             {
-              for (var i = 0; i < valueBytes.Length / 4; i++)
+              for (var i = 0; i < valueBytes.Length / 8; i++)
               {
-                var val1 = valueBytes[i * 4];
-                var val2 = valueBytes[i * 4 + 1];
-                var val3 = valueBytes[i * 4 + 2];
-                var val4 = valueBytes[i * 4 + 3];
-                var val5 = BitConverter.ToDouble(new[]
-                {
-                  val4,
-                  val3,
-                  val2,
-                  val1
-                }, 0);
+                var chunk = valueBytes.Skip(i * 8).Take(8).ToArray();
+                var val5 = BitConverter.ToDouble(chunk.Reverse().ToArray(), 0);
                 if (PrinterDriver.GetType() == typeof(LorveNexPrinterDriver))
-                  val5 = BitConverter.ToDouble(new[]
-                  {
-                    val1,
-                    val2,
-                    val3,
-                    val4
-                  }, 0);
+                  val5 = BitConverter.ToDouble(chunk, 0);
                 valueString = valueString + "," + val5;
               }
               valueString = valueString.Substring(1);
@@ -1169,7 +1166,7 @@
             break;
 
           case "int8":
-            valueString = Convert.ToSByte(valueBytes).ToString();
+            valueString = ((sbyte)valueBytes[0]).ToString();
             break;
 
           case "int16":
@@ -1906,8 +1903,8 @@
 
       private void HideKeyboard()
       {
-        // UpdateFix(true) reloads the list each time the keyboard is hidden.
-        UpdateFix(true);
+        // UpdateFix(false) refreshes the pin state each time the keyboard is hidden.
+        UpdateFix(false);
         touchNumPad1.Visible = !cmdFix.IsSelected;
         txtAlphanumeric.Visible = false;
         lblAlphanumeric.Visible = false;
@@ -1923,8 +1920,8 @@
 
       private void ShowKeyboard()
       {
-        // UpdateFix(true) reloads the list each time the keyboard is shown.
-        UpdateFix(true);
+        // UpdateFix(false) refreshes the pin state each time the keyboard is shown.
+        UpdateFix(false);
         chkShowDebug.Visible = false;
         lvEdit.Visible = false;
         txtAlphanumeric.Visible = true;
@@ -2114,6 +2111,8 @@
                 OldValue = lvEdit.SelectedItems[0].SubItems[1].Text,
                 NewValueBytes = GetBytesFromString(colInfo, inputValue, ref isError)
               };
+              if (isError)
+                break;
               if (!_changedKeys.ContainsKey(configKey))
                 _changedKeys.Add(configKey, v);
               else
