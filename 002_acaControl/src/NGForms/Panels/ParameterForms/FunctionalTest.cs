@@ -422,6 +422,9 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
         private void CmdCylinderApproxOnClick(object sender, EventArgs e)
         {
+            // The sensor indicator only displays a state and must not drive an output.
+            if (sender == btnSensor0) return;
+
             timer.Stop();
 
             btnCylinderApproxOn.IsSelected = true;
