@@ -303,6 +303,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 {
                     var strucNewIPConfig = PrinterDriver.IPConfig;
                     Application.DoEvents();
+                    message.Close();
+                    Cursor.Current = Cursors.Default;
                     if (PrinterDriver.DHCPAvailable)
                         return (strucIPConfig.DHCP == strucNewIPConfig.DHCP) && (strucIPConfig.DHCPDeviceName == strucNewIPConfig.DHCPDeviceName) && (IPEqual(strucIPConfig.IP, strucNewIPConfig.IP) && (strucIPConfig.Port == strucNewIPConfig.Port) && IPEqual(strucIPConfig.Gateway, strucNewIPConfig.Gateway) && IPEqual(strucIPConfig.SubnetMask, strucNewIPConfig.SubnetMask));
                     return IPEqual(strucIPConfig.IP, strucNewIPConfig.IP) && (strucIPConfig.Port == strucNewIPConfig.Port) && IPEqual(strucIPConfig.Gateway, strucNewIPConfig.Gateway) && IPEqual(strucIPConfig.SubnetMask, strucNewIPConfig.SubnetMask);
@@ -388,7 +390,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             {
                 lblDeviceName.Enabled = false;
                 txtDeviceName.Enabled = false;
-                chkDHCP.Visible = false;
+                chkDHCP.Visible = PrinterDriver.DHCPAvailable;
                 txtDeviceName.Visible = false;
                 lblDeviceName.Visible = false;
 
