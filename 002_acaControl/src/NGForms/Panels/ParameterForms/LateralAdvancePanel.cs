@@ -92,6 +92,9 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             }
             catch (Exception ex)
             {
+                cmdApply.Enabled = true;
+                Cursor.Current = Cursors.Default;
+                MessageBoxes.ErrorMessage.ShowMessage(NGResources.NGResource.MsgErrorParameter);
                 Logger.Log(ex, "", this);
             }
             Cursor.Current = Cursors.Default;
