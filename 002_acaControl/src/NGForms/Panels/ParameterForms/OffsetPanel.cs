@@ -345,6 +345,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
 
+            bool result = true;
             FormController.RemoveHandlers(null);
             PrinterDriver.SuppressStop = true;
             // Snapshot taken before writing, so NG can roll back to it if the printer reports an
@@ -388,6 +389,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                         PrinterDriver.Mark = tmpDriverOffset;
                     else
                         PrinterDriver.Offset = tmpDriverOffset;
+                    result = tmpDriverOffset == _currentPosition;
                 }
             }
 
@@ -396,7 +398,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             FormController.AddHandlers(null);
             wait.Close();
             Cursor.Current = Cursors.Default;
-            return true;
+            return result;
         }
 
         private void cmdNull_Click(object sender, EventArgs e)
