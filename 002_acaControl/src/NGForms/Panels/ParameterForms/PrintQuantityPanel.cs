@@ -75,6 +75,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
             if (FormController.Printer.GroupControllers.Count > 0)
             {
+                string entry = txtPrintQuantity.Text;
                 foreach (FormController fc in FormController.Printer.GroupControllers)
                 {
                     // Only groups that contain this panel's controller are written. If group
@@ -90,13 +91,13 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                                 // "-0000" is the no-print value and skips the 0..99999 range
                                 // check, which would reject it. Any other text must pass
                                 // CheckValue before it is written to a printer.
-                                if (txtPrintQuantity.Text == "-0000" || CheckValue(txtPrintQuantity.Text, 0, 99999))
+                                if (entry == "-0000" || CheckValue(entry, 0, 99999))
                                 {
                                     string oldvalue = fcGroup.Driver.Quantity;
-                                    fcGroup.Driver.Quantity = txtPrintQuantity.Text;
+                                    fcGroup.Driver.Quantity = entry;
                                     value = fcGroup.Driver.Quantity;
 
-                                    if (txtPrintQuantity.Text == "-0000")
+                                    if (entry == "-0000")
                                     {
                                         ac.Controls.LogManager.GetInstance().AppendLogEntry("Quantity " + oldvalue + " ->  -0000 (Printer disabled)", "AppLog", fcGroup.Printer.PrinterName, true);
                                         // After "-0000" is written, a read-back of "00000" counts
@@ -115,7 +116,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                                         ac.Controls.LogManager.GetInstance().AppendLogEntry("Quantity " + oldvalue + " -> " + value, "AppLog", fcGroup.Printer.PrinterName, true);
                                         // Both sides are padded to five digits, so an entry of
                                         // "42" and a read-back of "00042" count as equal.
-                                        if (txtPrintQuantity.Text.PadLeft(5, '0') != value.PadLeft(5, '0'))
+                                        if (entry.PadLeft(5, '0') != value.PadLeft(5, '0'))
                                         {
                                             msg = ac.aControl.NGResources.NGResource.MsgErrorParameter;
                                             txtPrintQuantity.Text = value.PadLeft(5, '0');
