@@ -66,7 +66,6 @@ namespace ac.aControl.NGForms.Panels.ParameterForms {
                         TreeNode node = new TreeNode(pair.Key) {Tag = pair.Value};
                         this.treeQueue.Nodes.Add(node);
                     }
-                    this.treeQueue.EndUpdate();
                     // Selecting a node raises AfterSelect, which loads that job's count and
                     // enables the count box. An empty queue leaves the box disabled.
                     if(this.treeQueue.Nodes.Count > 0)
@@ -75,6 +74,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms {
                 }
             } catch(Exception ex) {
                 Logger.Log(ex, "", this);
+            } finally {
+                this.treeQueue.EndUpdate();
             }
         }
 
@@ -103,8 +104,10 @@ namespace ac.aControl.NGForms.Panels.ParameterForms {
 
         private void txtPrintQueue_KeyDown(object sender, KeyEventArgs e) {
             // The handler ignores its arguments, so null is passed for both.
-            if(e.KeyCode == Keys.Return)
+            if(e.KeyCode == Keys.Return) {
+                this.txtPrintCounts_Leave(null, null);
                 this.cmdApply_Click(null, null);
+            }
         }
 
         private void cmdDown_Click(object sender, EventArgs e) {
