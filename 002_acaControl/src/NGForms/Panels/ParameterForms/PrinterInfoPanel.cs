@@ -90,14 +90,14 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
       #region  methods
 
       /// <summary>
-      /// Compares the joined texts of the visible buttons with the cached value; an empty result
+      /// Compares the joined pending error texts of the driver with the cached value; an empty result
       /// never counts as a change and keeps the cache.
       /// </summary>
       public bool ButtonsChanged()
       {
         string newErrorText = "";
-        foreach (Control control in this.panelErrorButtons.Controls)
-          if (control.Visible) newErrorText += control.Text;
+        string[] pendingErrors = this.PrinterDriver != null ? this.PrinterDriver.PendingErrorDescriptions() : null;
+        if (pendingErrors != null) newErrorText = string.Join(Environment.NewLine, pendingErrors);
 
         if (this._allErrortext != newErrorText && newErrorText != "")
         {
@@ -123,7 +123,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
           if (this.FormController.Driver != null && this.FormController.Driver.GetType() == typeof(APCPrinterDriver))
           {
             restorePixSize = true;
-            // For this driver a refresh only rebuilds when the visible button texts differ from
+            // For this driver a refresh only rebuilds when the driver's pending error texts differ from
             // the last ones cached; init forces a rebuild.
             if (!init && !this.ButtonsChanged()) return;
           }
