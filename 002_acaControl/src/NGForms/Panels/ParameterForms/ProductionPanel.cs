@@ -7,10 +7,11 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
     public partial class ProductionPanel : SubPanel
     {
         /// <summary>
-        /// Never reassigned, so the log-off check below always compares against this default value
-        /// rather than the mode shown when the panel opened.
+        /// Read from the driver just before Apply writes the new mode, so the log-off check below
+        /// compares against the mode the printer was in before this apply. The panel is cached
+        /// and reused, so a value taken when it was built would be stale on a later opening.
         /// </summary>
-        private readonly NGLibrary.PrinterDriver.ProductionMode _initialmode = default(NGLibrary.PrinterDriver.ProductionMode);
+        private NGLibrary.PrinterDriver.ProductionMode _initialmode = default(NGLibrary.PrinterDriver.ProductionMode);
 
         public ProductionPanel()
         {
@@ -89,6 +90,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                _initialmode = PrinterDriver.CurrentProductionMode;
                 // Only Apply writes the mode; the two mode buttons just toggle the selection.
                 if (cmdProduction.IsSelected)
                     PrinterDriver.CurrentProductionMode = NGLibrary.PrinterDriver.ProductionMode.Production;
