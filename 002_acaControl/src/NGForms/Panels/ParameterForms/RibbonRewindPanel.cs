@@ -70,10 +70,13 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 byte[] tByte = FormController.Driver.RequestConfigurationValueType("RIBBON_SPOOL_DISTANCE_FULL");
                 string tString = System.Text.Encoding.UTF8.GetString(tByte);
                 string[] parts = tString.Split('[');
-                string[] part2 = parts[1].Split(']');
-                // The reply must hold an integer between the first '[' and the next ']'. Without a
-                // '[', parts[1] throws. Example: "[360]" gives a maximum of 360 / 12 = 30.
-                _iMax = int.Parse(part2[0]) / 12;
+                if (parts.Length > 1)
+                {
+                    string[] part2 = parts[1].Split(']');
+                    // The reply must hold an integer between the first '[' and the next ']'. Without a
+                    // '[', the default maximum stays. Example: "[360]" gives a maximum of 360 / 12 = 30.
+                    _iMax = int.Parse(part2[0]) / 12;
+                }
             }
             else if (FormController.Driver.Series == PrinterDriver.PrinterSeries.LP_Series)
             {
