@@ -57,9 +57,10 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
         private void touchNumPad_OnTouchPadEnter(string output)
         {
-            // Focuses the maximum field first so the sent keys land there. The pad only ever types
-            // into that field.
-            txtSerializationMaxElements.Select();
+            // Focuses the maximum field first so the sent keys land there, unless the low
+            // threshold field has focus, in which case the keys go to that field.
+            if (!txtSerializationElementsLow.Focused)
+                txtSerializationMaxElements.Select();
             TorviNor.Others.TouchKeyboard.SendKeys(output);
         }
 
