@@ -105,6 +105,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         }
 
         bool _visible;
+        Thread _refreshThread;
 
         private void TerminalPanel_OnCharacterRecieved(object sender, string eventData)
         {
@@ -441,6 +442,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                         DatNameRead.Write(txtTerminal.Text);
                         DatNameRead.Close();
                     }
+                    else
+                        return;
                 }
                 if (File.Exists(strDatName))
                 {
@@ -586,8 +589,12 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 if (PrinterDriver.SuspendPolling == false)
                     TogglePolling();
 
+            if (_refreshThread != null && _refreshThread.IsAlive)
+                return;
             ParameterizedThreadStart pThreadStart = new ParameterizedThreadStart(RefreshThread);
             Thread pThread = new Thread(pThreadStart);
+            pThread.IsBackground = true;
+            _refreshThread = pThread;
             pThread.Name = ("RefreshThread");
             pThread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
             pThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -690,10 +697,15 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                 }
                 else
                 {
-                    ac.aControl.Classes.HelpWrappers.ShellScripts.ExecuteNonBlocking("dd bs=4M if=/dev/mmcblk0 | gzip > /media/usb/atouch.backup.full.img.gz", 0);
+                    var backupTask = Task.Factory.StartNew(() => ac.aControl.Classes.HelpWrappers.ShellScripts.Execute("dd bs=4M if=/dev/mmcblk0 | gzip > /media/usb/atouch.backup.full.img.gz", 0));
+                    while (!backupTask.IsCompleted)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
                     this._atouchBackup_active = false;
                     wait.Close();
-                    if (File.Exists(this._atouch_backup))
+                    if (File.Exists("/media/usb/atouch.backup.full.img.gz"))
                     {
                         ac.aControl.MessageBoxes.InfoMessage InfoMessage = new ac.aControl.MessageBoxes.InfoMessage(ac.aControl.NGResources.NGResource.MsgCreateBackupSuccess);
                         InfoMessage.ShowDialog();
@@ -704,18 +716,18 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
         void Progress(ac.aControl.MessageBoxes.WaitMessage waitMessage)
         {
-            waitMessage.BringToFront();
+            this.BeginInvoke((MethodInvoker)(() => { if (!waitMessage.IsDisposed) waitMessage.BringToFront(); }));
             Thread.Sleep(2000);
             if (File.Exists("/media/backup/boot.tar.gz"))
             {
                 try
                 {
-                    waitMessage.Value = 0;
-                    System.Windows.Forms.Application.DoEvents();
+                    this.BeginInvoke((MethodInvoker)(() => { if (!waitMessage.IsDisposed) { waitMessage.Value = 0; waitMessage.Refresh(); } }));
                     while (this._atouchBackup_active == true)
                     {
                         TimeSpan ts = DateTime.Now.Subtract(_dt);
-                        waitMessage.Value = (int)ts.TotalSeconds;
+                        int seconds = (int)ts.TotalSeconds;
+                        this.BeginInvoke((MethodInvoker)(() => { if (!waitMessage.IsDisposed) waitMessage.Value = seconds; }));
                         Thread.Sleep(500);
                     }
                 }
