@@ -111,13 +111,17 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                     if (txtThermalbarUpDelay.Text.PadLeft(4, '0') != strOldLength.PadLeft(4, '0'))
                     {
                         ErrorMessage.ShowMessage(NGResource.MsgErrorParameter);
+                        txtThermalbarUpDelay.Mask = "";
                         txtThermalbarUpDelay.Text = strOldLength.PadLeft(4, '0');
                     }
                     else
                         ShowMsgValueAssumed();
                 }
                 else // ungültige Eingabe - alten Wert wieder anzeigen
+                {
+                    txtThermalbarUpDelay.Mask = "";
                     txtThermalbarUpDelay.Text = strOldLength.PadLeft(4, '0');
+                }
 
                 // From here the field has no mask, so the three-digit NG limit is gone until
                 // SetTranslation runs again.
