@@ -242,7 +242,7 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
                 else if ((PrinterSeries == null) || (PrinterSeries == Printer.TYPE_LORVENEX_Series))
                 {
                     printerIPs = new LorveNexPrinterDriver().FindPrinterIPs();
-                    defaultPort = Convert.ToInt32(new APCPrinterDriver().DefaultPort);
+                    defaultPort = Convert.ToInt32(new LorveNexPrinterDriver().DefaultPort);
                 }
 
                 treePrinters.ImageList = imageList1;
