@@ -672,7 +672,7 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
 
         private void SetHostname()
         {
-            if (txtHostname.Text != AppConfig.GetInstance.HostName)
+            if (Regex.Replace(txtHostname.Text, "[^a-zA-Z0-9-]", "") != System.IO.File.ReadAllText("/etc/hostname").Replace(Environment.NewLine, ""))
             {
                 // Only letters, digits and '-' are kept. For example, "Line_1 A" becomes "Line1A".
                 string hostname = Regex.Replace(txtHostname.Text, "[^a-zA-Z0-9-]", "");
