@@ -178,17 +178,24 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
         /// <returns>true if is writable; false otherwise.</returns>
         public static bool DirectoryWriteAccess(string folderPath)
         {
-            // A folder that does not exist counts as not writable. Only an
-            // UnauthorizedAccessException from reading the folder's access control list gives
-            // false.
+            // A folder that does not exist counts as not writable. An
+            // UnauthorizedAccessException or IOException from reading the folder's access control
+            // list or from creating a temporary file in it gives false.
             if (Directory.Exists(folderPath))
             {
                 try
                 {
                     DirectorySecurity ds = Directory.GetAccessControl(folderPath);
+                    using (FileStream fs = File.Create(Path.Combine(folderPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
+                    {
+                    }
                     return true;
                 }
                 catch (UnauthorizedAccessException)
+                {
+                    return false;
+                }
+                catch (IOException)
                 {
                     return false;
                 }
