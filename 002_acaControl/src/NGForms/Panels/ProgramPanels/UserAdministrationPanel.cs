@@ -249,12 +249,16 @@ namespace ac.aControl.NGForms.Panels.ProgramPanels
                                     if (!PW.Name.ContainsKey(sCopy.ToLower(CultureInfo.InvariantCulture)))
                                     {
                                         Guid gNew = Guid.NewGuid();
+                                        Guid gSrc = PW.Name[sName.ToLower(CultureInfo.InvariantCulture)];
                                         PW.Name.Add(sCopy.ToLower(CultureInfo.InvariantCulture), gNew);
                                         PW.User.Add(gNew, GetDefaultUser(gNew, sCopy.ToLower(CultureInfo.InvariantCulture), ""));
 
-                                        // The copy takes the same role as its source user.
-                                        Guid gOld = PW.UserRoles[PW.Name[sName]];
-                                        PW.UserRoles.Add(gNew, gOld);
+                                        // The copy takes the same role as its source user, if it has one.
+                                        if (PW.UserRoles.ContainsKey(gSrc))
+                                        {
+                                            Guid gOld = PW.UserRoles[gSrc];
+                                            PW.UserRoles.Add(gNew, gOld);
+                                        }
                                     }
                                     FocusNewItem(sCopy.ToLower(CultureInfo.InvariantCulture));
                                 }
