@@ -45,7 +45,6 @@ namespace ac.aControl.NGForms.Panels
             : base(driver, formController)
         {
             InitializeComponent();
-            Program.Touch = true;
             if (!Program.Touch)
                 FileSelect.Height += touchKeyboard1.Height;
 
@@ -135,6 +134,11 @@ namespace ac.aControl.NGForms.Panels
                 {
                     if (lstFormats.SelectedItem != null)
                     {
+                        if (Directory.Exists(((LocalPrintFormat)lstFormats.SelectedItem).FullPath))
+                        {
+                            LoadtxtFromDisk(((LocalPrintFormat)lstFormats.SelectedItem).FullPath, false, "", true);
+                            return;
+                        }
                         _file = ((LocalPrintFormat)lstFormats.SelectedItem).FullPath;
                         cboInput.Text = ((LocalPrintFormat)lstFormats.SelectedItem).FileName;
                         // The reader stays open across presses and is closed when the file has
@@ -244,7 +248,10 @@ namespace ac.aControl.NGForms.Panels
                     var toPrint = false;
                     // Polls the printer status until it reports one of the handled values or the
                     // panel stops being the current screen. Any other status value keeps the loop
-                    // polling, so the send waits here.
+                    // polling, with messages pumped and a short pause between reads, so the send
+                    // waits here while the screen stays responsive. Continue is disabled first, so
+                    // pressing it again cannot send the same value a second time while this one waits.
+                    cmdContinue.Enabled = false;
                     while (FormController.CurrentScreen == this)
                     {
                         status = formController.Driver.HardwarePrinterStatus;
@@ -268,6 +275,8 @@ namespace ac.aControl.NGForms.Panels
                             WarningMessage.ShowMessage(NGResource.StrNo + ": " + NGResource.StrRSField);
                             break;
                         }
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
                     }
                     if (toPrint)
                     {
@@ -440,10 +449,13 @@ namespace ac.aControl.NGForms.Panels
                 return;
             }
             // Outside touch mode a standard file dialog is shown instead of the list. A cancelled
-            // dialog or a missing file leaves _file empty.
+            // dialog or a missing file leaves _file empty. A chosen file is opened for reading as a
+            // list selection is, and its lines are sent on the next Continue.
             var fileName = ShowOpenFileDialog("txt");
             if (fileName == "" || !File.Exists(fileName)) return;
             _file = fileName;
+            cboInput.Text = Path.GetFileName(_file);
+            _sr = new StreamReader(_file);
         }
 
         /// <summary>
