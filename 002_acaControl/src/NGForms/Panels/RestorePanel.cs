@@ -80,7 +80,7 @@ namespace ac.aControl.NGForms.Panels
 
 		private void LoadBackupsFromDisk(string path)
 		{
-			if (!Directory.Exists(AppConfig.GetInstance.BackupPath) || AppConfig.GetInstance.BackupPath.Length == 0)
+			if (!Directory.Exists(path) || path.Length == 0)
 			{
 				ErrorMessage.ShowMessage(NGResources.NGResource.StrMsgBackupPath);
 				return;
@@ -399,7 +399,7 @@ namespace ac.aControl.NGForms.Panels
 				YesNoCancelMessage mBackup = new YesNoCancelMessage(NGResources.NGResource.StrSettings + "-" + NGResources.NGResource.StrRestore + "?");
 				var backupResult = mBackup.ShowDialog();
 				Application.DoEvents();
-				if (backupResult != DialogResult.No)
+				if (backupResult != DialogResult.Cancel)
 				{
 					FormController.RemoveHandlers();
 					_waitDialog.Value = 0;
@@ -462,7 +462,12 @@ namespace ac.aControl.NGForms.Panels
 				{
 					YesNoCancelMessage m3 = new YesNoCancelMessage(NGResources.NGResource.MsgDeleteAll);
 					DialogResult result3 = m3.ShowDialog();
-					if (result3 == DialogResult.Cancel) return;
+					if (result3 == DialogResult.Cancel)
+					{
+						FormController.Driver = _currentPrinterDriver;
+						FormController.AddHandlers();
+						return;
+					}
 					if (result3 == DialogResult.Yes)
 					{
 						string[] allFormats = PrinterDriver.Formats.ToArray();
