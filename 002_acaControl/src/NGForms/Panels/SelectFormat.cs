@@ -244,17 +244,17 @@ namespace ac.aControl.NGForms.Panels
             if (FormController != null && FormController.Form != null && FormController.Form.IsClearing)
                 return;
 
-            if (!_isInitializing && FormController != null && FormController.Form != null && !FormController.Form.IsDisposed && !FormController.Form.IsInitializing && this.Visible)
-                ActualizeScreen();
-            else if (FormController != null && FormController.Form != null && FormController.Form.DoRefresh)
-                ActualizeScreen();
-
-            // This runs after ActualizeScreen, so the snapshots it took are dropped. The next
-            // Set*Formats call takes a new one.
+            // The snapshots are dropped before ActualizeScreen, so the Set*Formats calls it makes
+            // take new ones.
             _lstFormatsOriginal = new ListBox();
             _lstFormatsOriginalHDD = new ListBox();
             _lstFormatsOriginalCloud = new ListBox();
             _lstFormatsOriginalUSB = new ListBox();
+
+            if (!_isInitializing && FormController != null && FormController.Form != null && !FormController.Form.IsDisposed && !FormController.Form.IsInitializing && this.Visible)
+                ActualizeScreen();
+            else if (FormController != null && FormController.Form != null && FormController.Form.DoRefresh)
+                ActualizeScreen();
         }
 
         /// <summary>
@@ -1301,19 +1301,21 @@ namespace ac.aControl.NGForms.Panels
                                     // the completion target is known before the first worker can
                                     // finish.
                                     _iWorkers = 0;
+                                    var connectedMembers = new List<FormController>();
                                     foreach (FormController fc in controller.Printer.Group)
                                     {
                                         if (PrinterGroup.CheckGroupConnection(fc))
                                         {
                                             _iWorkers += 1;
+                                            connectedMembers.Add(fc);
                                         }
                                     }
 
                                     _iCurrentWorker = 0;
+                                    _workerResult = true;
                                     _doneEvent = new AutoResetEvent(false);
-                                    foreach (FormController fc in controller.Printer.Group)
+                                    foreach (FormController fc in connectedMembers)
                                     {
-                                        if (PrinterGroup.CheckGroupConnection(fc))
                                         {
                                             var param = new StrucLoadFormat { Controller = fc, Sf = this, Path = path, FormatConversion = conversion };
                                             if (File.Exists(path))
@@ -1601,13 +1603,13 @@ namespace ac.aControl.NGForms.Panels
                                     {
                                         var s = new MemoryStream(File.ReadAllBytes(fi.FullName));
                                         var img = Image.FromStream(s);
-                                        s.Close();
                                         img.Save(path2, ImageFormat.Bmp);
+                                        s.Close();
                                         break;
                                     }
                                 case ".bmp":
                                     {
-                                        path2 = fi.FullName;
+                                        File.Copy(fi.FullName, path2);
                                         break;
                                     }
                             }
