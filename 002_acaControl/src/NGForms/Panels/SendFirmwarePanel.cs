@@ -174,6 +174,7 @@ namespace ac.aControl.NGForms.Panels
 					else
 					{
 						InitUSB();
+						break;
 					}
 				}
 		}
@@ -246,6 +247,8 @@ namespace ac.aControl.NGForms.Panels
                             if (ext != null && (ext.ToLower(CultureInfo.InvariantCulture).Equals(".atouch") || ext.ToLower(CultureInfo.InvariantCulture).Equals(".slicfw")))
                             {
                                 bool bRv3 = UpdateAtouch(fileName);
+                                Config.AppConfig.GetInstance.UseAutoLogoff = lastLogof;
+                                this.FormController.Form.Logoff_Locked = false;
                                 if (!bRv3)
                                 {
                                     MessageBoxes.ErrorMessage.ShowMessage(NGResources.NGResource.MsgFirmwareError);
@@ -329,6 +332,7 @@ namespace ac.aControl.NGForms.Panels
                     break;
                 }
             }
+            dlgWait.Close();
             return false;
         }
         /// <summary>
