@@ -32,7 +32,7 @@ namespace ac.aControl.NGForms.Panels
                 Functions.SetButtonHeight(this, 104, 95);
                 this.SetTranslation();
                 // This runs after SetTranslation, so showing Restart for IJ here is not undone.
-                if (this.FormController.Printer != null && (this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_Draviria_Series || this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_IJ_Series))
+                if (this.FormController != null && this.FormController.Printer != null && (this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_Draviria_Series || this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_IJ_Series))
                 {
                     this.cmdResetDefaults.Visible = false;
                     this.cmdDiagnostic.Visible = false;                    
@@ -59,7 +59,7 @@ namespace ac.aControl.NGForms.Panels
             // On 53-series printers with a pending error, every service button except Technical
             // Service is hidden and polling is suspended. This runs on every call, not only on the
             // first load.
-            if(this.FormController.Printer != null && this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_53_Series)
+            if(this.FormController != null && this.FormController.Printer != null && this.FormController.Printer.PrinterSeries == PrinterObject.Printer.TYPE_53_Series)
                 if (FormController.HasError)
                 {
                     cmdSRAM.Visible = false;
