@@ -50,8 +50,7 @@ namespace ac.aControl.NGForms.Panels
             : base(driver, formController)
         {
             InitializeComponent();
-            if (FormController.Driver.Series == PrinterDriver.PrinterSeries.Nova)
-                cmdAdd.Visible = false;
+            cmdAdd.Visible = FormController.Driver.Series != PrinterDriver.PrinterSeries.Nova;
 
             RefreshVariableList();
             SetTranslation();
