@@ -1638,72 +1638,78 @@ namespace ac.aControl
                 return;
             }
             _showErrors53 = true;
-            if (FormController != null)
+            try
             {
-                // The argument is replaced by the driver's status whenever FormController is set:
-                // anything but "00" counts as an error.
-                var errorStatus = FormController.Driver.ErrorStatus;
-                    hasError = errorStatus != "00";
-            }
-            if (hasError)
-            {
-                foreach (FlexButton menuButton in NavigationBar.Buttons())
+                if (FormController != null)
                 {
-                    // During an error only PrintMode, Home and Service stay enabled; the
-                    // breadcrumb is disabled too.
-                    if ((menuButton.Password_ID == Password.g_ControlRole_Overview_PrintMode) ||
-                        (menuButton.Password_ID == Password.g_ControlRole_Overview_Home) ||
-                        (menuButton.Password_ID == Password.g_ControlRole_Overview_Service)) continue;
-                    EnableControl(menuButton, false);
-                    EnableControl(breadcrumpNavi, false);
+                    // The argument is replaced by the driver's status whenever FormController is set:
+                    // anything but "00" counts as an error.
+                    var errorStatus = FormController.Driver.ErrorStatus;
+                        hasError = errorStatus != "00";
                 }
-                if (((controlPanel.Controls.Count > 0) &&(controlPanel.Controls[0].GetType() == typeof(PrinterStatusPanel))) || ((controlPanel.Controls.Count > 0) &&
-                    (controlPanel.Controls[0].GetType() == typeof(PrinterStatusPanel_Group))))
-                    controlPanel.Controls[0].Refresh();
-                else
+                if (hasError)
                 {
-                    if (controlPanel.Controls.Count > 0)
+                    foreach (FlexButton menuButton in NavigationBar.Buttons())
                     {
-                        // The previous panel is disabled before the info panel replaces it. The
-                        // info and group status panels themselves stay enabled.
-                        if ((controlPanel.Controls[0].GetType() != typeof(PrinterStatusPanel_Group)) && (controlPanel.Controls[0].GetType() != typeof(PrinterInfoPanel)))
-                            EnableControl(controlPanel.Controls[0], false);
-                        if (ApplicationForm.DefInstance.CurrentGroupController == null)
-                            if (FormController != null)
-                                SetCurrentScreen(FormController.GetPanel(typeof(PrinterInfoPanel), FormController.Driver, FormController));
-                        controlPanel.Controls[0].Refresh();
+                        // During an error only PrintMode, Home and Service stay enabled; the
+                        // breadcrumb is disabled too.
+                        if ((menuButton.Password_ID == Password.g_ControlRole_Overview_PrintMode) ||
+                            (menuButton.Password_ID == Password.g_ControlRole_Overview_Home) ||
+                            (menuButton.Password_ID == Password.g_ControlRole_Overview_Service)) continue;
+                        EnableControl(menuButton, false);
+                        EnableControl(breadcrumpNavi, false);
                     }
+                    if (((controlPanel.Controls.Count > 0) &&(controlPanel.Controls[0].GetType() == typeof(PrinterStatusPanel))) || ((controlPanel.Controls.Count > 0) &&
+                        (controlPanel.Controls[0].GetType() == typeof(PrinterStatusPanel_Group))))
+                        controlPanel.Controls[0].Refresh();
                     else
                     {
-                        if (FormController != null)
-                            SetCurrentScreen(ApplicationForm.DefInstance.CurrentGroupController != null
-                                ? FormController.GetPanel(typeof (PrinterStatusPanel_Group),
-                                    FormController.Driver, FormController)
-                                : FormController.GetPanel(typeof (PrinterInfoPanel),
-                                    FormController.Driver, FormController));
+                        if (controlPanel.Controls.Count > 0)
+                        {
+                            // The previous panel is disabled before the info panel replaces it. The
+                            // info and group status panels themselves stay enabled.
+                            if ((controlPanel.Controls[0].GetType() != typeof(PrinterStatusPanel_Group)) && (controlPanel.Controls[0].GetType() != typeof(PrinterInfoPanel)))
+                                EnableControl(controlPanel.Controls[0], false);
+                            if (ApplicationForm.DefInstance.CurrentGroupController == null)
+                                if (FormController != null)
+                                    SetCurrentScreen(FormController.GetPanel(typeof(PrinterInfoPanel), FormController.Driver, FormController));
+                            controlPanel.Controls[0].Refresh();
+                        }
+                        else
+                        {
+                            if (FormController != null)
+                                SetCurrentScreen(ApplicationForm.DefInstance.CurrentGroupController != null
+                                    ? FormController.GetPanel(typeof (PrinterStatusPanel_Group),
+                                        FormController.Driver, FormController)
+                                    : FormController.GetPanel(typeof (PrinterInfoPanel),
+                                        FormController.Driver, FormController));
+                        }
+                    }
+                    if (NavigationBar.ErrType == ErrorType.INFO)
+                        FormController?.Hide();
+                }
+                else
+                {
+                    NavigationBar.IsOnErrorStatus = false;
+                    foreach (FlexButton menuButton in NavigationBar.Buttons())
+                    {
+                        NavigationBar.Enabled = true;
+                        EnableControl(menuButton, true);
+                        EnableControl(breadcrumpNavi, true);
+                    }
+                    if (controlPanel.Controls.Count > 0)
+                    {
+                        EnableControl(controlPanel.Controls[0], true);
+                        // When the error clears, the info panel is left by stepping back.
+                        if (controlPanel.Controls[0].GetType() == typeof(PrinterInfoPanel))
+                            MoveBackwards();
                     }
                 }
-                if (NavigationBar.ErrType == ErrorType.INFO)
-                    FormController?.Hide();
             }
-            else
+            finally
             {
-                NavigationBar.IsOnErrorStatus = false;
-                foreach (FlexButton menuButton in NavigationBar.Buttons())
-                {
-                    NavigationBar.Enabled = true;
-                    EnableControl(menuButton, true);
-                    EnableControl(breadcrumpNavi, true);
-                }
-                if (controlPanel.Controls.Count > 0)
-                {
-                    EnableControl(controlPanel.Controls[0], true);
-                    // When the error clears, the info panel is left by stepping back.
-                    if (controlPanel.Controls[0].GetType() == typeof(PrinterInfoPanel))
-                        MoveBackwards();
-                }
+                _showErrors53 = false;
             }
-            _showErrors53 = false;
         }
 
         public void EnableControl(Control ctl, bool enable)
@@ -1882,7 +1888,7 @@ namespace ac.aControl
                 return;
             _updatingActivity = true;
             if (InvokeRequired)
-                BeginInvoke(new delUpdate(UpdateActivity), sending, eventdata);
+                BeginInvoke((MethodInvoker)(() => { _updatingActivity = false; UpdateActivity(sending, eventdata); }));
             else
             {
                 ckActivity.Visible = true;
