@@ -1130,9 +1130,11 @@ namespace ac.aControl
                             var fileInfo = new FileInfo(path);
 
 							if (File.Exists(path) && item.Driver.WatchedDirectory != null)
+							{
                                 File.Copy(path, item.Driver.WatchedDirectory.TrimEnd(Path.DirectorySeparatorChar) + Program.PathSep + fileInfo.Name, true);
 
-							iPrinterCount++;
+								iPrinterCount++;
+							}
 							LogManager.GetInstance().AppendLogEntry("Replicate " + fileInfo.Name + " -- " + item.Printer.PrinterName, "AppLog",groupController.Printer.PrinterName);
 						}
 						catch (Exception exception)
