@@ -74,13 +74,13 @@ namespace PrinterNetworkSearch
         }
 
         /// <summary>
-        /// Called from many threads at once; the decrement is not atomic. OnFinished fires on every
-        /// callback once fewer than 50 searches remain, so subscribers may get it many times.
+        /// Called from many threads at once; the decrement is atomic. OnFinished fires once, when
+        /// the last search finishes.
         /// </summary>
         private void IPSearch_Finished(object sender, EventArgs e)
         {
-            _cnt--;
-            if(_cnt<50)
+            int remaining = Interlocked.Decrement(ref _cnt);
+            if(remaining == 0)
             OnFinished(e);
         }
 
@@ -88,8 +88,9 @@ namespace PrinterNetworkSearch
         {
             if (e.IsPrinter)
             {
-                // Called from the search threads; the list is not locked.
-                FoundedPrinterIpAddresses.Add(e.IpAddress);
+                // Called from the search threads; the list is locked.
+                lock (FoundedPrinterIpAddresses)
+                    FoundedPrinterIpAddresses.Add(e.IpAddress);
                 onFound(e);
             }
         }
