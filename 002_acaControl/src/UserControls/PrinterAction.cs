@@ -173,7 +173,7 @@ namespace ac.aControl.UserControls
                 // Keeps the form height in step with the button so no empty row is left. With
                 // _initialHeight 200 and a button height of 40, the form is 240 with the button
                 // shown and 160 with it hidden.
-                if (fc.Printer.PrinterSeries != Printer.TYPE_53_Series && fc.Printer.PrinterSeries != Printer.TYPE_IJ_Series && cmdStandby.Visible)
+                if (fc.Printer.PrinterSeries != Printer.TYPE_53_Series && fc.Printer.PrinterSeries != Printer.TYPE_IJ_Series && fc.Printer.PrinterSeries != Printer.TYPE_APC_Series && cmdStandby.Visible)
                 {
                     Height -= cmdStandby.Height;
                     cmdStandby.Visible = false;
@@ -191,7 +191,7 @@ namespace ac.aControl.UserControls
                         cmdStandby.Visible = true;
                     }
                 }
-                else if (fc.Printer.PrinterSeries != Printer.TYPE_53_Series && fc.Printer.PrinterSeries != Printer.TYPE_IJ_Series)
+                else if (fc.Printer.PrinterSeries != Printer.TYPE_53_Series && fc.Printer.PrinterSeries != Printer.TYPE_IJ_Series && fc.Printer.PrinterSeries != Printer.TYPE_APC_Series)
                 {
                     Height = _initialHeight - cmdStandby.Height;
                     cmdStandby.Visible = false;
@@ -213,14 +213,14 @@ namespace ac.aControl.UserControls
                 {
                     if (_formController == fcGroup)
                     {
-                        // Only the group's own controller toggles every member. Members then
-                        // follow it.
-                        foreach (FormController f in fcGroup.Printer.Group) SetStandby(f);
+                        // Only the group's own controller reads the state of every member.
+                        // Members then follow it.
+                        foreach (FormController f in fcGroup.Printer.Group) ShowStandbyState(f);
                     }
                 }
             }
 
-            SetStandby(_formController);
+            ShowStandbyState(_formController);
 
             // This also runs at the end of the constructor, so it replaces the OK result set
             // there.
@@ -319,6 +319,28 @@ namespace ac.aControl.UserControls
             cmdStandby.Enabled = true;
         }
         
+        /// <summary>
+        /// Shows the standby state without changing it. Like SetStandby, it only reads 53, IJ and
+        /// APC printers that are connected and not mid-connect.
+        /// </summary>
+        private void ShowStandbyState(FormController controller)
+        {
+            if (controller != null && controller.Driver != null && controller.Printer != null
+                && (controller.Printer.PrinterSeries == Printer.TYPE_IJ_Series
+                    || controller.Printer.PrinterSeries == Printer.TYPE_53_Series
+                    || controller.Printer.PrinterSeries == Printer.TYPE_APC_Series)
+                && controller.Driver.IsConnected && !controller.Driver.IsConnecting)
+            {
+                try
+                {
+                    cmdStandby.IsSelected = (controller.Driver.PrintMode == PrinterDriver.PrinterMode.Standby);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
         private readonly int _initialHeight;
 
         private void lblClose_Click(object sender, EventArgs e)
