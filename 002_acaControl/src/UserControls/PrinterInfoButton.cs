@@ -446,7 +446,7 @@ namespace ac.aControl.UserControls
                                 IsBlinking = false;
                                 // Statuses ending in RD1, RD2 or RD3 keep the current text. They
                                 // only turn the background Lime and skip the ribbon refresh.
-                                if ((eventData.EndsWith("RD1")) || (eventData.EndsWith("RD2")) || (eventData.Length > (eventData.Length - 2) && eventData.Substring(eventData.Length - 2, 2) == "RD3"))
+                                if ((eventData.EndsWith("RD1")) || (eventData.EndsWith("RD2")) || (eventData.EndsWith("RD3")))
                                 {
                                     //do nothing
                                 }
