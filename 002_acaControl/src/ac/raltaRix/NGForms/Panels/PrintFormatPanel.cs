@@ -224,7 +224,7 @@ namespace ac.aControl.NGForms.Panels
                             {
                                 // Removes the dot from the firmware text and reads the digits as
                                 // one number, e.g. 1.23 gives "123" and so 123.
-                                int v = Functions.Val(FormController.Driver.FirmwareVersion.ToString().Replace(".", ""));
+                                int v = Functions.Val(FormController.Driver.FirmwareVersion.ToString(System.Globalization.CultureInfo.InvariantCulture).Replace(".", ""));
                                 cmdFormatDefaults.Enabled = v >= 123 && FormController.Driver.LabelspecificParametersEnabled;
                             }
                         }
