@@ -397,7 +397,7 @@ namespace ac.aControl
 							var ufileinfo = new FileInfo(ufile);
 							if (ufileinfo.Extension.ToLower(CultureInfo.InvariantCulture) == ".msi")
 							{
-								MSIPath = ufileinfo.FullName;
+								MSIPath = ufileinfo.Name;
 							}
 						}
 						var ssDirtorepl = File.ReadAllText(f);
