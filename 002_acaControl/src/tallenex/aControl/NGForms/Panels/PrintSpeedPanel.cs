@@ -145,7 +145,7 @@ namespace ac.aControl.NGForms.Panels
                     {
                         if (PrinterGroup.CheckGroupConnection(oController))
                         {
-                            this.FormController.ApplyMode(PrinterDriver.PrinterMode.Pause, true, true);
+                            oController.ApplyMode(PrinterDriver.PrinterMode.Pause, true, true);
 
                             if (oController.Driver != null)
                             {
@@ -162,11 +162,7 @@ namespace ac.aControl.NGForms.Panels
 
                                 if (Format != "")
                                 {
-                                    if (Format == "000" + PrinterDriver.NoFormat)
-                                    {
-                                        return;
-                                    }
-                                    if (PrinterDriver.GetType() == typeof(NwPrinterDriver))
+                                    if (Format != "000" + PrinterDriver.NoFormat && PrinterDriver.GetType() == typeof(NwPrinterDriver))
                                     {
                                         if (oController.Driver != null)
                                             oController.Driver.SLotAndFormat = Format;
@@ -199,7 +195,7 @@ namespace ac.aControl.NGForms.Panels
                 {
                     // After a successful transfer, this printer's saved slot and format are
                     // written back.
-                    if (PrinterDriver.GetType() == typeof(NwPrinterDriver))
+                    if (Format != "" && PrinterDriver.GetType() == typeof(NwPrinterDriver))
                     {
                         if (this.FormController.Driver != null)
                             this.FormController.Driver.SLotAndFormat = Format;
