@@ -42,9 +42,12 @@ namespace ac.aControl.Dialogs
 		{
 			get
 			{
-				_networkCard.Gateway = txtGateway.Text;
-				_networkCard.IP = txtIP.Text;
-				_networkCard.SubnetMask = txtSubnetMask.Text;
+				if (txtGateway.Text == "" || Classes.PrinterObject.Network.IsIP(txtGateway.Text))
+					_networkCard.Gateway = txtGateway.Text;
+				if (Classes.PrinterObject.Network.IsIP(txtIP.Text))
+					_networkCard.IP = txtIP.Text;
+				if (Classes.PrinterObject.Network.IsIP(txtSubnetMask.Text))
+					_networkCard.SubnetMask = txtSubnetMask.Text;
 				_networkCard.Name = txtName.Text;
 				_networkCard.DHCP = btnDHCP.IsSelected;
 				return _networkCard;
