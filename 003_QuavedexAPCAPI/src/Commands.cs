@@ -1005,14 +1005,14 @@ namespace Quavedex.APCAPI
                 System.Collections.Generic.List<byte> dataResult = new System.Collections.Generic.List<byte>();
                 var dataDecoded = Encoding.UTF8.GetString(result.GetData());
                 // The NUL-separated reply is rebuilt in place. Each trimmed entry is appended,
-                // with a newline after every entry except the first, and the whole is
+                // with a newline after every entry except the last, and the whole is
                 // NUL-terminated.
                 var flist = dataDecoded.Split('\0'.ToString().ToCharArray()[0]);
                 int pos = 0;
                 foreach (var file in flist)
                 {
                     dataResult.AddRange(Encoding.UTF8.GetBytes(file.Trim()));
-                    if (pos > 0) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
+                    if (pos < flist.Length - 1) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
                     pos++;
                 }
                 dataResult.Add(0);
@@ -1224,7 +1224,7 @@ namespace Quavedex.APCAPI
                 foreach (var file in flist)
                 {
                     dataResult.AddRange(Encoding.UTF8.GetBytes(file.Trim()));
-                    if (pos > 0) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
+                    if (pos < flist.Length - 1) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
                     pos++;
                 }
                 dataResult.Add(0);
@@ -1529,7 +1529,7 @@ namespace Quavedex.APCAPI
                 foreach (var file in flist)
                 {
                     dataResult.AddRange(Encoding.UTF8.GetBytes(file));
-                    if (pos > 0) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
+                    if (pos < flist.Length - 1) { dataResult.AddRange(Encoding.UTF8.GetBytes(Environment.NewLine)); }
                     pos++;
                 }
                 dataResult.Add(0);
