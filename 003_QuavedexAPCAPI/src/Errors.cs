@@ -303,9 +303,9 @@ namespace Quavedex.APCAPI
 						}
 					}
 				}
-				if (Enum.GetValues(typeof(Errors.ERROR_LABEL)).Cast<Errors.ERROR_LABEL>().Any((Errors.ERROR_LABEL en) => (decimal)errorCode == (decimal)(en)))
+				if (Enum.GetValues(typeof(Errors.ERROR_BARCODE)).Cast<Errors.ERROR_BARCODE>().Any((Errors.ERROR_BARCODE en) => (decimal)errorCode == (decimal)(en)))
 				{
-					foreach (Errors.ERROR_LABEL value in Enum.GetValues(typeof(Errors.ERROR_LABEL)).Cast<Errors.ERROR_LABEL>())
+					foreach (Errors.ERROR_BARCODE value in Enum.GetValues(typeof(Errors.ERROR_BARCODE)).Cast<Errors.ERROR_BARCODE>())
 					{
 						int code = (int)value;
 						if (code == errorCode)
@@ -347,9 +347,9 @@ namespace Quavedex.APCAPI
 						}
 					}
 				}
-				if (Enum.GetValues(typeof(Errors.ERROR_MACHINE)).Cast<Errors.ERROR_MACHINE>().Any((Errors.ERROR_MACHINE en) => (decimal)errorCode == (decimal)(en)))
+				if (Enum.GetValues(typeof(Errors.ERROR_CONFIG)).Cast<Errors.ERROR_CONFIG>().Any((Errors.ERROR_CONFIG en) => (decimal)errorCode == (decimal)(en)))
 				{
-					foreach (Errors.ERROR_MACHINE value in Enum.GetValues(typeof(Errors.ERROR_MACHINE)).Cast<Errors.ERROR_MACHINE>())
+					foreach (Errors.ERROR_CONFIG value in Enum.GetValues(typeof(Errors.ERROR_CONFIG)).Cast<Errors.ERROR_CONFIG>())
 					{
 						int code = (int)value;
 						if (code == errorCode)
@@ -394,6 +394,39 @@ namespace Quavedex.APCAPI
 				if (Enum.GetValues(typeof(Errors.ERROR_FONT)).Cast<Errors.ERROR_FONT>().Any((Errors.ERROR_FONT en) => (decimal)errorCode == (decimal)(en)))
 				{
 					foreach (Errors.ERROR_FONT value in Enum.GetValues(typeof(Errors.ERROR_FONT)).Cast<Errors.ERROR_FONT>())
+					{
+						int code = (int)value;
+						if (code == errorCode)
+						{
+							return value.ToString();
+						}
+					}
+				}
+				if (Enum.GetValues(typeof(Errors.ERROR_IIC)).Cast<Errors.ERROR_IIC>().Any((Errors.ERROR_IIC en) => (decimal)errorCode == (decimal)(en)))
+				{
+					foreach (Errors.ERROR_IIC value in Enum.GetValues(typeof(Errors.ERROR_IIC)).Cast<Errors.ERROR_IIC>())
+					{
+						int code = (int)value;
+						if (code == errorCode)
+						{
+							return value.ToString();
+						}
+					}
+				}
+				if (Enum.GetValues(typeof(Errors.ERROR_INTERRUPT)).Cast<Errors.ERROR_INTERRUPT>().Any((Errors.ERROR_INTERRUPT en) => (decimal)errorCode == (decimal)(en)))
+				{
+					foreach (Errors.ERROR_INTERRUPT value in Enum.GetValues(typeof(Errors.ERROR_INTERRUPT)).Cast<Errors.ERROR_INTERRUPT>())
+					{
+						int code = (int)value;
+						if (code == errorCode)
+						{
+							return value.ToString();
+						}
+					}
+				}
+				if (Enum.GetValues(typeof(Errors.ERROR_STEPDRV)).Cast<Errors.ERROR_STEPDRV>().Any((Errors.ERROR_STEPDRV en) => (decimal)errorCode == (decimal)(en)))
+				{
+					foreach (Errors.ERROR_STEPDRV value in Enum.GetValues(typeof(Errors.ERROR_STEPDRV)).Cast<Errors.ERROR_STEPDRV>())
 					{
 						int code = (int)value;
 						if (code == errorCode)
