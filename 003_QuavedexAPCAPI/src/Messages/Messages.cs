@@ -198,7 +198,7 @@ namespace Quavedex.APCAPI.Messages
             Stream.STREAM_SEQUENCE_ID = BitConverter.ToUInt16(new[] { payload[4], payload[5] }, 0);
             Stream.STREAM_LENGTH = BitConverter.ToUInt32(new[] { payload[6], payload[7], payload[8], payload[9] }, 0);
             Stream.STREAM_OFFSET = BitConverter.ToUInt32(new[] { payload[10], payload[11], payload[12], payload[13] }, 0);
-            Stream.DATA = payload.Skip(11).ToArray();
+            Stream.DATA = payload.Skip(14).ToArray();
 
         }
 
@@ -239,8 +239,7 @@ namespace Quavedex.APCAPI.Messages
             var bytes = new byte[0];
             if (IsLastPackage && ms != null)
             {
-                bytes = new byte[ms.Length];
-                ms.Read(bytes, 0, (int)ms.Length);
+                bytes = ms.ToArray();
             }
             return bytes;
         }
@@ -264,7 +263,7 @@ namespace Quavedex.APCAPI.Messages
                 var sw = new StreamWriter(ms);
                 foreach (StreamMessage message in _streamMessages[Stream.STREAM_SEQUENCE_ID])
                 {
-                    sw.Write(message);
+                    ms.Write(message.Stream.DATA, 0, message.Stream.DATA.Length);
                 }
                 sw.Flush();
                 // The entry is removed once the stream completes, so a later stream that reuses
@@ -289,10 +288,11 @@ namespace Quavedex.APCAPI.Messages
         /// <returns></returns>
         public byte[] GetBytes()
         {
-            List<byte> lb = new List<byte>() { Stream.MESSAGE_TYPE };
-            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_SEQUENCE_ID).Reverse());
-            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_LENGTH).Reverse());
-            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_OFFSET).Reverse());
+            List<byte> lb = new List<byte>() { Stream.MESSAGE_TYPE, (byte)Stream.COMMAND_ID };
+            lb.AddRange(BitConverter.GetBytes(Stream.COMMAND_SEQUENCE_ID));
+            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_SEQUENCE_ID));
+            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_LENGTH));
+            lb.AddRange(BitConverter.GetBytes(Stream.STREAM_OFFSET));
             if (Stream.DATA != null)
                 lb.AddRange(Stream.DATA);
 
