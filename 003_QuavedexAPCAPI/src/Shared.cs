@@ -39,13 +39,13 @@ namespace Quavedex.APCAPI
 
 		/// <summary>
 		/// Throws when the name without its extension is longer than LABEL_NAME_MAXLEN minus 4,
-		/// which leaves room for a dot and three characters. A name without a dot treats the whole
-		/// name as the extension.
+		/// which leaves room for a dot and three characters. A name without a dot is checked
+		/// whole.
 		/// </summary>
 		internal static void CheckFileNameLenght(string fileName)
 		{
 			string extension = string.Concat(".", Enumerable.Last<string>(fileName.Split(new char[] { '.' })).ToLower(CultureInfo.InvariantCulture));
-			string name = fileName.Substring(0, fileName.Length - extension.Length);
+			string name = fileName.IndexOf('.') < 0 ? fileName : fileName.Substring(0, fileName.Length - extension.Length);
 			name = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(name.ToLower(CultureInfo.InvariantCulture));
 			if ((int)name.Length > APCAPI.LABEL_NAME_MAXLEN - 4)
 			{
