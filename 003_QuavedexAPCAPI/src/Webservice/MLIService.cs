@@ -320,7 +320,7 @@ namespace Quavedex.APCAPI.Webservice
 
         public Errors.ACPError GET_LAST_ERROR()
         {
-            return this.Get_Last_Error();
+            return this.Get_Last_Error == null ? default(Errors.ACPError) : this.Get_Last_Error();
         }
 
         public byte[] ECHO(byte[] data)
@@ -349,7 +349,7 @@ namespace Quavedex.APCAPI.Webservice
 
         public bool SET_VERSION_INFORMATION(string key)
         {
-            return this.Set_Version_Information(key);
+            return this.Set_Version_Information == null ? false : this.Set_Version_Information(key);
         }
 
         public bool SOFT_REBOOT()
@@ -367,7 +367,7 @@ namespace Quavedex.APCAPI.Webservice
 
         public APCAPI.DEVICE_STATUS GET_DEVICE_STATUS()
         {
-            return this.Get_Device_Status();
+            return this.Get_Device_Status == null ? default(APCAPI.DEVICE_STATUS) : this.Get_Device_Status();
         }
 
         public APCAPI.PENDING_ERRORS[] GET_PENDING_ERRORS()
@@ -544,12 +544,12 @@ namespace Quavedex.APCAPI.Webservice
 
         public APCAPI.FONTINFO FONT_LOAD(APCAPI.FONTINFO fontinfo, byte[] fontcontent)
         {
-            return this.Font_Load(fontinfo, fontcontent);
+            return this.Font_Load == null ? default(APCAPI.FONTINFO) : this.Font_Load(fontinfo, fontcontent);
         }
 
         public Errors.ACPError FONT_LOAD_VOLATILE(string fontName)
         {
-            return this.Font_Load_Volatile(fontName);
+            return this.Font_Load_Volatile == null ? default(Errors.ACPError) : this.Font_Load_Volatile(fontName);
         }
 
         public string[] LIST_FONTS()
@@ -597,7 +597,7 @@ namespace Quavedex.APCAPI.Webservice
 
         public bool VARIABLE_DELETE(string key)
         {
-            return this.Variable_Delete(key);
+            return this.Variable_Delete == null ? false : this.Variable_Delete(key);
         }
         #endregion
     }
