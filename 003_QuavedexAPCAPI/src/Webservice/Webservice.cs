@@ -14,6 +14,7 @@ namespace Quavedex.APCAPI.Webservice
     private static           bool        _serviceInitialized;
     private readonly         MLIService  _webservice = new MLIService();
     private                  ServiceHost _serviceHost;
+    private                  bool        _handlersAdded;
     public                   string      Password = String.Empty;
     public                   string      UserName = String.Empty;
 
@@ -91,6 +92,14 @@ namespace Quavedex.APCAPI.Webservice
                   {
                     GrantPermission(userId.Name, baseAddress);
                   }
+                  ServiceHost failedHost = _serviceHost;
+                  failedHost.Abort();
+                  _serviceHost = new ServiceHost(_webservice, baseAddress);
+                  _serviceHost.Description.Behaviors.Clear();
+                  foreach (IServiceBehavior behavior in failedHost.Description.Behaviors)
+                    _serviceHost.Description.Behaviors.Add(behavior);
+                  _serviceHost.AddServiceEndpoint(typeof(ICommands), baseBinding, "");
+                  _serviceHost.Faulted += ServiceHostFaulted;
                   _serviceHost.Open();
                   _serviceInitialized = true;
                 }
@@ -98,7 +107,7 @@ namespace Quavedex.APCAPI.Webservice
               return true;
             }
           }
-          return true;
+          return false;
         }
         catch (Exception e)
         {
@@ -113,6 +122,9 @@ namespace Quavedex.APCAPI.Webservice
     private void AddServiceHandlers()
     {
       _webservice.Api = Api;
+      if (_handlersAdded)
+        return;
+      _handlersAdded = true;
       _webservice.Get_Last_Error              += Api.Methods.GET_LAST_ERROR;
       _webservice.Echo                        += Api.Methods.ECHO;
       _webservice.Get_Version_Information     += Api.Methods.GET_VERSION_INFORMATION;
