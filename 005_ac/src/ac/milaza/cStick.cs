@@ -203,6 +203,12 @@ namespace ac.milaza
                             catch (Exception ex)
                             {
                                 Logger.Log(ex, "", typeof(cStick).Name);
+                                foreach (WaitMessage wait in Application.OpenForms.OfType<WaitMessage>().ToList())
+                                {
+                                    wait.Close();
+                                }
+                                Cursor.Current = Cursors.Default;
+                                ErrorMessage.ShowMessage(ex.Message);
                             }
                         }
                     }
@@ -614,9 +620,9 @@ namespace ac.milaza
                 //Abbruch des kopierens, somit Flashdatei löschen
                 //damit Strom einschalten nicht in den Abbruch führt
                 //sondern sofort neu starten.
-                if (File.Exists(CurrentDevice + "NGBackup" + Program.PathSep + "autoexec.bat"))
+                if (File.Exists(CurrentDevice + "autoexec.bat"))
                 {
-                    File.Delete(CurrentDevice + "NGBackup" + Program.PathSep + "autoexec.bat");
+                    File.Delete(CurrentDevice + "autoexec.bat");
                 }
                 frm.cmdClose.Enabled = true;
                 frm.Close();
@@ -1055,9 +1061,8 @@ namespace ac.milaza
                             builder.AppendLine("<NetworkEnabled>" + networkcard + "</NetworkEnabled>");
                             builder.AppendLine("<DruckbildAusrichtung>" + orientation + "</DruckbildAusrichtung>");
                             builder.AppendLine("<RibbonWarningLength>" + ribbonwarninglength + "</RibbonWarningLength>");
-                            // RibbonType is written with the warning-length value, exactly as the
-                            // code stands.
-                            builder.AppendLine("<RibbonType>" + ribbonwarninglength + "</RibbonType>");
+                            // RibbonType is written with the ribbon type value.
+                            builder.AppendLine("<RibbonType>" + ribbontype + "</RibbonType>");
                             builder.AppendLine("<PrintDelay_ms>" + printdelay + "</PrintDelay_ms>");
                             builder.AppendLine("<PrintSpeed>" + speed + "</PrintSpeed>");
                             builder.AppendLine("<PrintDensity>" + density + "</PrintDensity>");
@@ -1125,13 +1130,15 @@ namespace ac.milaza
                     Directory.Delete(destpath, true);
                 }
                 // This moves the staging folder's contents onto the stick root. If any earlier
-                // step threw, this move is skipped, but the restore autoexec below is still
-                // written.
+                // step threw, this move and the restore autoexec below are skipped.
                 Filesystem.MoveDirectory(sNewPath, CurrentDevice, true);
             }
             catch (Exception ex)
             {
                 Logger.Log(ex, "", typeof(cStick).Name);
+                ErrorMessage.ShowMessage(ex.Message);
+                frm.Close();
+                return;
             }
                     
             CreateRestoreFiles(frm.progressBar1);
