@@ -34,7 +34,7 @@ namespace ac.aControl.Registration.Encryption
             cStream.Close();
             memStr.Close();
 
-            return uE.GetString(memStr.ToArray());
+            return Convert.ToBase64String(memStr.ToArray());
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace ac.aControl.Registration.Encryption
             cStream.Close();
             memStr.Close();
 
-            return uE.GetString(memStr.ToArray());
+            return Convert.ToBase64String(memStr.ToArray());
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace ac.aControl.Registration.Encryption
             MemoryStream memStr = new MemoryStream();
 
             UnicodeEncoding uE = new UnicodeEncoding();
-            byte[] messageBytes = uE.GetBytes(data);
+            byte[] messageBytes = Convert.FromBase64String(data);
 
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             CryptoStream cStream = new CryptoStream(memStr,
