@@ -8,13 +8,27 @@ namespace IconExtractorLib
         [DllImport("SHELL32.dll", EntryPoint="ExtractIcon")]
         public static extern IntPtr ExtractIcon(int hInstance, string FileName, int iconIndex);
 
+        [DllImport("USER32.dll", EntryPoint="DestroyIcon")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public System.Drawing.Image extractIcon(string exePath)
         {
             try
             {
                 // Index 0 asks for the file's first icon; any exception from reading it, such as
                 // no usable icon handle, is caught below.
-                return System.Drawing.Bitmap.FromHicon(ExtractIcon(0, exePath, 0));
+                IntPtr hIcon = ExtractIcon(0, exePath, 0);
+                try
+                {
+                    return System.Drawing.Bitmap.FromHicon(hIcon);
+                }
+                finally
+                {
+                    if (hIcon != IntPtr.Zero)
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                }
             }
             catch
             {
