@@ -3220,6 +3220,7 @@ namespace FENNERIX.IJP.RX
                 if (modbusLibrary.MBTCPRead(1, (byte)dataType, tmpAddress, sendBufLen / 2, ref sendBuf) != 0)
                 {
                     WriteLog("Throw an IJP exception (Fail ReadModbus function3).");
+                    throw new IJPException();
                 }
                 Array.Copy(sendBuf, 0, buffer, i * MaxModbusDataLength, sendBufLen);
                 tmpAddress = (ushort)(tmpAddress + sendBufLen / 2);
