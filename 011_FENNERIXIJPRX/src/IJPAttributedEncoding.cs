@@ -111,7 +111,7 @@ namespace FENNERIX.IJP.RX
             Dictionary<char, object> dict = IJPEncoding.ExclusiveCharactersDictionary;
 
             // 例外文字が存在する場合
-            while (dict.ContainsKey(chars[ciTemp]))
+            while (ciTemp < chars.Length && dict.ContainsKey(chars[ciTemp]))
             {
                 // 文字列の場合
                 if (!(dict[chars[ciTemp]] is ushort[]))
@@ -178,8 +178,8 @@ namespace FENNERIX.IJP.RX
             // 書式に「{」「}」の数
             int embeddedFormatCharCount = 0;
 
-            // The brace scan starts at 0 rather than at index.
-            for (int i = 0; i < index + count; i++)
+            // The brace scan covers only the requested range.
+            for (int i = index; i < index + count; i++)
             {
                 if ('{' == chars[i] || '}' == chars[i])
                 {
@@ -212,6 +212,9 @@ namespace FENNERIX.IJP.RX
             // Working buffer sized from GetByteCount. It is copied into bytes only after the whole
             // input has been encoded.
             byte[] sourceBytes = new byte[this.GetByteCount(chars, charIndex, charCount)];
+
+            // Sequence matching stays within the requested range.
+            chars = chars.Take(charIndex + charCount).ToArray();
             int sbIndex = 0;
             bool isFormat = false;
             bool isAttrib = false;
@@ -244,8 +247,11 @@ namespace FENNERIX.IJP.RX
                     if (1 != fieldStatus)
                     {
                         // sbIndex - 4 + 1 is the low byte of the attribute word of the previous
-                        // code.
-                        sourceBytes[sbIndex - 4 + 1] += 0x20;
+                        // code. A plain literal keeps its zero attribute.
+                        if (0 != sourceBytes[sbIndex - 4])
+                        {
+                            sourceBytes[sbIndex - 4 + 1] += 0x20;
+                        }
                     }
                     else
                     {
@@ -389,6 +395,14 @@ namespace FENNERIX.IJP.RX
                 aTemp = (ushort)((((ushort)((bytes[i] << 16) + (bytes[i + 1])) >> 4)) & 0x000f);
 
                 length++;
+
+                // A plain character outside FieldLiteralCharacters closes an open field, as in
+                // GetChars.
+                if (isField && 0 == bytes[i] && 0 == bytes[i + 1] && !IsFieldLiteralCharacter(GetChar((ushort)((bytes[i + 2] << 8) + bytes[i + 3]))))
+                {
+                    length++;
+                    isField = false;
+                }
 
                 // {付き属性開始
                 if (6 == aTemp)
@@ -593,7 +607,7 @@ namespace FENNERIX.IJP.RX
 
             // Each four-byte code decodes to at least one character, and brace characters come on
             // top of that.
-            return byteCount / 4;
+            return byteCount / 4 * 3;
         }
 
         #endregion
