@@ -1098,10 +1098,12 @@ namespace FENNERIX.IJP.RX
             var convart = new Byte[GetByteCount(chars, charIndex, charCount)];
             var convartIndex = 0;
             var convartCount = 0;
+            var source = new Char[charIndex + charCount];
+            Array.Copy(chars, source, source.Length);
             // Each iteration may consume several characters when a phrase matches.
             for (int count = charIndex; count < charIndex + charCount; count++)
             {
-                convartCount = this.ConvertCharsToBytes(chars, count, convart, convartIndex);
+                convartCount = this.ConvertCharsToBytes(source, count, convart, convartIndex);
                 // Each code is two bytes, so the output position moves by twice the number of
                 // codes written.
                 convartIndex += convartCount * 2;//byte数分プラス
