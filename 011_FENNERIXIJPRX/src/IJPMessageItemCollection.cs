@@ -125,9 +125,19 @@ namespace FENNERIX.IJP.RX
                     throw new ArgumentNullException();
                 }
 
-                // The value must be a concrete IJPMessageItem or the cast throws. Only itemList is
-                // replaced; itemColumns keeps referring to the item that was there before.
+                // The value must be a concrete IJPMessageItem or the cast throws. The same position
+                // in itemColumns is replaced too, so both views hold the new item.
                 this.itemList[index] = (IJPMessageItem)value;
+                int rowIndex = index;
+                foreach (var column in this.itemColumns)
+                {
+                    if (rowIndex < column.Count)
+                    {
+                        column[rowIndex] = this.itemList[index];
+                        break;
+                    }
+                    rowIndex -= column.Count;
+                }
             }
         }
 
@@ -217,8 +227,8 @@ namespace FENNERIX.IJP.RX
 
             // 指定された列を削除
             this.itemColumns.RemoveAt(nPos);
-            // Removing a column drops all its items, so the flat list must be rebuilt. MaxRow is
-            // not lowered by the rebuild.
+            // Removing a column drops all its items, so the flat list must be rebuilt. The rebuild
+            // also recomputes MaxRow.
             this.ReflectInItemList();
 
             return this.itemColumns.Count;
@@ -312,9 +322,9 @@ namespace FENNERIX.IJP.RX
         /// </summary>
         private void ReflectInItemList()
         {
-            // MaxRow is only raised here, never reset, so it keeps the largest row count seen so
-            // far.
+            // MaxRow is recomputed here from the row counts of the current columns.
             this.itemList.Clear();
+            this.MaxRow = 1;
             foreach (var column in this.itemColumns)
             {
                 foreach (var item in column)
@@ -347,9 +357,9 @@ namespace FENNERIX.IJP.RX
                 int deleteColumnPos = 0;
                 foreach (var column in this.itemColumns)
                 {
-                    // Only the first item of each column is compared. If a lower-row item is
-                    // removed from itemList, no column matches and itemColumns is left as it was.
-                    if (item == column[0])
+                    // The column holding the item is removed as a whole, and the flat list is
+                    // rebuilt from the remaining columns.
+                    if (column.Contains(item))
                     {
                         break;
                     }
@@ -360,6 +370,7 @@ namespace FENNERIX.IJP.RX
                 if (this.itemColumns.Count > deleteColumnPos)
                 {
                     this.itemColumns.RemoveAt(deleteColumnPos);
+                    this.ReflectInItemList();
                 }
             }
         }
@@ -377,10 +388,8 @@ namespace FENNERIX.IJP.RX
             }
 
             // 指定された列数が存在すれば削除
-            this.itemList.RemoveAt(index);
-            // Uses the same index for both lists. The two indexes coincide only while every column
-            // has a single row.
-            this.itemColumns.RemoveAt(index);
+            // The column holding the item at the flat index is removed, as in Remove.
+            this.Remove(this.itemList[index]);
         }
 
         /// <summary>
@@ -446,6 +455,7 @@ namespace FENNERIX.IJP.RX
                     isNew = true;
                 }
             }
+            this.ReflectInItemList();
         }
 
         /// <summary>
@@ -455,8 +465,8 @@ namespace FENNERIX.IJP.RX
         {
             // MessageItemは全列とすべての行を持っているので、それをすべて置換する。
             List<IIJPMessageItem> newcols = null;
-            // Every item becomes its own single-row column with zero line spacing. MaxRow is left
-            // unchanged.
+            // Every item becomes its own single-row column with zero line spacing. MaxRow is then
+            // recomputed.
             this.itemColumns.Clear();
             foreach (var item in this.itemList)
             {
@@ -469,6 +479,7 @@ namespace FENNERIX.IJP.RX
                 newcols = new List<IIJPMessageItem>() { item };
                 this.itemColumns.Add(newcols);
             }
+            this.ReflectInItemList();
         }
 
         /// <summary>
