@@ -1113,13 +1113,13 @@ namespace FENNERIX.IJP.RX
                         {
                             nNewLength = e.CountBlockLengths[j];
 
-                            // The stored value is cut to the new digit count from the left, so
-                            // "01234" with a new length of 3 becomes "012".
+                            // The stored value is cut to the new digit count keeping the low
+                            // digits, so "01234" with a new length of 3 becomes "234".
                             if (this.CountConditions[nPos + j].Value.Length > nNewLength)
                             {
-                                this.CountConditions[nPos + j].Value = this.CountConditions[nPos + j].Value.Substring(0, nNewLength);
-                                this.CountConditions[nPos + j].LowerRange = this.CountConditions[nPos + j].LowerRange.Substring(0, nNewLength);
-                                this.CountConditions[nPos + j].UpperRange = this.CountConditions[nPos + j].UpperRange.Substring(0, nNewLength);
+                                this.CountConditions[nPos + j].Value = this.CountConditions[nPos + j].Value.Substring(this.CountConditions[nPos + j].Value.Length - nNewLength);
+                                this.CountConditions[nPos + j].LowerRange = this.CountConditions[nPos + j].LowerRange.Substring(this.CountConditions[nPos + j].LowerRange.Length - nNewLength);
+                                this.CountConditions[nPos + j].UpperRange = this.CountConditions[nPos + j].UpperRange.Substring(this.CountConditions[nPos + j].UpperRange.Length - nNewLength);
                             }
                             else if (this.CountConditions[nPos + j].Value.Length < nNewLength)
                             {
@@ -1191,9 +1191,12 @@ namespace FENNERIX.IJP.RX
                     //
                     foreach (IIJPMessageItem item in this.Items)
                     {
-                        // This rejects any item with a nonzero Barcode when the unit's
-                        // UseOfTwoDimensionalBarCode flag is set.
-                        if (unitInformation.UseOfTwoDimensionalBarCode && (Byte)item.Barcode > 0)
+                        // This rejects any item with a two-dimensional barcode (DataMatrix, QR)
+                        // when the unit's UseOfTwoDimensionalBarCode flag is not set.
+                        if (false == unitInformation.UseOfTwoDimensionalBarCode &&
+                            ((item.Barcode >= IJPBarcode.DM8x32 && item.Barcode <= IJPBarcode.DM24x24) ||
+                            (item.Barcode >= IJPBarcode.QR21x21 && item.Barcode <= IJPBarcode.QR33x33) ||
+                            item.Barcode == IJPBarcode.MicroQR15x15))
                         {
                             Trace.WriteLine("Validation error : Use 2D barcode");
                             return false;
