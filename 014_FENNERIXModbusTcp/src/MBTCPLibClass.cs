@@ -168,6 +168,13 @@ namespace FENNERIX.ModbusTcp
         TcpClient TcpClientInstance;
         IPAddress IpAddr;
 
+        /// <summary>
+        /// A receive still pending when a request gave up, kept so the next request on the same
+        /// socket waits on it instead of posting a second receive.
+        /// </summary>
+        IAsyncResult PendingReceive;
+        byte[] PendingReceiveBuffer;
+
         // API for library.
         int RetryCount = RetryCountDefault;
         long TimeOut = TimeOutDefault;
@@ -240,7 +247,18 @@ namespace FENNERIX.ModbusTcp
                     Byte[] resBytes = new Byte[1024];
                     // An asynchronous receive is polled instead of blocking so that the timeout
                     // can trigger a resend while the same receive stays pending.
-                    IAsyncResult iar = TcpClientInstance.Client.BeginReceive(resBytes, 0, resBytes.Length, SocketFlags.None, null, null);
+                    IAsyncResult iar;
+                    if (PendingReceive != null && PendingReceive.AsyncState == TcpClientInstance.Client)
+                    {
+                        resBytes = PendingReceiveBuffer;
+                        iar = PendingReceive;
+                    }
+                    else
+                    {
+                        iar = TcpClientInstance.Client.BeginReceive(resBytes, 0, resBytes.Length, SocketFlags.None, null, TcpClientInstance.Client);
+                    }
+                    PendingReceive = null;
+                    PendingReceiveBuffer = null;
                     while (!iar.IsCompleted)
                     {
                         if (waitMs != Timeout.Infinite && sw.ElapsedMilliseconds > waitMs)
@@ -252,6 +270,8 @@ namespace FENNERIX.ModbusTcp
                             // is 6 resends.
                             if (retryIndex > retryCount)
                             { // retry終わってもまだタイムアップしてくる→エラー処理
+                                PendingReceive = iar;
+                                PendingReceiveBuffer = resBytes;
                                 throw new RetryOutException();
                             }
                             else
@@ -293,6 +313,7 @@ namespace FENNERIX.ModbusTcp
                         //完全なADUを受信したとき
                         if (responseData.Length >= 6 + resDataLength)
                         {
+                            Array.Resize(ref responseData, 6 + resDataLength);
                             resADU = new TcpMODBUSADU(responseData);
 
                             //Transaction ID が一致するか
@@ -654,7 +675,7 @@ namespace FENNERIX.ModbusTcp
                 dataType, startAddress, dataLength, slaveId));
 
             int result = ProcModbusTCPRead(dataType, startAddress, dataLength, ref pReadBuffer, slaveId);
-            logger.Write("readBuffer = " + BitConverter.ToString(pReadBuffer));
+            logger.Write("readBuffer = " + (pReadBuffer != null ? BitConverter.ToString(pReadBuffer) : "null"));
             logger.Write("result = " + result.ToString());
             return result;
         }
@@ -734,7 +755,7 @@ namespace FENNERIX.ModbusTcp
             }
             finally
             {
-                logger.Write("pReadBuffer = " + BitConverter.ToString(pReadBuffer));
+                logger.Write("pReadBuffer = " + (pReadBuffer != null ? BitConverter.ToString(pReadBuffer) : "null"));
                 logger.Write("result =" + result.ToString());
 
                 lock (StateLock)
@@ -759,7 +780,7 @@ namespace FENNERIX.ModbusTcp
 
             int result = ProcModbusTCPWrite(dataType, startAddress, dataLength, pWriteBuffer, ref pResponseBuffer, slaveId);
 
-            logger.Write("pResponseBuffer = " + BitConverter.ToString(pResponseBuffer));
+            logger.Write("pResponseBuffer = " + (pResponseBuffer != null ? BitConverter.ToString(pResponseBuffer) : "null"));
             logger.Write("result = " + result.ToString());
             return result;
         }
