@@ -167,18 +167,20 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
         {
             bool result = false;
 
-            // If the user never opened the Expert panel and chose no special action, the package
-            // is parsed here so fw holds all parts.
-            if (ckFWContent.Items.Count == 0 && !ckVersion.Checked && !ckFormat.Checked)
-                CheckAll();
-
             if (firmwareFile != "")
             {
                 if (File.Exists(firmwareFile))
                 {
+                    if (txtFirmwareFile.Text != firmwareFile)
+                        ckFWContent.Items.Clear();
                     txtFirmwareFile.Text = firmwareFile;
                 }
             }
+
+            // If the user never opened the Expert panel and chose no special action, the package
+            // is parsed here so fw holds all parts.
+            if (ckFWContent.Items.Count == 0 && !ckVersion.Checked && !ckFormat.Checked)
+                CheckAll();
 
             EnableButtons(false);
             rbMLi.Enabled = false;
@@ -264,15 +266,15 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
                         // file, such as .fwa, goes to the APC upload path at the bottom.
                         if (rbXLU.Checked && fi.Extension.ToLower(CultureInfo.InvariantCulture).Contains("bin"))
                         {
-                            UpdateXLUFirmware(_api, tmpFile, additionalAction);
+                            result = UpdateXLUFirmware(_api, tmpFile, additionalAction);
                         }
                         else if (rbXL7000.Checked)
                         {
-                            UpdateXL7000Firmware(tmpFile);
+                            result = UpdateXL7000Firmware(tmpFile);
                         }
                         else if (rbNG.Checked)
                         {
-                            UpdateNGTFirmware(_api, tmpFile);
+                            result = UpdateNGTFirmware(_api, tmpFile);
                         }
                         else
                         {
@@ -296,13 +298,10 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
                                 else
                                 {
                                     // After a full firmware upload the printer is rebooted and
-                                    // given 15 s before the result is shown. result is then forced
-                                    // to true, so the caller reports success even if the upload
-                                    // failed.
+                                    // given 15 s before the result is shown.
                                     _api.Methods.SOFT_REBOOT();
                                     Thread.Sleep(15000);
                                     MessageBox.Show(result ? "Update successful" : "Update failed!");
-                                    result = true;
                                 }
                             }
                             catch (Exception ex)
@@ -786,7 +785,7 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
             if (fw.PIC != null)
                 picset = (fw.PIC.Length != 0);
             if (fw.PICROHM != null)
-                picset = (fw.PICROHM.Length != 0);
+                picset = picset || (fw.PICROHM.Length != 0);
             if (fw.FS != null)
                 fsset = (fw.FS.Length != 0);
             if (fw.MR != null)
@@ -1919,12 +1918,13 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
 
         public static bool IsValidIp(IPConfiguration strucIpConfig)
         {
-            // Valid when the mask and IP parse and the gateway is empty, or when the gateway is
-            // non-empty and either parses or is the all-zero padded form. The port must be 1-65534
-            // in every case.
-            return (((IsValidIp(strucIpConfig.SubnetMask) && IsValidIp(strucIpConfig.IP) && strucIpConfig.Gateway == "") ||
-                     (strucIpConfig.Gateway != "") && ((IsValidIp(strucIpConfig.Gateway)) ||
-                                                       (strucIpConfig.Gateway == "000.000.000.000"))) &&
+            // Valid when the mask and IP match IsIP with four parts (zero-padded octets as read
+            // from the printer included) and the gateway is empty, parses or is the all-zero
+            // padded form. The port must be 1-65534 in every case.
+            return ((IsIP(strucIpConfig.SubnetMask) && strucIpConfig.SubnetMask.Split('.').Length == 4 &&
+                     IsIP(strucIpConfig.IP) && strucIpConfig.IP.Split('.').Length == 4 &&
+                     (strucIpConfig.Gateway == "" || IsValidIp(strucIpConfig.Gateway) ||
+                      strucIpConfig.Gateway == "000.000.000.000")) &&
                     (strucIpConfig.Port > 0 && strucIpConfig.Port < 65535));
         }
 
