@@ -943,6 +943,9 @@ namespace ac.NGLibrary
                 if (propertyName == PropertyNames.SendError.ToString().ToLower(CultureInfo.InvariantCulture))
                     return Driver.SendError; 
 
+                if (propertyName == PropertyNames.ErrorMessages.ToString().ToLower(CultureInfo.InvariantCulture))
+                    return Driver.ErrorMessages;
+
                 if (propertyName == PropertyNames.Sensors.ToString().ToLower(CultureInfo.InvariantCulture))
                     return Driver.Sensors; 
 
