@@ -64,6 +64,10 @@ namespace LabelManager2
         public Printer Printer { get; } = new Printer();
         public int PrintDocument(int quantity) => 0;
         public int PrintLabel(int quantity, int copies, int interCut, int pageCopies, int noFrom, string fileName) => 0;
+        public void Close(bool save)
+        {
+        }
+
         public void FormFeed()
         {
         }

@@ -68,7 +68,15 @@ namespace ac.NGLibrary.Components
             foreach (CodesoftInterface i in _instances)
             {
                 if (i.PrinterDriver == driver)
+                {
+                    if (CodeSoftApplication == null)
+                    {
+                        i._document = null;
+                        i._transactionFile = "";
+                        i.OpenCodesoft();
+                    }
                     return i;
+                }
             }
             CodesoftInterface c = new CodesoftInterface(driver);
             _instances.Add(c);
@@ -137,6 +145,8 @@ namespace ac.NGLibrary.Components
             // interface.
             if (_transactionFile != myFile || !File.Exists(_transactionFileReturn))
             {
+                _document?.Close(false);
+                _document = null;
                 DeleteFile(_transactionFileReturn);
                 _transactionFile = myFile;
                 _transactionFileReturn = SetLabel(myFile, imagePath);
@@ -156,6 +166,7 @@ namespace ac.NGLibrary.Components
             {
                 Reason = "";
                 OpenTransaction(myFile, imagePath);
+                bool printed = true;
                 // Fields are filled and printing happens only once a printer is selected;
                 // otherwise the label is still fed and the method reports the current error flag.
                 if (SetPrinter())
@@ -167,9 +178,9 @@ namespace ac.NGLibrary.Components
 
                     try
                     {
-                        // AND with the previous flag: this leaves it false unless it was already
-                        // true, and a failed print sets it directly inside print.
-                        _codesoftError &= print(quantity, savePath);
+                        // A failed export or a throw fails this call only; a failed print sets
+                        // the error flag directly inside print.
+                        printed = print(quantity, savePath);
                     }
                     catch (Exception e)
                     {
@@ -184,7 +195,7 @@ namespace ac.NGLibrary.Components
                 // With keepFile false the source label, not the temp copy, is deleted.
                 if (!keepFile)
                     DeleteFile(myFile);
-                return !_codesoftError;
+                return printed && !_codesoftError;
             }
             catch (COMException ex)
             {
@@ -466,8 +477,8 @@ namespace ac.NGLibrary.Components
         }
 
         /// <summary>
-        /// Returns false only when the export file was not created; a failed print sets
-        /// _codesoftError instead.
+        /// Returns false when the export file was not created or printing threw; a failed print
+        /// sets _codesoftError instead.
         /// </summary>
         bool print(int quantity = 0, string savePath = "")
         {
@@ -510,22 +521,23 @@ namespace ac.NGLibrary.Components
                         newEntry("LabelNotChanged");
                     }
                 }
-                // On an exception the serial port is not reopened, because this block is skipped.
-                if (reopenSerial)
-                {
-                    try
-                    {
-                        PrinterDriver.Connection.SerialPort.Open();
-                    }
-                    catch (Exception e)
-                    {
-                        Logger.Log(e, "", this);
-                    }
-                }
             }
             catch (Exception e)
             {
                 Logger.Log(e, "", this);
+                retValue = false;
+            }
+            // The serial port is reopened after printing, also after an exception.
+            if (reopenSerial)
+            {
+                try
+                {
+                    PrinterDriver.Connection.SerialPort.Open();
+                }
+                catch (Exception e)
+                {
+                    Logger.Log(e, "", this);
+                }
             }
             return retValue;
         }
