@@ -66,7 +66,7 @@ namespace ac.NGLibrary.Components
         /// <param name="baseFolder">解凍先のディレクトリ名(存在しない場合は作成)</param>
         public static void Unzip(string zipPath, string baseFolder)
         {
-            using (var fs = new FileStream(zipPath, FileMode.Open))
+            using (var fs = new FileStream(zipPath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 UnzipFilesFromStream(fs, baseFolder);
             }
@@ -106,7 +106,7 @@ namespace ac.NGLibrary.Components
                         // Entries are named by file name only, so two inputs with the same name in
                         // different folders map to the same part URI; the second CreatePart throws
                         // and that file is reported as failed.
-                        var destFileUri = new Uri("/" + Path.GetFileName(currentFilePath), UriKind.Relative);
+                        var destFileUri = PackUriHelper.CreatePartUri(new Uri(Path.GetFileName(currentFilePath), UriKind.Relative));
                         var extensionName = GetFileExtentionName(currentFilePath);
                         // An extension-less file still gets a content type; "report" becomes
                         // "data/txt", while "a.csv" becomes "data/csv".
@@ -114,7 +114,7 @@ namespace ac.NGLibrary.Components
                         var contentType = string.Format("data/{0}", extensionName);
                           
                         using (var dest = zip.CreatePart(destFileUri, contentType, compressionLevel).GetStream())
-                        using (var fs = new FileStream(currentFilePath, FileMode.Open))
+                        using (var fs = new FileStream(currentFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                         {
                             CopyStream(fs, dest);
                         }
@@ -141,7 +141,7 @@ namespace ac.NGLibrary.Components
             {
                 Directory.CreateDirectory(baseFolder);
             }
-            using (Package zip = Package.Open(source, FileMode.Open))
+            using (Package zip = Package.Open(source, FileMode.Open, FileAccess.Read))
             {
                 // Package.Open on a zip expects a [Content_Types].xml entry, which is not returned
                 // as a part and so is not extracted.
