@@ -64,7 +64,7 @@ namespace ac.NGLibrary.Font
         public static FontStyle CheckStyle(string fontname, FontStyle styles)
         {
             FontStyle output = FontStyle.Regular;
-            string[] chekStyles = styles.ToString().Split(new[] {','});
+            string[] chekStyles = styles.ToString().Replace(" ", "").Split(new[] {','});
             foreach (string style in chekStyles)
             {
                 if (_htFonts.ContainsKey(fontname + "_" + style))
