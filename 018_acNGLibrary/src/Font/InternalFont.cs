@@ -157,8 +157,7 @@ namespace ac.NGLibrary.Font
         /// </summary>
         public static FontStyle CheckStyle(string fontname, FontStyle style)
         {
-            // The key uses the requested style, while later adds use the adjusted style, so a
-            // changed style is stored under a different key than the one looked up.
+            // The key uses the requested style, and the adjusted style is stored under that key.
             string key = fontname + style;
             lock (_htFonts)
             {
@@ -183,7 +182,7 @@ namespace ac.NGLibrary.Font
                 try
                 {
                     new System.Drawing.Font(fontname, 10f, style);
-                    _htFonts.Add(fontname + style, style);
+                    _htFonts[key] = style;
                     return style;
                 }
                 catch
@@ -193,7 +192,7 @@ namespace ac.NGLibrary.Font
                 try
                 {
                     new System.Drawing.Font(fontname, 10f, style);
-                    _htFonts.Add(fontname + style, style);
+                    _htFonts[key] = style;
                     return style;
                 }
                 catch
@@ -203,7 +202,7 @@ namespace ac.NGLibrary.Font
                 try
                 {
                     new System.Drawing.Font(fontname, 10f, style);
-                    _htFonts.Add(fontname + style, style);
+                    _htFonts[key] = style;
                     return style;
                 }
                 catch
@@ -213,7 +212,7 @@ namespace ac.NGLibrary.Font
                 try
                 {
                     new System.Drawing.Font(fontname, 10f, style);
-                    _htFonts.Add(fontname + style, style);
+                    _htFonts[key] = style;
                     return style;
                 }
                 catch
@@ -221,8 +220,8 @@ namespace ac.NGLibrary.Font
                     style |= FontStyle.Regular;
                 }
             }
-            // Runs outside the lock, and Add throws if the key is already present.
-            _htFonts.Add(fontname + style, style);
+            // Runs outside the lock.
+            _htFonts[key] = style;
             return style;
         }
     }
