@@ -30,6 +30,7 @@ namespace ac.NGLibrary
             StringBuilder? base2StringBuilder = null;
             int i = 0, j = 0, l = 0;
             byte[]? data = null;
+            Bitmap? bank = null;
 
             if (osource == null)
             {
@@ -57,10 +58,11 @@ namespace ac.NGLibrary
             {
                 // A width already divisible by 8 but in the wrong pixel format still gains 8 extra
                 // columns, e.g. 64 becomes 72; the extra area is white.
-                Bitmap bank = new Bitmap(((osource.Width / 8) + 1) * 8, osource.Height, PixelFormat.Format24bppRgb);
+                bank = new Bitmap(((osource.Width / 8) + 1) * 8, osource.Height, PixelFormat.Format24bppRgb);
                 Graphics bankgraphics = Graphics.FromImage(bank);
                 bankgraphics.Clear(Color.White);
                 bankgraphics.DrawImage(osource, 0, 0, osource.Width, osource.Height);
+                bankgraphics.Dispose();
 
                 osource = null;
                 osource = bank;
@@ -92,6 +94,7 @@ namespace ac.NGLibrary
                 ++j;
             }
             osource.UnlockBits(bitmapData);
+            bank?.Dispose();
 
             // *** draw image rebuilt 
             i = j = 0;
