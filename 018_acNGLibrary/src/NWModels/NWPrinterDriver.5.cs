@@ -129,6 +129,7 @@ namespace ac.NGLibrary.NWModels
                             // after the first CR are appended back unchanged.
                             if (s.StartsWith(ImageSequence() + "I,"))
                             {
+                                int imageStart = strCommand.Length;
                                 string[] line = s.Split("\r".ToCharArray());
                                 int iLine = 0;
                                 foreach (string lineInner in line)
@@ -259,10 +260,10 @@ namespace ac.NGLibrary.NWModels
                                     }
                                     iLine++;
                                 } //End Foreach Line
-                                var updatedFormatinner = strCommand.ToString();
-                                // The rebuilt image part replaces everything accumulated so far,
-                                // so parts before it are discarded from the command.
-                                strCommand = new StringBuilder();
+                                var updatedFormatinner = strCommand.ToString(imageStart, strCommand.Length - imageStart);
+                                // The rebuilt image part replaces only its own unwrapped text,
+                                // so parts before it keep their place in the command.
+                                strCommand.Length = imageStart;
                                 strCommand.Append(CreateSequence(updatedFormatinner, true));
                             }
                             else if (s.Length > 0)
