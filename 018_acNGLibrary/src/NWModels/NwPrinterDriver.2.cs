@@ -54,7 +54,7 @@ namespace ac.NGLibrary.NWModels
                 while ((Connection != null) && (Connection.Stream != null) && RunThread)
                 {
                     // Any exception is swallowed and the loop starts over. The bytes read so far
-                    // stay in readBuff and join the next frame.
+                    // are dropped with the frame.
                     try
                     {
                         sw.Reset();
@@ -431,9 +431,9 @@ namespace ac.NGLibrary.NWModels
 
                                             // The headline status changes only after the last
                                             // three status texts in a row match.
-                                            if ((_printerInfo.StatusList.Count == 3) &&
-                                                _printerInfo.StatusList[0] == _printerInfo.StatusList[1] &&
-                                                _printerInfo.StatusList[1] == _printerInfo.StatusList[2])
+                                            if ((_printerInfo.StatusList.Count >= 3) &&
+                                                _printerInfo.StatusList[_printerInfo.StatusList.Count - 3] == _printerInfo.StatusList[_printerInfo.StatusList.Count - 2] &&
+                                                _printerInfo.StatusList[_printerInfo.StatusList.Count - 2] == _printerInfo.StatusList[_printerInfo.StatusList.Count - 1])
                                             {
                                                 notifiedOnly = false;
                                                 _printerInfo.Status = GetText(response, ref notifiedOnly);
@@ -480,6 +480,7 @@ namespace ac.NGLibrary.NWModels
                     }
                     catch (Exception ex)
                     {
+                        readBuff.Clear();
                     }
                 }
             }
@@ -654,7 +655,7 @@ namespace ac.NGLibrary.NWModels
         /// <summary>
         /// Returns the quantity as exactly five digits, with blanks turned into zeros. For example
         /// "12" becomes "00012" and "1234567" becomes "34567". Field 6 of the C12 reply is used
-        /// when the reply has more than 5 fields.
+        /// when the reply has more than 6 fields.
         /// </summary>
         internal override string RequestQuantity()
         {
@@ -662,7 +663,7 @@ namespace ac.NGLibrary.NWModels
             var r = RequestC12();
             if (r != null)
             {
-                if (r.Length > 5)
+                if (r.Length > 6)
                 {
                     // Any reply that is not null passes this length check. A shorter reply keeps
                     // the LastQuantity cached before.
@@ -990,9 +991,8 @@ namespace ac.NGLibrary.NWModels
             {
                 PrintMode = PrinterMode.Editing;
                 var sr = RequestAto();
-                // Only LTU uses field 4 when writing, while reading treats MLI the same way. An
-                // MLI printer with 5 fields is therefore not written.
-                if (Series == PrinterSeries.LTU)
+                // LTU and MLI use field 4 when writing, the same way reading treats them.
+                if ((Series == PrinterSeries.LTU) || (Series == PrinterSeries.MLI))
                 {
                     if ((_ato != null) && (_ato.Length == 5))
                     {
