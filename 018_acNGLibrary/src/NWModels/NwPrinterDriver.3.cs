@@ -784,10 +784,12 @@ namespace ac.NGLibrary.NWModels
                                     var dateValue = DateTime.Now;
                                     var culture = CultureInfo.CurrentUICulture;
                                     var dateTimeStyle = DateTimeStyles.None;
-                                    // When the text cannot be parsed, TryParse sets dateValue to
-                                    // DateTime.MinValue, not to the current time set just before.
-                                    // Parsing uses the UI culture.
-                                    DateTime.TryParse(value, culture, dateTimeStyle, out dateValue);
+                                    // When the text cannot be parsed, the element keeps its
+                                    // current date and false is returned. Parsing uses the UI culture.
+                                    if (!DateTime.TryParse(value, culture, dateTimeStyle, out dateValue))
+                                    {
+                                        return false;
+                                    }
                                     totalChanged = trd.VariableContent != dateValue;
                                     trd.VariableContent =  dateValue;
                                 }
