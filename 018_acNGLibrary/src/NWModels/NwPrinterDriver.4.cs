@@ -162,7 +162,7 @@ namespace ac.NGLibrary.NWModels
                                         fff[4] = obj.Step;
                                         fff[5] = obj.Duration;
                                         fff[6] = obj.Stop.Length.ToString(CultureInfo.InvariantCulture);
-                                        fff[3] = obj.Start;
+                                        fff[2] = obj.Start;
                                     }
                                     // The line is rebuilt from its first seven trimmed fields, so
                                     // any field after the seventh is dropped.
@@ -526,10 +526,11 @@ namespace ac.NGLibrary.NWModels
                     var s2 = value.SubnetMask.Split(".".ToCharArray()[0])[1];
                     var s3 = value.SubnetMask.Split(".".ToCharArray()[0])[2];
                     var s4 = value.SubnetMask.Split(".".ToCharArray()[0])[3];
-                    var g1 = value.Gateway.Split(".".ToCharArray()[0])[0];
-                    var g2 = value.Gateway.Split(".".ToCharArray()[0])[1];
-                    var g3 = value.Gateway.Split(".".ToCharArray()[0])[2];
-                    var g4 = value.Gateway.Split(".".ToCharArray()[0])[3];
+                    var gateway = value.Gateway == "" ? "0.0.0.0" : value.Gateway;
+                    var g1 = gateway.Split(".".ToCharArray()[0])[0];
+                    var g2 = gateway.Split(".".ToCharArray()[0])[1];
+                    var g3 = gateway.Split(".".ToCharArray()[0])[2];
+                    var g4 = gateway.Split(".".ToCharArray()[0])[3];
                     // PCI carries 14 values: the connection mode, the baud code, then four octets
                     // each for the IP, mask and gateway.
                     var msg = "<PCI,14,"
@@ -595,10 +596,10 @@ namespace ac.NGLibrary.NWModels
 
         private static bool IsValidIp(IPConfiguration strucIpConfig)
         {
-            return (IsValidIp(strucIpConfig.SubnetMask) && IsValidIp(strucIpConfig.IP)
-                    && strucIpConfig.Gateway == ""
-                   || strucIpConfig.Gateway != "" && (IsValidIp(strucIpConfig.Gateway)
-                   || strucIpConfig.Gateway == "000.000.000.000"))
+            return IsValidIp(strucIpConfig.SubnetMask) && IsValidIp(strucIpConfig.IP)
+                    && (strucIpConfig.Gateway == ""
+                   || IsValidIp(strucIpConfig.Gateway)
+                   || strucIpConfig.Gateway == "000.000.000.000")
                     && strucIpConfig.Port > 0 && strucIpConfig.Port < 65535;
         }
 
