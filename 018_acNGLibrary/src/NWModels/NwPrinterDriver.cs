@@ -844,10 +844,16 @@ namespace ac.NGLibrary.NWModels
                 data.AddRange(Encoding.UTF8.GetBytes(">"));
 
                 // Polling is paused so that status requests cannot interleave with the binary
-                // upload. If SendRawData throws, the flag is not reset.
+                // upload. The flag is reset even if SendRawData throws.
                 SuspendPolling = true;
-                SendRawData(data.ToArray());
-                SuspendPolling = false;
+                try
+                {
+                    SendRawData(data.ToArray());
+                }
+                finally
+                {
+                    SuspendPolling = false;
+                }
 
                 return true;
             }
