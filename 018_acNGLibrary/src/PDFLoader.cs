@@ -25,8 +25,9 @@ namespace ac.NGLibrary
                 {
                     lock (myGS)
                     {
-                        returnValue = myGS.ConvertPDF(sPDF);
-                        returnValue = Make_bw(returnValue);
+                        var converted = myGS.ConvertPDF(sPDF);
+                        returnValue = Make_bw(converted);
+                        converted?.Dispose();
                         // Fixed at 96 DPI after thresholding; ConvertImageToByteArray later sets
                         // 300 DPI.
                         returnValue.SetResolution(96, 96);
