@@ -74,10 +74,9 @@ namespace ac.NGLibrary
                             FormatName = EnsureFormatNameLength(formatName);
                             FormatHeader = ESC + "F" + FormatName;
                             var fs = new MemoryStream(File.ReadAllBytes(filePath));
-                            // The stream is closed while the image is still in use; GDI+ may need
-                            // it later to read pixels.
+                            // The stream stays open while the image is in use; GDI+ may need it
+                            // later to read pixels.
                             Image = Image.FromStream(fs);
-                            fs.Close();
 
                             // Monochrome zum Drucker senden
 
