@@ -35,10 +35,13 @@ namespace ac.NGLibrary
 
         public static string? ReplaceUnicode(string inStr)
         {
+            // The marker "\<UNIC(0xHEX)>" carries unpadded hex, e.g. "\<UNIC(0x100)>" for U+0100, so it
+            // is decoded up to its ")>" here, before the rewrite below drops that end.
+            inStr = System.Text.RegularExpressions.Regex.Replace(inStr, @"\\<UNIC\(0x([0-9A-F]{1,4})\)>", match => ((char)int.Parse(match.Groups[1].Value, System.Globalization.NumberStyles.HexNumber)).ToString());
             var newStr = inStr.Replace("<UNIC(0x", "u").Replace(")>", "");
-            // The check runs on the untouched input, so text whose backslash-u only appears after
-            // the marker rewrite is left undecoded.
-            if (System.Text.RegularExpressions.Regex.Match(inStr, ".*\\\\u.*").Success)
+            // The check runs on the rewritten text, so a backslash-u that only appears after
+            // the marker rewrite is decoded as well.
+            if (System.Text.RegularExpressions.Regex.Match(newStr, ".*\\\\u.*").Success)
             {
                 var regex = new System.Text.RegularExpressions.Regex(@"\\[uU]([0-9A-F]{4})");
                 newStr = regex.Replace(newStr, match => ((char)int.Parse(match.Value.Substring(2), System.Globalization.NumberStyles.HexNumber)).ToString());
