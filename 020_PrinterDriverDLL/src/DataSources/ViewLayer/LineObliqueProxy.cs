@@ -24,7 +24,7 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
         }
 
         /// <summary>
-        /// Only the width is rounded down to a multiple of 8 pixels; negative sizes are made
+        /// Only the width is rounded down to a multiple of 8 pixels, with a minimum of 8; negative sizes are made
         /// positive. The start and end points are scaled by the same factor and are relative to the
         /// bitmap.
         /// </summary>
@@ -36,6 +36,7 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
 
             if (iWidth < 0) iWidth *= -1;
             if (iHeight < 0) iHeight *= -1;
+            if (iWidth == 0) iWidth = 8;
 
             // Width is already a multiple of 8, so this step does not change it.
             if ((iWidth % 8 != 0)) iWidth = iWidth / 8 * 8;
