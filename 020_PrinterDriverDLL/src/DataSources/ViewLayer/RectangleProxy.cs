@@ -18,8 +18,8 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
         }
 
         /// <summary>
-        /// Only the width is rounded down to a multiple of 8 pixels, and a zero width becomes 8. A
-        /// zero height stays zero.
+        /// Only the width is rounded down to a multiple of 8 pixels, and a zero or negative width becomes 8. A
+        /// zero or negative height becomes 1.
         /// </summary>
         public override Bitmap ObjectToBitmap(float fPixelsPerDot)
         {
@@ -27,7 +27,8 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
             int iHeight = (int)(this.Height * fPixelsPerDot);
             int iLineWidth = (int)(this.PenWidth * fPixelsPerDot);
 
-            if (iWidth <= 0) iWidth += 8;
+            if (iWidth <= 0) iWidth = 8;
+            if (iHeight <= 0) iHeight = 1;
             this.setConvertedImageBounds(iWidth, iHeight);
             Pen pen = new Pen(this.BorderColor, iLineWidth);
             pen.DashStyle = this.DStyle;
