@@ -1107,8 +1107,7 @@ namespace PrinterDriverDLL
 		/// <summary>
 		/// Packs the bitmap into 1 bit per pixel, row by row with the most significant bit first.
 		/// Only a red value of exactly 255 counts as blank (0); every other value sets the bit. The
-		/// pointer math assumes 3 bytes per pixel and a stride equal to width*3, so the bitmap must
-		/// be 24bpp with a width that makes width*3 a multiple of 4.
+		/// bitmap is locked as 24bpp and each row is read from the locked stride.
 		/// </summary>
 		public virtual unsafe byte[] ImageToByteArray(Bitmap bmap)
 		{
@@ -1118,13 +1117,13 @@ namespace PrinterDriverDLL
 			int num4 = bmap.Width * 3;
 			int height = bmap.Height;
 			byte[,] array = new byte[num4, height];
-			BitmapData bitmapData = bmap.LockBits(new Rectangle(0, 0, num4 / 3, height), ImageLockMode.ReadWrite, bmap.PixelFormat);
+			BitmapData bitmapData = bmap.LockBits(new Rectangle(0, 0, num4 / 3, height), ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 			byte* ptr = (byte*)bitmapData.Scan0.ToPointer();
 			while (num2 < height)
 			{
 				while (num < num4)
 				{
-					PrinterDriver.PixelData* ptr2 = (PrinterDriver.PixelData*)(ptr + num + num2 * num4);
+					PrinterDriver.PixelData* ptr2 = (PrinterDriver.PixelData*)(ptr + num + num2 * bitmapData.Stride);
 					array[num, num2] = ptr2->Red;
 					num += 3;
 				}
@@ -1185,8 +1184,8 @@ namespace PrinterDriverDLL
 		}
 
 		/// <summary>
-		/// The printer reply is read as alternating number/name pairs separated by 'ÿ'. An odd
-		/// number of fields makes the read of list[i + 1] throw. Only entries whose first character
+		/// The printer reply is read as alternating number/name pairs separated by 'ÿ'. A trailing
+		/// field without a partner is ignored. Only entries whose first character
 		/// is at or above '0' are kept, and the listed built-in font names are skipped.
 		/// </summary>
 		public List<InstalledFontObj> RequestFontList()
@@ -1197,7 +1196,7 @@ namespace PrinterDriverDLL
 			list.AddRange(text.Split("ÿ".ToCharArray()));
 			List<InstalledFontObj> list2 = new List<InstalledFontObj>();
 			list2.Clear();
-			for (int i = 0; i < list.Count; i += 2)
+			for (int i = 0; i + 1 < list.Count; i += 2)
 			{
 				string text2 = list[i];
 				string text3 = list[i + 1];
@@ -1374,7 +1373,10 @@ namespace PrinterDriverDLL
 		{
 			// Placeholders "[|A,n,0,1|]" for n from 0 to 98 are swapped for "§n" so their brackets
 			// and commas do not interfere with the AI parsing, and they are restored near the end.
-			// Placeholder numbers of 99 and above are not swapped.
+			// Placeholder numbers of 99 and above are not swapped. They are restored from 98 down, so
+			// "§10" is not taken as "§1" plus "0", and only numbers that were swapped, so "§1"
+			// followed by a digit stays placeholder 1 unless that longer number was swapped as well.
+			string original = input;
 			for (int num = 0; num < 99; num++)
 			{
 				input = input.Replace("[|A," + num + ",0,1|]", "§" + num);
@@ -1395,8 +1397,8 @@ namespace PrinterDriverDLL
 				lock (htZintGS1)
 				{
 					// Input already in "{FNC1}(AI)value" form only has its parentheses turned into
-					// brackets and {GS} and newlines removed, ending with "\n". This path returns
-					// before the cache store and before the placeholders are restored.
+					// brackets and {GS} and newlines removed, ending with "\n". This path restores
+					// the placeholders and returns before the cache store.
 					bool flag3 = input.StartsWith("{FNC1}(");
 					if (flag3)
 					{
@@ -1411,6 +1413,13 @@ namespace PrinterDriverDLL
 						}
 						text3 = text3.Replace("(", "[").Replace(")", "]").Replace("\n", "");
 						string item = text3 + "\n";
+						for (int num7 = 98; num7 >= 0; num7--)
+						{
+							if (original.Contains("[|A," + num7 + ",0,1|]"))
+							{
+								item = item.Replace("§" + num7, "[|A," + num7 + ",0,1|]");
+							}
+						}
 						return item;
 					}
 					try
@@ -1529,7 +1538,7 @@ namespace PrinterDriverDLL
 														bool needsTag2 = ai.NeedsTag;
 														if (needsTag2)
 														{
-															ai.InputFields[ai.InputFields.Length - 1].ParsedTag = text11.Substring(num3 - 1, 1);
+															ai.InputFields[ai.InputFields.Length - 1].ParsedTag = text11.Substring(num3 + ai.AI_NumberLength - 1, 1);
 														}
 														list.Add(ai);
 														break;
@@ -1611,7 +1620,7 @@ namespace PrinterDriverDLL
 						bool flag15 = array3.Length > 1;
 						if (flag15)
 						{
-							foreach (string text18 in array3)
+							foreach (string text18 in array3.Skip(1))
 							{
 								bool flag16 = !text18.StartsWith("B,");
 								if (flag16)
@@ -1630,9 +1639,12 @@ namespace PrinterDriverDLL
 							Logger.Log(ex, String.Empty, "GetZintGs1Input");
 						}
 					}
-					for (int num2 = 0; num2 < 99; num2++)
+					for (int num2 = 98; num2 >= 0; num2--)
 					{
-						text2 = text2.Replace("§" + num2, "[|A," + num2 + ",0,1|]");
+						if (original.Contains("[|A," + num2 + ",0,1|]"))
+						{
+							text2 = text2.Replace("§" + num2, "[|A," + num2 + ",0,1|]");
+						}
 					}
 					htZintGS1.Add(text, text2);
 				}
