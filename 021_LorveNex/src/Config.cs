@@ -576,10 +576,10 @@ namespace LorveNex
                 case "onoff":
                     col.ComboboxValues = "On|Off";
                     col.Default = "On";
-                    // This compares the first character's code with 0, not the character '0'. Off
-                    // is chosen only when the default text starts with a NUL character. An empty
-                    // DefaultValue throws IndexOutOfRangeException.
-                    if (metadata.DefaultValue[0] == 0)
+                    // This compares the first character with the character '0'. Off is chosen
+                    // when the default text starts with '0'. An empty DefaultValue throws
+                    // IndexOutOfRangeException.
+                    if (metadata.DefaultValue[0] == '0')
                         col.Default = "Off";
                     break;
             }
@@ -990,7 +990,7 @@ namespace LorveNex
                             valueStrings = valueString.Split(",".ToCharArray()[0]);
                             foreach (var val in valueStrings)
                             {
-                                var hexBytes = BitConverter.GetBytes(Convert.ToSingle(val));
+                                var hexBytes = BitConverter.GetBytes(Convert.ToSingle(val, System.Globalization.CultureInfo.InvariantCulture));
                                 bytes.AddRange(hexBytes);
                             }
                             valueBytes = bytes.ToArray();
@@ -1211,21 +1211,25 @@ namespace LorveNex
                         }
                         break;
                     case "int32":
-                        // int32 has no vector branch here, so only the first four bytes are
-                        // decoded even when IsVector is set.
-                        valueString = BitConverter.ToInt32(valueBytes.ToArray(), 0).ToString();
+                        if (colInfo.IsVector)
+                        {
+                            for (var i = 0; i < valueBytes.Length / 4; i++)
+                                valueString = valueString + "," + BitConverter.ToInt32(valueBytes, i * 4);
+                            valueString = valueString.Substring(1);
+                        }
+                        else
+                            valueString = BitConverter.ToInt32(valueBytes.ToArray(), 0).ToString();
                         break;
                     case "float":
                         if (colInfo.IsVector)
                         {
-                            // Values are formatted with the current culture, so the decimal
-                            // separator may be a comma. That collides with the comma used to join
-                            // elements, and the joined text may no longer split back into the same
-                            // values.
+                            // Values are formatted with the invariant culture, so the decimal
+                            // separator is a dot and does not collide with the comma used to join
+                            // elements.
                             for (var i = 0; i < valueBytes.Length / 4; i++)
                             {
                                 var val = BitConverter.ToSingle(valueBytes, i * 4);
-                                valueString = valueString + "," + val;
+                                valueString = valueString + "," + val.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             valueString = valueString.Substring(1);
                         }
