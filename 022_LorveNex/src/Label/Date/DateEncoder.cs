@@ -337,7 +337,7 @@ namespace LorveNex.Label.Date
 			case 24:
 				if (obj.GetProperty("SUBSTI_hourCode") != null)
 				{
-					int hourIndex = Convert.ToInt32(dateTime.Year.ToString().Substring(DateTime.Now.Hour.ToString().Length - 1, 1));
+					int hourIndex = Convert.ToInt32(dateTime.Hour);
 					if (hourIndex < 0)
 					{
 						hourIndex = 0;
@@ -460,7 +460,7 @@ namespace LorveNex.Label.Date
 				}
 				else if (obj.HasSubstitutionRules && obj.GetProperty("SUBSTI_weekDayCode") != null)
 				{
-					int weekDayIndex = Convert.ToInt32(dateTime.DayOfWeek.ToString("d")) - 1;
+					int weekDayIndex = Math.Max(Convert.ToInt32(dateTime.DayOfWeek.ToString("d")) - 1, 0);
 					result = (obj.GetProperty("SUBSTI_weekDayCode").PropertyValue.Contains(ch.ToString() ?? "") ? obj.GetProperty("SUBSTI_weekDayCode").PropertyValue.Split(ch)[weekDayIndex] : obj.GetProperty("SUBSTI_weekDayCode").PropertyValue[weekDayIndex].ToString());
 				}
 				break;
@@ -1323,7 +1323,7 @@ namespace LorveNex.Label.Date
 			case 14:
 				if (obj.GetProperty("SUBSTI_weekDayCode") != null)
 				{
-					int weekDayIndex = Convert.ToInt32(dateTime.DayOfWeek.ToString("d")) - 1;
+					int weekDayIndex = Math.Max(Convert.ToInt32(dateTime.DayOfWeek.ToString("d")) - 1, 0);
 					result = (obj.GetProperty("SUBSTI_weekDayCode").PropertyValue.Contains(ch.ToString() ?? "") ? obj.GetProperty("SUBSTI_weekDayCode").PropertyValue.Split(ch)[weekDayIndex] : obj.GetProperty("SUBSTI_weekDayCode").PropertyValue[weekDayIndex].ToString());
 				}
 				else
