@@ -398,7 +398,7 @@ namespace LorveNex
                     else if (dE is DefinitionNumeric)
                     {
                         DefinitionNumeric dEItem = (DefinitionNumeric)dE;
-                        string sName = "VariableNumeric" + dE.ElementNumber;
+                        string sName = "NumericVariable" + dE.ElementNumber;
 
 
 
@@ -639,6 +639,8 @@ namespace LorveNex
 
                     Guid g = Guid.NewGuid();
                     dictObjects.Add(g, dP);
+                    try
+                    {
                     // ---------------------------------------------------------------
                     // TEXT
                     // ---------------------------------------------------------------
@@ -860,6 +862,7 @@ namespace LorveNex
                             xmlObject.AppendChild(CreateXMLElement("IsPDF", "False"));
                             dictXml.Add(g, "Image" + iImage);
                             iImage++;
+                            bConvert = true;
 
                         }
                     }
@@ -964,7 +967,7 @@ namespace LorveNex
 
                         // Every case must add dictXml[g]. A barcode type with no case leaves
                         // barcodeLib null, correctRatio 0 and no BarcodeSubType, and the Name
-                        // lookup in the common block then throws into the outer catch.
+                        // lookup in the common block then throws into the per-element catch.
                         switch (dPItem.BarcodeType)
                         {
                             case BarcodeTypes.EAN13:
@@ -1150,7 +1153,7 @@ namespace LorveNex
                                 // The error-correction level is the sixth comma-separated field of
                                 // the raw element bytes read as ASCII. Fewer than six fields throw
                                 // IndexOutOfRangeException and a non-numeric field throws
-                                // FormatException; both reach the outer catch. 2, 3 and 4 map to
+                                // FormatException; both reach the per-element catch. 2, 3 and 4 map to
                                 // M, Q and H, and every other number maps to L.
                                 int iEcc = Int32.Parse(Encoding.ASCII.GetString(dPItem.ElementBytes).Split(",".ToCharArray()[0])[5]);
                                 txtPos = "0";
@@ -1349,10 +1352,10 @@ namespace LorveNex
                         bConvert = true;
                     }
 
-                    // Only the text, line/frame and barcode branches set bConvert, so image
-                    // objects end without this Name and GUID block. dictXml[g] throws
+                    // The text, line/frame, barcode and image branches set bConvert, so each
+                    // written object ends with this Name and GUID block. dictXml[g] throws
                     // KeyNotFoundException when a branch did not register g. That exception
-                    // reaches the outer catch, and no later element is converted.
+                    // reaches the per-element catch, and the next element is still converted.
                     if (bConvert && xmlObject != null)
                     {
                         xmlObject.AppendChild(CreateXMLElement("Name", dictXml[g]));
@@ -1369,6 +1372,13 @@ namespace LorveNex
                         xmlObject.AppendChild(CreateXMLElement("GUID", g.ToString().ToUpper()));
                     }
 
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Log(ex, "", this, Logger.LogType.Error);
+                        if (xmlObject != null && xmlObject.ParentNode != null)
+                            xmlObject.ParentNode.RemoveChild(xmlObject);
+                    }
                 }
 
 
@@ -1380,8 +1390,8 @@ namespace LorveNex
 
 
 
-            // An exception outside the per-definition catch ends the conversion, and the document
-            // built so far is returned, so the result may be partial.
+            // An exception outside the per-definition and per-element catches ends the conversion,
+            // and the document built so far is returned, so the result may be partial.
             return _xmlDoc;
 
         }
@@ -1858,7 +1868,7 @@ namespace LorveNex
 
             // Upper-case A, N and F tokens carry a flag in their third comma field, and "1"
             // replaces the title with a definition's Title. The token must have at least three
-            // comma fields, otherwise the index throws into ConvertJDS's outer catch. The field is
+            // comma fields, otherwise the index throws into ConvertJDS's per-element catch. The field is
             // compared raw, so in "[|A,1,1|]" it reads "1|]" and does not match.
             if (messageContent.StartsWith("[|A") || messageContent.StartsWith("[|N") || messageContent.StartsWith("[|F"))
             {
@@ -1949,7 +1959,7 @@ namespace LorveNex
                     if (messageString.Contains("<" + fill + ">"))
                     {
                         string replace = "NumericVariable" + value.ElementNumber;
-                        if (getName == false)
+                        if (getName == false && getFormula == false)
                         {
                             replace = (string)GetMessageValue(lp, "[|n," + value.ElementNumber, dictDatasource, getName);
                         }
