@@ -1005,7 +1005,7 @@ namespace ac.NGLibrary
         public static string GetGuid(PrinterDriver driver, string printerseries = "")
         {
             // The driver's IP is passed as the connection string, so the lookup matches
-            // controllers whose interface starts with that IP.
+            // controllers whose interface is that IP, alone or followed by a port.
             return GetGuid(driver.IP,printerseries);
         }
 
@@ -1036,7 +1036,7 @@ namespace ac.NGLibrary
                             if (c.Driver != null) c.Driver.ConnectionString = connectionstring + ":" +
                                                                               c.Driver.ConnectionString.Split(':')[1];
                         }
-                        else if (c.Printer.PInterface.StartsWith(connectionstring,StringComparison.Ordinal))
+                        else if (MatchesAddress(c.Printer.PInterface, connectionstring))
                         {
                             id = c.Printer.ID;
                         }
@@ -1046,7 +1046,7 @@ namespace ac.NGLibrary
                 }
                 else
                 {
-                    if (!c.Printer.IsPrinterGroup && c.Printer.PInterface.StartsWith(connectionstring, StringComparison.Ordinal))
+                    if (!c.Printer.IsPrinterGroup && MatchesAddress(c.Printer.PInterface, connectionstring))
                     {
                         id = c.Printer.ID;
                         break;
@@ -1058,6 +1058,14 @@ namespace ac.NGLibrary
             // controller matches, Guid.Empty yields a string of 32 zero digits, which is then sent
             // on to the control service like any other id.
             return id.ToString().Replace("-", "").ToUpper();
+        }
+
+        private static bool MatchesAddress(string pinterface, string address)
+        {
+            if (!pinterface.StartsWith(address, StringComparison.Ordinal)) return false;
+            if (pinterface.Length == address.Length) return true;
+            char next = pinterface[address.Length];
+            return !char.IsLetterOrDigit(next) && next != '.' && next != '-' && next != '_';
         }
 
         public enum PropertyAttribute
