@@ -97,10 +97,34 @@ namespace aControl.Tests
             }
         }
 
+        [Fact]
+        public void LogManagerWritesEntriesAfterAnEmptyWarning()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "ac-logs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "Config"));
+            File.WriteAllText(Path.Combine(root, "Config", "Config.xml"), "<config><MaxLogFileSize>0</MaxLogFileSize><UseLogging>True</UseLogging></config>");
+            var domain = AppDomain.CreateDomain("logs", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.SetData("root", root);
+                domain.SetData("warning", " ");
+                domain.DoCallBack(WriteLoginEntry);
+                string file = Path.Combine(root, "LogFiles", DateTime.Now.ToString("yyyyMM"), "AppLog.xml");
+                Assert.True(File.Exists(file), "no entry is written after an empty warning");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(root, true);
+            }
+        }
+
         private static void WriteLoginEntry()
         {
             string root = (string)AppDomain.CurrentDomain.GetData("root");
             LogManager.LocalApplicationDataPath = root;
+            string warning = (string)AppDomain.CurrentDomain.GetData("warning");
+            if (warning != null) LogManager.GetInstance().Warn(warning);
             LogManager.GetInstance().AppendLogEntry("Login admin", "AppLog", "Printer 1", true);
             string file = Path.Combine(root, "LogFiles", DateTime.Now.ToString("yyyyMM"), "AppLog.xml");
             PumpUntil(() => File.Exists(file) && !LogManager.IsWorking);
