@@ -72,6 +72,20 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void ADateWithALiteralSuffixIsReadBackWhole()
+        {
+            using (var ijp = new IJP("127.0.0.1", 2000, 1) { PortNumber = (ushort)printer.Port })
+            {
+                ijp.Connect();
+                IIJPMessage message = ijp.GetMessage();
+                message.AddColumn();
+                message.Items[0].Text = "{YY年MM月DD日}";
+                ijp.SetMessage(message);
+                Assert.Equal("{YY年MM月DD日}", ijp.GetMessage().Items[0].Text);
+            }
+        }
+
+        [Fact]
         public void DriverConnectsStartsStopsAndCallsMessages()
         {
             using (var ijp = new IJP("127.0.0.1", 2000, 1) { PortNumber = (ushort)printer.Port })
