@@ -52,6 +52,29 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void APackageWithPicFirmwareIsNotTakenForFsAndMrOnly()
+        {
+            string fwa = Path.ChangeExtension(_zip, ".fwa");
+            try
+            {
+                using (var zip = new ZipFile())
+                {
+                    zip.AddEntry("PIC_main.hex", new byte[] { 1 });
+                    zip.AddEntry("FS_image.bin", new byte[] { 2 });
+                    zip.AddEntry("RE_image.bin", new byte[] { 3 });
+                    zip.Save(fwa);
+                }
+                _updater.txtFirmwareFile.Text = fwa;
+                _updater.CheckAll();
+                Assert.False(_updater.FSMR_only());
+            }
+            finally
+            {
+                File.Delete(fwa);
+            }
+        }
+
+        [Fact]
         public void NgtFirmwareIsUploadedToThePrinter()
         {
             var printer = new StandInPrinter();
