@@ -1011,7 +1011,7 @@ namespace LorveNex
                             valueStrings = valueString.Split(",".ToCharArray()[0]);
                             foreach (var val in valueStrings)
                             {
-                                var hexBytes = BitConverter.GetBytes(Convert.ToDouble(val));
+                                var hexBytes = BitConverter.GetBytes(Convert.ToDouble(val, System.Globalization.CultureInfo.InvariantCulture));
                                 bytes.AddRange(hexBytes);
                             }
                             valueBytes = bytes.ToArray();
@@ -1245,7 +1245,7 @@ namespace LorveNex
                             for (var i = 0; i < valueBytes.Length / 8; i++)
                             {
                                 var val = BitConverter.ToDouble(valueBytes, i * 8);
-                                valueString = valueString + "," + val;
+                                valueString = valueString + "," + val.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             valueString = valueString.Substring(1);
                         }
