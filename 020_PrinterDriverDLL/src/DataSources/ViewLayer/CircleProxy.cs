@@ -22,7 +22,7 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
 
         /// <summary>
         /// Width and height are cut down to multiples of 8 pixels, e.g. 50 x 1.3 = 65 gives 64; a
-        /// result of 0 becomes 8 so the bitmap is never empty.
+        /// result of 0 or less becomes 8 so the bitmap is never empty.
         /// </summary>
         public override Bitmap ObjectToBitmap(float fPixelsPerDot)
         {
@@ -31,8 +31,8 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
             int iHeight = (int)(this.Height * fScaleFactor * fPixelsPerDot / 8) * 8;
             int iLineWidth = (int)(this.PenWidth * fPixelsPerDot);
 
-            if (iWidth <= 0) iWidth += 8;
-            if (iHeight <= 0) iHeight += 8;
+            if (iWidth <= 0) iWidth = 8;
+            if (iHeight <= 0) iHeight = 8;
             
             this.setConvertedImageBounds(iWidth, iHeight);
             Pen pen = new Pen(this.BorderColor, iLineWidth);
