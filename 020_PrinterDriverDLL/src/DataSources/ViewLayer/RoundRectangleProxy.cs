@@ -133,7 +133,7 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
         }
 
         /// <summary>
-        /// Both sides are rounded down to multiples of 8 pixels, with zero becoming 8, before the
+        /// Both sides are rounded down to multiples of 8 pixels, with zero or less becoming 8, before the
         /// bounds are stored for DrawRoundedRectangle.
         /// </summary>
         public override Bitmap ObjectToBitmap(float fPixelsPerDot)
@@ -142,8 +142,8 @@ namespace PrinterDriverDLL.DataSources.ViewLayer
             int iHeight = (int)(this.Height * fPixelsPerDot / 8) * 8;
             int iLineWidth = (int)(this.PenWidth * fPixelsPerDot);
 
-            if (iWidth <= 0) iWidth += 8;
-            if (iHeight <= 0) iHeight += 8;
+            if (iWidth <= 0) iWidth = 8;
+            if (iHeight <= 0) iHeight = 8;
             
             this.setConvertedImageBounds(iWidth, iHeight);
 
