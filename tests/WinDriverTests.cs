@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
@@ -70,6 +71,19 @@ namespace aControl.Tests
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(5, 5).ToArgb());
             Assert.Equal(Color.Black.ToArgb(), page.GetPixel(20, 20).ToArgb());
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(55, 45).ToArgb());
+        }
+
+        [Fact]
+        public void DriverPacksA32BitImageOneBitPerPixel()
+        {
+            var driver = new PDWinDriver();
+            var image = new Bitmap(16, 2, PixelFormat.Format32bppArgb);
+            using (var g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                g.FillRectangle(Brushes.Black, 0, 0, 8, 2);
+            }
+            Assert.Equal(new byte[] { 0xFF, 0x00, 0xFF, 0x00 }, driver.ImageToByteArray(image));
         }
     }
 }
