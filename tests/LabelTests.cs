@@ -117,6 +117,14 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void ConverterNamesTheImageObject()
+        {
+            var image = Convert().DocumentElement.SelectNodes("Object").Cast<XmlElement>().Single(o => o["Type"].InnerText == "Image");
+            Assert.Equal("Image0", image["Name"]?.InnerText);
+            Assert.NotNull(image["GUID"]);
+        }
+
+        [Fact]
         public void PreviewDrawsTheConvertedFormat()
         {
             var temp = Path.GetTempFileName();
