@@ -152,6 +152,23 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void NwDriverSetsTheValueAndStartOfAFormatCounter()
+        {
+            var driver = Connect(new NwPrinterDriver());
+            try
+            {
+                Assert.Equal(1, driver.SendDocument(WriteFile("count.imp", "<FI,COUNT,1000\rC,1,1,1,1,1,4\r>")));
+                driver.SetCounterInformation(new CounterProxyObject { Start = "5", Value = "42", Step = "1", Duration = "1", Stop = "9999" }, 0, "COUNT");
+                // The counter line reads C, index, start, value, step, duration, digits.
+                Assert.Contains("C,1,5,42,1,1,4\r", _printer.Formats.Single(f => f.Key == "COUNT").Value);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
         public void ConnectionToAClosedPortFailsWithAMessage()
         {
             var port = _printer.Port;
