@@ -229,6 +229,27 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void GlobalVariableAddedOnTheGlobalVariablesScreenReachesThePrinter()
+        {
+            var controller = new FormController(new Printer("P") { PrinterSeries = Printer.TYPE_NG_Series }) { Driver = _driver };
+            var panel = new VariablePanelGlobal(_driver, controller) { Dock = DockStyle.Fill };
+            var form = new Form { Size = new System.Drawing.Size(869, 638) };
+            form.Controls.Add(panel);
+            form.Show();
+            Application.DoEvents();
+            Func<object, string, object> member = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            // Add opens the input for the new variable's name and value on the screen; Continue writes it.
+            ((Button)member(panel, "cmdAdd")).PerformClick();
+            var input = panel.Controls.Cast<Control>().SingleOrDefault(c => c.GetType().Name == "VariablePanelGlobalInput");
+            Assert.NotNull(input);
+            ((TextBox)member(input, "txtName")).Text = "LINE";
+            ((TextBox)member(input, "txtInput")).Text = "7";
+            ((Button)member(input, "cmdContinue")).PerformClick();
+            Assert.Equal("7", _printer.GlobalVariables["LINE"]);
+            form.Dispose();
+        }
+
+        [Fact]
         public void TerminalSendsTheTypedCommandToThePrinter()
         {
             var controller = new FormController(new Printer("P") { PrinterSeries = Printer.TYPE_NG_Series }) { Driver = _driver };
