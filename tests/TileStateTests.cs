@@ -86,6 +86,18 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void MessageOfAConnectedPrinterReachesItsControllerOnce()
+        {
+            Start("", "<AutoConnect>True</AutoConnect>");
+            var tile = Tile;
+            Assert.True(WaitFor(() => Status(tile).StartsWith(NGResource.StrOK), 30), Status(tile));
+            // Each time the controller takes the driver's message it shows it in a dialog, so after the connect it takes it once.
+            var controller = tile.FormController;
+            var messages = OnUi(() => (Delegate)typeof(PrinterDriver).GetField("OnRaiseMessage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller.Driver));
+            Assert.Single(messages.GetInvocationList(), h => h.Target == controller);
+        }
+
+        [Fact]
         public void TilesShowOkAgainAfterTheProgramSettingsCloseAndTheirPrintersReconnect()
         {
             Start("", "<AutoConnect>True</AutoConnect><AlwaysConnected>True</AlwaysConnected>");
