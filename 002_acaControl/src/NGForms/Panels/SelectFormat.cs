@@ -1332,8 +1332,8 @@ namespace ac.aControl.NGForms.Panels
 
                                     // Blocks the UI thread until every connected group member has
                                     // finished its send. The result is the AND of all worker
-                                    // results.
-                                    _doneEvent.WaitOne();
+                                    // results. With no connected member the wait is skipped.
+                                    if (_iWorkers > 0) _doneEvent.WaitOne();
                                     ret = _workerResult;
                                 }
                             }
