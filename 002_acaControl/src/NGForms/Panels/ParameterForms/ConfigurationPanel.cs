@@ -502,7 +502,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
                                 colInfo.Max = 128;
                             }
 
-                            colInfo.Default = Convert.ToSByte(ct.DEFAULT_VALUE).ToString();
+                            colInfo.Default = (ct.DEFAULT_VALUE == null ? 0 : (sbyte)ct.DEFAULT_VALUE[0]).ToString();
                             // Signed types get a leading '#'. In a MaskedTextBox this position
                             // accepts a digit, a space or a sign, so negative values can be typed.
                             if (!colInfo.Mask.StartsWith("#")) colInfo.Mask = "#" + colInfo.Mask;
