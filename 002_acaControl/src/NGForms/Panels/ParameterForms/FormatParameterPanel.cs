@@ -398,7 +398,7 @@
                   info.Min = -128;
                   info.Max = 128;
                 }
-                info.Default = Convert.ToSByte(configType.DEFAULT_VALUE).ToString();
+                info.Default = (configType.DEFAULT_VALUE == null ? 0 : (sbyte)configType.DEFAULT_VALUE[0]).ToString();
                 // In a MaskedTextBox '#' is an optional digit that also accepts + or -, so the
                 // signed types need it as the first position to allow entering a minus sign.
                 if (!info.Mask.StartsWith("#", StringComparison.Ordinal))
