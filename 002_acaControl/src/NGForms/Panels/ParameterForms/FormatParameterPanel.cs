@@ -503,12 +503,6 @@
       {
         if (lvEditArray.Visible)
         {
-          ApplyEditArray();
-          cmdApply.ControlText = ac.aControl.NGResources.NGResource.StrChange;
-          UpdateFix(false);
-          cmdApply.BackImage = ac.aControl.Properties.Resources._001_06;
-          cmdApply.ButtonImage = ac.aControl.Properties.Resources._001_06;
-          HideKeyboard();
           if (txtAlphanumeric.Visible && lvEditArray.SelectedItems.Count > 0)
           {
             if (lvEditArray.SelectedItems.Count > 0)
@@ -522,6 +516,12 @@
               val += "," + item.SubItems[1].Text;
             txtAlphanumeric.Text = val.Substring(1);
           }
+          ApplyEditArray();
+          cmdApply.ControlText = ac.aControl.NGResources.NGResource.StrChange;
+          UpdateFix(false);
+          cmdApply.BackImage = ac.aControl.Properties.Resources._001_06;
+          cmdApply.ButtonImage = ac.aControl.Properties.Resources._001_06;
+          HideKeyboard();
           lvEditArray.Visible = false;
           lvEditArray.EditBox.Visible = false;
           lvEditArray.ComboBox.Visible = false;
