@@ -1423,9 +1423,10 @@
                     var message = ac.aControl.NGResources.NGResource.StrChangeValues + ": " + lvEdit.SelectedItems[0].SubItems[1].Text;
                     WarningMessage.ShowMessage(message);
                   }
-                  // A new key is queued only while settings are not pinned. A key that is already
-                  // queued is always replaced with the newer value.
-                  if (!_changedKeys.ContainsKey(v.Name))
+                  // A value that failed conversion is not queued. Otherwise a new key is queued
+                  // only while settings are not pinned, and a key that is already queued is
+                  // replaced with the newer value.
+                  else if (!_changedKeys.ContainsKey(v.Name))
                   {
                     if (!cmdFix.IsSelected)
                       _changedKeys.Add(v.Name, v);
