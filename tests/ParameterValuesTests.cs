@@ -127,5 +127,19 @@ namespace aControl.Tests
             var rows = Enumerable.Range(0, status.RowsCount).Select(r => status[r, 0]?.DisplayText + "=" + status[r, 1]?.DisplayText).ToList();
             Assert.Contains(rows, r => r.EndsWith("=53XL stand-in"));
         }
+
+        [Fact]
+        public void DateTableEditIsSentWhenTheUserMovesToAnotherDayAndThenAnotherTable()
+        {
+            var c = Window(Printer.TYPE_53_Series);
+            var panel = Open(c, new DateTablesPanel(c.Driver, c));
+            var table = (NumericUpDown)Field(panel, "nmWeek");
+            table.Value = 2;
+            // Sunday of table 2 is edited, then the user looks at Monday and goes on to table 3: table 2 is written.
+            ((TextBox)Field(panel, "txtWeekdayValue")).Text = "Sonntag";
+            ((NumericUpDown)Field(panel, "numericUpDownWeek")).Value = 2;
+            table.Value = 3;
+            Assert.Equal("Sonntag", _printer.DateTables[2][0]);
+        }
     }
 }
