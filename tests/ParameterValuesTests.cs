@@ -141,5 +141,17 @@ namespace aControl.Tests
             table.Value = 3;
             Assert.Equal("Sonntag", _printer.DateTables[2][0]);
         }
+
+        [Fact]
+        public void PrintQueueCountTypedAndConfirmedWithReturnIsPrinted()
+        {
+            _printer.Formats.Add(new System.Collections.Generic.KeyValuePair<string, string>("LABEL1", ""));
+            var c = Window(Printer.TYPE_53_Series);
+            c.Driver.PrintQueue["LABEL1"] = 1;
+            var panel = Open(c, new PrintQueuePanel(c.Driver, c));
+            ((MaskedTextBox)Field(panel, "txtPrintCounts")).Text = "3";
+            panel.GetType().GetMethod("txtPrintQueue_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, new KeyEventArgs(Keys.Return) });
+            Assert.Equal(3, _printer.PrintCount);
+        }
     }
 }
