@@ -300,6 +300,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             catch (Exception ex)
             {
                 Logger.Log(ex, "",this);
+                lvEdit.EndUpdate();
             }
 
             if (HideNumpad)
