@@ -192,6 +192,7 @@
         catch (Exception ex)
         {
           Logger.Log(ex, "", this);
+          lvEdit.EndUpdate();
         }
         // false, because UpdateFix(true) itself calls Initialize again.
         UpdateFix(false);
