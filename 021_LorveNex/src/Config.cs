@@ -941,10 +941,9 @@ namespace LorveNex
                         }
                         break;
                     case "int8":
-                        // int8 is sent as a two-byte short, so -1 becomes FF FF on a little-endian
-                        // host. Values outside -128..127 throw before the cast, and there is no
-                        // vector branch.
-                        valueBytes = BitConverter.GetBytes((short)Convert.ToSByte(valueString));
+                        // int8 is sent as one byte, so -1 becomes FF. Values outside -128..127
+                        // throw before the cast, and there is no vector branch.
+                        valueBytes = new byte[] { (byte)Convert.ToSByte(valueString) };
                         break;
                     case "int16":
                         if (colInfo.IsVector)
@@ -1188,8 +1187,7 @@ namespace LorveNex
                         break;
                     case "int8":
                         // Only the first byte is read and reinterpreted as signed, so 0xFF reads
-                        // as -1. GetBytesFromString writes int8 as a 2-byte short, so any second
-                        // byte is ignored here.
+                        // as -1. GetBytesFromString writes int8 as that one byte.
                         valueString = ((sbyte)valueBytes[0]).ToString();
                         break;
                     case "int16":
