@@ -95,39 +95,31 @@ namespace ac.Controls
 
 	    public static void SignXml(XmlDocument xmlDoc, RSA Key)
 		{
-			try
-			{
-				// Check arguments.
-				if (xmlDoc == null)
-					throw new ArgumentException("xmlDoc");
-				if (Key == null)
-					throw new ArgumentException("Key");
+			// Check arguments.
+			if (xmlDoc == null)
+				throw new ArgumentException("xmlDoc");
+			if (Key == null)
+				throw new ArgumentException("Key");
 
-                var signedXml = new SignedXml(xmlDoc);
-		        signedXml.SigningKey = Key;
+            var signedXml = new SignedXml(xmlDoc);
+	        signedXml.SigningKey = Key;
 
-                var reference = new Reference();
-                // An empty Uri with the enveloped transform signs the whole document except the
-                // signature itself.
-                reference.Uri = "";
-                var env = new XmlDsigEnvelopedSignatureTransform();
-                reference.AddTransform(env);
+            var reference = new Reference();
+            // An empty Uri with the enveloped transform signs the whole document except the
+            // signature itself.
+            reference.Uri = "";
+            var env = new XmlDsigEnvelopedSignatureTransform();
+            reference.AddTransform(env);
 
-                signedXml.AddReference(reference);
+            signedXml.AddReference(reference);
 
-                signedXml.ComputeSignature();
+            signedXml.ComputeSignature();
 
-				XmlElement xmlDigitalSignature = signedXml.GetXml();
+			XmlElement xmlDigitalSignature = signedXml.GetXml();
 
-                // The signature is placed under the root element, which is where PersistLog looks
-                // for it and removes it before the next append.
-                xmlDoc.DocumentElement.AppendChild(xmlDoc.ImportNode(xmlDigitalSignature, true));    
-            }
-			catch (Exception)
-			{
-				throw;
-			}
-            
+            // The signature is placed under the root element, which is where PersistLog looks
+            // for it and removes it before the next append.
+            xmlDoc.DocumentElement.AppendChild(xmlDoc.ImportNode(xmlDigitalSignature, true));    
 		}
 
 		public static bool VerifyXML(string sFileName)
