@@ -260,12 +260,10 @@ namespace Quavedex.APCAPI.Messages
             if (IsLastPackage)
             {
                 ms = new MemoryStream();
-                var sw = new StreamWriter(ms);
                 foreach (StreamMessage message in _streamMessages[Stream.STREAM_SEQUENCE_ID])
                 {
                     ms.Write(message.Stream.DATA, 0, message.Stream.DATA.Length);
                 }
-                sw.Flush();
                 // The entry is removed once the stream completes, so a later stream that reuses
                 // the same id starts with an empty list.
                 _streamMessages.Remove(Stream.STREAM_SEQUENCE_ID);
