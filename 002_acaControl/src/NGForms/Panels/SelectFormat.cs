@@ -1316,18 +1316,16 @@ namespace ac.aControl.NGForms.Panels
                                     _doneEvent = new AutoResetEvent(false);
                                     foreach (FormController fc in connectedMembers)
                                     {
+                                        var param = new StrucLoadFormat { Controller = fc, Sf = this, Path = path, FormatConversion = conversion };
+                                        if (File.Exists(path))
                                         {
-                                            var param = new StrucLoadFormat { Controller = fc, Sf = this, Path = path, FormatConversion = conversion };
-                                            if (File.Exists(path))
-                                            {
-                                                FileInfo fi = new FileInfo(path);
-                                                ac.Controls.LogManager.GetInstance().AppendLogEntry("Start loading: " + fi.Name + " to " + fc.Printer.PrinterName, "AppLog", "Program");
-                                            }
-
-                                            BackgroundWorker bw = new BackgroundWorker();
-                                            bw.DoWork += BackgroundWorker1DoWork;
-                                            bw.RunWorkerAsync(param);
+                                            FileInfo fi = new FileInfo(path);
+                                            ac.Controls.LogManager.GetInstance().AppendLogEntry("Start loading: " + fi.Name + " to " + fc.Printer.PrinterName, "AppLog", "Program");
                                         }
+
+                                        BackgroundWorker bw = new BackgroundWorker();
+                                        bw.DoWork += BackgroundWorker1DoWork;
+                                        bw.RunWorkerAsync(param);
                                     }
 
                                     // Blocks the UI thread until every connected group member has
