@@ -471,17 +471,17 @@ namespace ac.aControl.Classes.Services
 
 		private static string GetClientIP()
 		{
-			string str = string.Empty;
+			string clientIP = string.Empty;
 			try
 			{
-				str = ((System.ServiceModel.Channels.RemoteEndpointMessageProperty)OperationContext.Current.IncomingMessageProperties[System.ServiceModel.Channels.RemoteEndpointMessageProperty.Name]).Address;
+				clientIP = ((System.ServiceModel.Channels.RemoteEndpointMessageProperty)OperationContext.Current.IncomingMessageProperties[System.ServiceModel.Channels.RemoteEndpointMessageProperty.Name]).Address;
 			}
 			catch (Exception exception1)
 			{
 				Exception exception = exception1;
 				Logger.Log(exception, "", "Ws_garlavio_acontrol");
 			}
-			return str;
+			return clientIP;
 		}
 
 		private static string GetConnectionID(string printerType, string ip_com)
@@ -879,49 +879,49 @@ namespace ac.aControl.Classes.Services
 
 		public static string GetGuid(string connectionstring, string printerseries)
 		{
-			Guid empty = Guid.Empty;
+			Guid printerGuid = Guid.Empty;
 			foreach (FormController controllerListCal in FormControllerManager.DefInstance.ControllerListCal)
 			{
 				if (!controllerListCal.Printer.PrinterType.ToString().ToLower(CultureInfo.InvariantCulture).Contains(printerseries.ToLower(CultureInfo.InvariantCulture)) || controllerListCal.Printer.IsPrinterGroup)
 				{
 					continue;
 				}
-				string str = "";
+				string port = "";
 				if (controllerListCal.Printer.PInterface.Contains<char>(':'))
 				{
-					str = controllerListCal.Printer.PInterface.Split(new char[] { ':' })[1];
+					port = controllerListCal.Printer.PInterface.Split(new char[] { ':' })[1];
 				}
 				if (!Program.Broker)
 				{
-					if (!(controllerListCal.Printer.PInterface == connectionstring) && !(controllerListCal.Printer.PInterface == string.Concat(connectionstring, ":", str)))
+					if (!(controllerListCal.Printer.PInterface == connectionstring) && !(controllerListCal.Printer.PInterface == string.Concat(connectionstring, ":", port)))
 					{
 						continue;
 					}
-					empty = controllerListCal.Printer.ID;
+					printerGuid = controllerListCal.Printer.ID;
 					break;
 				}
 				else
 				{
 					if (controllerListCal.Printer.PInterface.Contains<char>(':'))
 					{
-						empty = controllerListCal.Printer.ID;
-						controllerListCal.Printer.PInterface = string.Concat(connectionstring, ":", str);
+						printerGuid = controllerListCal.Printer.ID;
+						controllerListCal.Printer.PInterface = string.Concat(connectionstring, ":", port);
 						if (controllerListCal.Driver == null)
 						{
 							break;
 						}
-						controllerListCal.Driver.ConnectionString = string.Concat(connectionstring, ":", str);
+						controllerListCal.Driver.ConnectionString = string.Concat(connectionstring, ":", port);
 						break;
 					}
 					if (controllerListCal.Printer.PInterface != connectionstring && !controllerListCal.Printer.PInterface.StartsWith(connectionstring + ",", StringComparison.Ordinal))
 					{
 						continue;
 					}
-					empty = controllerListCal.Printer.ID;
+					printerGuid = controllerListCal.Printer.ID;
 					break;
 				}
 			}
-			return empty.ToString().Replace("-", "").ToUpper();
+			return printerGuid.ToString().Replace("-", "").ToUpper();
 		}
 
 		public static string GetConnection(string printerType, string connectionString)
@@ -945,7 +945,7 @@ namespace ac.aControl.Classes.Services
 					{
 						continue;
 					}
-					string str = WsGarlaVioAcontrol.GetConnectionID(controller.Printer.PrinterType.ToString(), controller.Printer.PInterface);
+					string connectionId = WsGarlaVioAcontrol.GetConnectionID(controller.Printer.PrinterType.ToString(), controller.Printer.PInterface);
 					if (controller.Driver != null && !controller.Driver.IsConnected || controller.Driver == null)
 					{
 						if (controller.PrinterInfoButton == null)
@@ -956,19 +956,19 @@ namespace ac.aControl.Classes.Services
 						ApplicationForm.DefInstance.Connect(controller.PrinterInfoButton, true, true, true);
 						if (!WsGarlaVioAcontrol._lockList.Contains(guid))
 						{
-							return guid + "," + str;
+							return guid + "," + connectionId;
 						}
 						WsGarlaVioAcontrol._lockList.Remove(guid);
-						return guid + "," + str;
+						return guid + "," + connectionId;
 					}
 					else if (controller.Driver != null && controller.Driver.IsConnected)
 					{
 						if (!WsGarlaVioAcontrol._lockList.Contains(guid))
 						{
-							return guid + "," + str;
+							return guid + "," + connectionId;
 						}
 						WsGarlaVioAcontrol._lockList.Remove(guid);
-						return guid + "," + str;
+						return guid + "," + connectionId;
 					}
 				}
 				catch (Exception exception1)
@@ -1032,12 +1032,12 @@ namespace ac.aControl.Classes.Services
 		{
 			printerId = WsGarlaVioAcontrol.CheckAuth(printerId);
 			WsGarlaVioAcontrol.DisplayMessage(string.Concat(new string[] { "Lock: ", WsGarlaVioAcontrol.PrinterName(printerId), " disconnect: ", disconnect }));
-			bool flag = WsGarlaVioAcontrol.SetProperty(printerId, "IsLocked", disconnect);
+			bool locked = WsGarlaVioAcontrol.SetProperty(printerId, "IsLocked", disconnect);
 			if (disconnect.ToLower(CultureInfo.InvariantCulture) == "true")
 			{
 				WsGarlaVioAcontrol.Disconnect(printerId);
 			}
-			return flag;
+			return locked;
 		}
 
 		public static bool SetVariableValue(string printerId, string variableName, Stream variableValue)
@@ -2551,18 +2551,18 @@ namespace ac.aControl.Classes.Services
 						continue;
 					}
 					string tempFileName = Path.GetTempFileName();
-					File.WriteAllBytes(tempFileName, ((IEnumerable<byte>)bytes).ToArray<byte>());
+					File.WriteAllBytes(tempFileName, bytes);
 					try
 					{
 						MemoryStream memoryStream = new MemoryStream(File.ReadAllBytes(tempFileName));
 						Image.FromStream(memoryStream);
 						memoryStream.Close();
-						string str = Path.GetFileName(formatName.Substring(0, 14).Trim());
-						string str1 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-						Directory.CreateDirectory(str1);
-						string str2 = string.Concat(str1, Path.DirectorySeparatorChar, str);
-						File.WriteAllBytes(str2, bytes);
-						(new Thread(() => WsGarlaVioAcontrol.SendFormatThread(controllerListCal, str1, str2))
+						string fileName = Path.GetFileName(formatName.Substring(0, 14).Trim());
+						string tempDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+						Directory.CreateDirectory(tempDir);
+						string formatPath = string.Concat(tempDir, Path.DirectorySeparatorChar, fileName);
+						File.WriteAllBytes(formatPath, bytes);
+						(new Thread(() => WsGarlaVioAcontrol.SendFormatThread(controllerListCal, tempDir, formatPath))
 						{
 							Name = "SendFormat",
 							CurrentCulture = CultureInfo.CurrentCulture,
