@@ -1111,55 +1111,54 @@ namespace PrinterDriverDLL
 		/// </summary>
 		public virtual unsafe byte[] ImageToByteArray(Bitmap bmap)
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = bmap.Width * 3;
+			int offset = 0;
+			int rowIndex = 0;
+			int byteIndex = 0;
+			int rowBytes = bmap.Width * 3;
 			int height = bmap.Height;
-			byte[,] array = new byte[num4, height];
-			BitmapData bitmapData = bmap.LockBits(new Rectangle(0, 0, num4 / 3, height), ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-			byte* ptr = (byte*)bitmapData.Scan0.ToPointer();
-			while (num2 < height)
+			byte[,] redValues = new byte[rowBytes, height];
+			BitmapData bitmapData = bmap.LockBits(new Rectangle(0, 0, rowBytes / 3, height), ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			byte* scan0 = (byte*)bitmapData.Scan0.ToPointer();
+			while (rowIndex < height)
 			{
-				while (num < num4)
+				while (offset < rowBytes)
 				{
-					PrinterDriver.PixelData* ptr2 = (PrinterDriver.PixelData*)(ptr + num + num2 * bitmapData.Stride);
-					array[num, num2] = ptr2->Red;
-					num += 3;
+					PrinterDriver.PixelData* pixel = (PrinterDriver.PixelData*)(scan0 + offset + rowIndex * bitmapData.Stride);
+					redValues[offset, rowIndex] = pixel->Red;
+					offset += 3;
 				}
-				num = 0;
-				num2++;
+				offset = 0;
+				rowIndex++;
 			}
 			bmap.UnlockBits(bitmapData);
-			num4 = bmap.Width;
-			num = 0;
-			num2 = 0;
+			int width = bmap.Width;
+			offset = 0;
+			rowIndex = 0;
 			StringBuilder stringBuilder = new StringBuilder();
-			float num5 = (float)num4;
 			// The size is width/8 × height. Bits are not reset at the end of a row, so a row's
 			// leftover bits run into the next row. For example, width 10 and height 2 gives a
 			// 2-byte array, and 20 pixels fill two full bytes and leave 4 bits that are never
 			// written.
-			byte[] array2 = new byte[(int)(num5 / 8f * (float)height)];
+			byte[] packed = new byte[(int)(width / 8f * height)];
 			try
 			{
-				while (num2 < height)
+				while (rowIndex < height)
 				{
-					while (num < num4 * 3)
+					while (offset < width * 3)
 					{
-						stringBuilder.Append((array[num, num2] == 255) ? "0" : "1");
+						stringBuilder.Append((redValues[offset, rowIndex] == 255) ? "0" : "1");
 						if (stringBuilder.Length == 8)
 						{
 							// Conversion errors are caught and make the method return null rather
 							// than a partial array.
-							array2[num3] += Convert.ToByte(stringBuilder.ToString(), 2);
+							packed[byteIndex] += Convert.ToByte(stringBuilder.ToString(), 2);
 							stringBuilder.Remove(0, stringBuilder.Length);
-							num3++;
+							byteIndex++;
 						}
-						num += 3;
+						offset += 3;
 					}
-					num = 0;
-					num2++;
+					offset = 0;
+					rowIndex++;
 				}
 			}
 			catch (Exception ex)
@@ -1167,7 +1166,7 @@ namespace PrinterDriverDLL
 				Logger.Log(ex, "", this);
 				return null;
 			}
-			return array2;
+			return packed;
 		}
 
 		public override string ToString()
@@ -1190,34 +1189,33 @@ namespace PrinterDriverDLL
 		/// </summary>
 		public List<InstalledFontObj> RequestFontList()
 		{
-			List<string> list = new List<string>();
+			List<string> fields = new List<string>();
 			string sequence = this.CreateSequence("UDTÿ");
-			string text = this.SendSequence(sequence, -2);
-			list.AddRange(text.Split("ÿ".ToCharArray()));
-			List<InstalledFontObj> list2 = new List<InstalledFontObj>();
-			list2.Clear();
-			for (int i = 0; i + 1 < list.Count; i += 2)
+			string reply = this.SendSequence(sequence, -2);
+			fields.AddRange(reply.Split("ÿ".ToCharArray()));
+			List<InstalledFontObj> fonts = new List<InstalledFontObj>();
+			for (int i = 0; i + 1 < fields.Count; i += 2)
 			{
-				string text2 = list[i];
-				string text3 = list[i + 1];
-				if (text2.Length > 0)
+				string nrField = fields[i];
+				string fontName = fields[i + 1];
+				if (nrField.Length > 0)
 				{
-					byte[] bytes = Encoding.ASCII.GetBytes(text2.Substring(0, 1));
-					int num = (int)(bytes[0] - 48);
-					if (num >= 0)
+					byte[] bytes = Encoding.ASCII.GetBytes(nrField.Substring(0, 1));
+					int nr = bytes[0] - 48;
+					if (nr >= 0)
 					{
 						InstalledFontObj installedFontObj = new InstalledFontObj();
-						installedFontObj.Nr = num.ToString(CultureInfo.InvariantCulture);
-						if (text3 != "ocr-b_3" && text3 != "gill" && text3 != "helvet_2" && text3 != "gothic_2" && text3 != "aribd_2" && text3 != "arial_2" && text3 != "ocr-a_2")
+						installedFontObj.Nr = nr.ToString(CultureInfo.InvariantCulture);
+						if (fontName != "ocr-b_3" && fontName != "gill" && fontName != "helvet_2" && fontName != "gothic_2" && fontName != "aribd_2" && fontName != "arial_2" && fontName != "ocr-a_2")
 						{
-							installedFontObj.Fontname = this.GetFontNameByWindowsName(text3);
+							installedFontObj.Fontname = this.GetFontNameByWindowsName(fontName);
 							installedFontObj.Fontfile = installedFontObj.Fontname;
-							list2.Add(installedFontObj);
+							fonts.Add(installedFontObj);
 						}
 					}
 				}
 			}
-			return list2;
+			return fonts;
 		}
 
 		public virtual string ConvertFontName(string sFontName)
