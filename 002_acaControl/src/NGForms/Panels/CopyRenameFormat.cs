@@ -1788,7 +1788,7 @@ namespace ac.aControl.NGForms.Panels
 			// collected above first.
 			LoadFormatsFromPrinter();
 			bool fSuccessfully = false;
-			int dummy = 0;
+			int freeSlotIndex = 0;
 			if (!defaultMemoryMode && configuredFormatsSources.Count > 1)
 			{
 				InfoMessage.ShowMessage(NGResource.MsgOnlyOneFormat);
@@ -1812,7 +1812,7 @@ namespace ac.aControl.NGForms.Panels
 			ArrayList FreeSlotList = GetEmptySlotNumbers();
 			foreach (LocalPrintFormat aSelectedItem in configuredFormatsSources)
 			{
-				nSlot = dummy < FreeSlotList.Count ? (int)FreeSlotList[dummy] : 0;
+				nSlot = freeSlotIndex < FreeSlotList.Count ? (int)FreeSlotList[freeSlotIndex] : 0;
 				if (FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_53_Series &&
 					FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_APC_Series &&
 					FormController.Printer.PrinterSeries != Classes.PrinterObject.Printer.TYPE_LORVENEX_Series)
@@ -1893,7 +1893,7 @@ namespace ac.aControl.NGForms.Panels
 				{
 					break;
 				}
-				dummy += 1;
+				freeSlotIndex += 1;
 			}
 
 			SetEditMode();
