@@ -319,8 +319,7 @@ namespace ac.aControl.NGForms.Panels
 				{
 					// The current mode is saved so it can be restored after the slots and fonts
 					// have been read in Ready mode.
-					var printMode = PrinterDriver.PrintMode;
-					printModeToRestore = printMode;
+					printModeToRestore = PrinterDriver.PrintMode;
 					restorePrintMode = true;
 					FormController.ApplyMode(PrinterDriver.PrinterMode.Ready, true, true);
 					var formats = PrinterDriver.Formats;
@@ -427,7 +426,7 @@ namespace ac.aControl.NGForms.Panels
 					_waitDialog.Refresh();
 
 
-					FormController.ApplyMode(printMode, true, true);
+					FormController.ApplyMode(printModeToRestore, true, true);
 					restorePrintMode = false;
 				}
 				else
@@ -787,7 +786,7 @@ namespace ac.aControl.NGForms.Panels
 						var listToZip = new List<string>();
 						listToZip.Add(tempFileDir + Program.PathSep + @"PasswordInfo.txt");
 						listToZip.Add(tempFileDir + Program.PathSep + @"NGBackup.xml");
-						var bResult = ZipHelper.ZipFiles(tempFileDir + Program.PathSep + @"NGInfo.zip", listToZip, CompressionOption.Normal);
+						ZipHelper.ZipFiles(tempFileDir + Program.PathSep + @"NGInfo.zip", listToZip, CompressionOption.Normal);
 
 						PrinterDriver.Upload("NGInfo.zip", tempFileDir + Program.PathSep + @"NGInfo.zip");
 
