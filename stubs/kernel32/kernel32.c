@@ -1,5 +1,5 @@
 /*
- * Stand-in for the kernel32 functions that 013 SharedMemoryLogger calls (Windows only):
+ * Stand-in for the kernel32 functions that SharedMemoryLogger calls (Windows only):
  * CreateFileMapping, MapViewOfFile, UnmapViewOfFile and CloseHandle. A named mapping is a POSIX
  * shared-memory object (shm_open + mmap), so processes that use the same name share it as they
  * would on Windows. SharedMemoryLogger.dll.config maps "kernel32.dll" to this library for Mono.
