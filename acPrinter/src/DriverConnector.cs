@@ -897,7 +897,7 @@ namespace acPrinter
             // between two calls can change the key.
             foreach(aControl.NGForms.FormController fc in  aControl.NGForms.FormControllerManager.DefInstance.ControllerList)
             {
-                if(fc.Printer.IsPrinterGroup==false && MatchesAddress(fc.Printer.PInterface, connectionstring))
+                if(fc.Printer.IsPrinterGroup==false && fc.Printer.HasAddress(connectionstring))
                 {
                     g=fc.Printer.ID;
                     break;
@@ -908,13 +908,6 @@ namespace acPrinter
             // "1b4e28ba-2fa1-11d2-883f-0016d3cca427" becomes "1B4E28BA2FA111D2883F0016D3CCA427".
             // The service calls below pass this text as the printer key.
             return g.ToString().Replace("-","").ToUpper();
-        }
-        private static bool MatchesAddress(string pinterface, string address)
-        {
-            if(!pinterface.StartsWith(address, StringComparison.Ordinal)) return false;
-            if(pinterface.Length==address.Length) return true;
-            char next=pinterface[address.Length];
-            return !char.IsLetterOrDigit(next) && next!='.' && next!='-' && next!='_';
         }
        /// <summary>
        /// The check uses List.Contains, which is case-sensitive. "AktFormat" reports ReadWrite,

@@ -347,6 +347,18 @@ namespace ac.aControl.Classes.PrinterObject
                 catch (Exception) { }
         }
 
+        /// <summary>
+        /// True when the interface is that address, alone or followed by its port or settings
+        /// (":", ","), so "192.168.1.2" does not match the interface "192.168.1.20:9100".
+        /// </summary>
+        public bool HasAddress(string address)
+        {
+            if (!PInterface.StartsWith(address, StringComparison.Ordinal)) return false;
+            if (PInterface.Length == address.Length) return true;
+            char next = PInterface[address.Length];
+            return !char.IsLetterOrDigit(next) && next != '.' && next != '-' && next != '_';
+        }
+
         public string InterfaceText(string sInterface)
         {
             if (sInterface.StartsWith("COM"))

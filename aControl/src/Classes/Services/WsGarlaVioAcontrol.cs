@@ -913,7 +913,7 @@ namespace ac.aControl.Classes.Services
 						controllerListCal.Driver.ConnectionString = string.Concat(connectionstring, ":", port);
 						break;
 					}
-					if (controllerListCal.Printer.PInterface != connectionstring && !controllerListCal.Printer.PInterface.StartsWith(connectionstring + ",", StringComparison.Ordinal))
+					if (!controllerListCal.Printer.HasAddress(connectionstring))
 					{
 						continue;
 					}
@@ -2337,7 +2337,7 @@ namespace ac.aControl.Classes.Services
 			{
 				foreach (FormController controllerListCal in FormControllerManager.DefInstance.ControllerListCal)
 				{
-					if (controllerListCal.Printer.IsPrinterGroup || !(controllerListCal.Printer.PInterface + ":").StartsWith(driver.IP + ":", StringComparison.Ordinal))
+					if (controllerListCal.Printer.IsPrinterGroup || !controllerListCal.Printer.HasAddress(driver.IP))
 					{
 						continue;
 					}

@@ -1596,7 +1596,7 @@ private static string GetGuid(PrinterDriver driver) {
 	Guid Result = driver.Guid;
 	if (Result == Guid.Empty) {
 		foreach (var driverListItem in FormControllerManager.DefInstance.ControllerListCal) {
-			if (!driverListItem.Printer.IsPrinterGroup && (driverListItem.Printer.PInterface + ":").StartsWith(driver.IP + ":", StringComparison.Ordinal)) {
+			if (!driverListItem.Printer.IsPrinterGroup && driverListItem.Printer.HasAddress(driver.IP)) {
 				Result = driverListItem.Printer.ID;
 				break;
 			}

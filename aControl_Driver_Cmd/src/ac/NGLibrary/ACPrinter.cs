@@ -1036,7 +1036,7 @@ namespace ac.NGLibrary
                             if (c.Driver != null) c.Driver.ConnectionString = connectionstring + ":" +
                                                                               c.Driver.ConnectionString.Split(':')[1];
                         }
-                        else if (MatchesAddress(c.Printer.PInterface, connectionstring))
+                        else if (c.Printer.HasAddress(connectionstring))
                         {
                             id = c.Printer.ID;
                         }
@@ -1046,7 +1046,7 @@ namespace ac.NGLibrary
                 }
                 else
                 {
-                    if (!c.Printer.IsPrinterGroup && MatchesAddress(c.Printer.PInterface, connectionstring))
+                    if (!c.Printer.IsPrinterGroup && c.Printer.HasAddress(connectionstring))
                     {
                         id = c.Printer.ID;
                         break;
@@ -1058,14 +1058,6 @@ namespace ac.NGLibrary
             // controller matches, Guid.Empty yields a string of 32 zero digits, which is then sent
             // on to the control service like any other id.
             return id.ToString().Replace("-", "").ToUpper();
-        }
-
-        private static bool MatchesAddress(string pinterface, string address)
-        {
-            if (!pinterface.StartsWith(address, StringComparison.Ordinal)) return false;
-            if (pinterface.Length == address.Length) return true;
-            char next = pinterface[address.Length];
-            return !char.IsLetterOrDigit(next) && next != '.' && next != '-' && next != '_';
         }
 
         public enum PropertyAttribute
