@@ -89,6 +89,15 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void SerialsetSendsTheValuesAndNotThePropertyList()
+        {
+            // Like -variable*, it goes through the web-service layer and prints that layer's verdict.
+            string output = Run("-serialset=Lot;A1;A2").Trim();
+            Assert.DoesNotContain("PrintDelay", output);
+            Assert.EndsWith("False", output);
+        }
+
+        [Fact]
         public void AnUnknownPrinterAddressHasNoDriver()
         {
             Assert.Equal("no driver", Run("-ip=127.0.0.2").Trim());

@@ -678,8 +678,14 @@ namespace aControl_Driver_Cmd
                                 if (string.IsNullOrEmpty(fullresponse))
                                     driver.OnCharacterRecieved -= DriverOnCharacterRecieved;
                                 ACPrinter acp = new ACPrinter(driver);
-                                foreach (string r in acp.GetPropertyNames())
-                                    Console.WriteLine(r);
+                                // Format is "name;value;...": each value is sent paired with the
+                                // name, under the same escape rules as -variableset.
+                                serialset = encode(serialset, ";");
+                                string[] ss = serialset.Split(";".ToCharArray()[0]);
+                                var variables = new List<KeyValuePair<string, string>>();
+                                for (int i = 1; i < ss.Length; i++)
+                                    variables.Add(new KeyValuePair<string, string>(decode(ss[0], ";"), decode(ss[i], ";")));
+                                Console.WriteLine(acp.serialset(variables));
                                 bcommandfound = true;
                             }
 
