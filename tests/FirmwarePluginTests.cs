@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading;
+using ac.aControl.Plugins.FirmwareUpdate.Classes;
+using ac.aControl.Plugins.FirmwareUpdate.Properties;
 using ac.aControl.Plugins.FirmwareUpdate.UI;
 using Ionic.Zip;
 using Quavedex.APCAPI;
@@ -113,6 +115,25 @@ namespace aControl.Tests
             Assert.Equal("10.1.2.3", _updater.txtIP.Text);
             Assert.Equal("255.255.255.0", _updater.txtSubnetMask.Text);
             Assert.False(_updater.ckDHCP.Checked);
+        }
+
+        [Fact]
+        public void APlugInSwitchedOffInItsSettingsAddsNoTab()
+        {
+            ac.aControl.Program.Mdi = null;
+            var host = new ac.aControl.ApplicationForm(true) { MdiParent = ac.aControl.frmMDI.DefInstance() };
+            Settings.Default.PluginActive = false;
+            try
+            {
+                new PlugIn().Host = host;
+                Assert.False(host.tabControlMain.TabPages.ContainsKey("tab" + PlugIn.PluginName));
+            }
+            finally
+            {
+                Settings.Default.PluginActive = true;
+                ac.aControl.Program.Mdi.Dispose();
+                ac.aControl.Program.Mdi = null;
+            }
         }
     }
 }

@@ -72,10 +72,10 @@ namespace ac.aControl.Plugins.FirmwareUpdate.Classes
                         MainControl = MainControl.DefInstance("", this);
                     }
 
-                    // Runs whatever the condition above gives, so MainControl is always created
-                    // and shown, even when PluginActive is false.
+                    // MainControl is created even when PluginActive is false, as the recovery
+                    // update uses it; only its tab waits for PluginActive.
                     MainControl = MainControl.DefInstance("", this);
-                    Show();
+                    if (Settings.Default.PluginActive) Show();
                 }
                 catch (Exception ex)
                 {
