@@ -7,6 +7,7 @@ using ac.NGLibrary;
 using ac.NGLibrary.LorveNexModels;
 using Labelparser;
 using Labelparser.DefinitionElement;
+using Labelparser.MessageSymbols;
 using Labelparser.PrintableElements;
 using LorveNex;
 using LorveNex.Label.Date;
@@ -69,6 +70,13 @@ namespace aControl.Tests
             label.Load(label.Rebuild());
             Assert.Equal("Milk", ((DefinitionAlphaNumeric)label.GetDefinitionElements()[0]).VariableContent);
             Assert.Equal(4, label.GetPrintableElements().Count);
+        }
+
+        [Fact]
+        public void FreeVariableInATextIsAVXSymbol()
+        {
+            var label = new Label(System.Text.Encoding.ASCII.GetBytes("<LI,Free,Free;7,60,53,0,0,2.5,1.5,0;\rSB8,1,Enter code,A1\rPT,50,300,0,30,100,1,0,Code [|x,1|]>"));
+            Assert.Equal(MessageSymbol.VX, ((PrintableText)label.GetPrintableElements().Single()).MessageSymbols.Single().Symbol);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace Labelparser.MessageSymbols
         public Variable_VX_Free(DefinitionFreeVariable definitionElementReference)
         {
             DefinitionElementReference = definitionElementReference;
-            Symbol = MessageSymbol.VF;
+            Symbol = MessageSymbol.VX;
         }
     }
 }
