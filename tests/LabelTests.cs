@@ -170,6 +170,12 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void DateEncoderPutsFreeTextOnceBetweenFields()
+        {
+            Assert.Equal(DateTime.Now.ToString("yyyy - MMdd"), DateEncoder.GetDateValueXLU("[A:4],[ - ],[M:2],[D:2]", new DateTimeSource(), "XLU", ""));
+        }
+
+        [Fact]
         public void LorveNexDriverListsSelectsAndDrawsALabel()
         {
             using (var printer = new StandInPrinter())

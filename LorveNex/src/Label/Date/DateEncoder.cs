@@ -538,14 +538,14 @@ namespace LorveNex.Label.Date
 				foreach (string part in parts)
 				{
 					// Pending free text is inserted only after at least one field exists and
-					// before a non-empty part. Because the text is never cleared, the same
-					// separator is inserted again before each later part; GetDateValueXLU
-					// collapses these repeats.
+					// before a non-empty part, then cleared, so it stands once, before the part
+					// that follows it.
 					if (text != "" && part != "" && arrayList.Count > 0)
 					{
 						DateFieldProxy dateFieldProxy = new DateFieldProxy(0, text, true, true, 0);
 						dateFieldProxy.Value = text;
 						arrayList.Add(dateFieldProxy);
+						text = "";
 					}
 					string token = part.Replace("]", "").Replace(",[", "");
 					switch (token)
