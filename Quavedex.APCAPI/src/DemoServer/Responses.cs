@@ -539,7 +539,7 @@ namespace Quavedex.APCAPI.DemoServer
                     byte[] fileContents = {};
 
                     var nullCounter = 0;
-                    for (byte i = 0; i < uploadBytes.Length; i++)
+                    for (int i = 0; i < uploadBytes.Length; i++)
                     {
                         if (uploadBytes[i] == 0x00)
                         {
