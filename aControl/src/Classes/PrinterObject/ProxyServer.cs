@@ -33,19 +33,22 @@ namespace ac.aControl.Classes.PrinterObject
 
         public static String IsRemoteConnected(String threadName = "")
         {
-            foreach (var item in ConnectionThreads)
+            lock (ConnectionThreads)
             {
-                if (item.Key.Name != null && !item.Key.Name.StartsWith("#", StringComparison.Ordinal) || threadName != "" && item.Key.Name != "#" + threadName)
-                    continue;
-                var client = (TcpRedirect.Client)item.Value;
+                foreach (var item in ConnectionThreads)
+                {
+                    if (item.Key.Name != null && !item.Key.Name.StartsWith("#", StringComparison.Ordinal) || threadName != "" && item.Key.Name != "#" + threadName)
+                        continue;
+                    var client = (TcpRedirect.Client)item.Value;
 
-                if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
-                    if (client.Socket != null)
-                        if (client.Socket.Client.RemoteEndPoint != null)
-                        {
-                            var remote = client.Socket.Client.RemoteEndPoint.ToString();
-                            return remote.Split(':')[0];
-                        }
+                    if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
+                        if (client.Socket != null)
+                            if (client.Socket.Client.RemoteEndPoint != null)
+                            {
+                                var remote = client.Socket.Client.RemoteEndPoint.ToString();
+                                return remote.Split(':')[0];
+                            }
+                }
             }
             return "";
         }
@@ -59,36 +62,39 @@ namespace ac.aControl.Classes.PrinterObject
         {
             Busy = true;
             List<Thread> removeThreads = new List<Thread>();
-            foreach (var item in ConnectionThreads)
+            lock (ConnectionThreads)
             {
-                var client = (TcpRedirect.Client)item.Value;
-                if (threadName == "")
+                foreach (var item in ConnectionThreads)
                 {
-                    client.ShutDown();
-                    item.Key.Abort();
-                    removeThreads.Add(item.Key);
-                }
-                else
-                {
-                    // A connection that ShutDown has ended (gone from Clients) has no remote end to read under Mono.
-                    if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
-                        if (client.Socket != null)
-                            if (client.Socket.Client.RemoteEndPoint != null)
-                            {
-                                var remote = client.Socket.Client.RemoteEndPoint.ToString();
-                                if (remote == threadName)
+                    var client = (TcpRedirect.Client)item.Value;
+                    if (threadName == "")
+                    {
+                        client.ShutDown();
+                        item.Key.Abort();
+                        removeThreads.Add(item.Key);
+                    }
+                    else
+                    {
+                        // A connection that ShutDown has ended (gone from Clients) has no remote end to read under Mono.
+                        if (client.Socket.Client != null && TcpRedirect.Clients.ContainsKey(client))
+                            if (client.Socket != null)
+                                if (client.Socket.Client.RemoteEndPoint != null)
                                 {
-                                    client.ShutDown();
-                                    item.Key.Abort();
-                                    removeThreads.Add(item.Key);
+                                    var remote = client.Socket.Client.RemoteEndPoint.ToString();
+                                    if (remote == threadName)
+                                    {
+                                        client.ShutDown();
+                                        item.Key.Abort();
+                                        removeThreads.Add(item.Key);
+                                    }
                                 }
-                            }
+                    }
+                    if (!client.Socket.Connected && !removeThreads.Contains(item.Key))
+                        removeThreads.Add(item.Key);
                 }
-                if (!client.Socket.Connected && !removeThreads.Contains(item.Key))
-                    removeThreads.Add(item.Key);
+                foreach (Thread remov in removeThreads)
+                    ConnectionThreads.Remove(remov);
             }
-            foreach (Thread remov in removeThreads)
-                ConnectionThreads.Remove(remov);
             Busy = false;
         }
 
@@ -318,8 +324,11 @@ namespace ac.aControl.Classes.PrinterObject
                         LogManager.GetInstance().AppendLogEntry(
                             "Proxy connection estabilished by IP: " + cts, "AppLog", "Program", true);
 
-                        Clients.Add(stcKlient, stcServer);
-                        Clients.Add(stcServer, stcKlient);
+                        lock (Clients)
+                        {
+                            Clients.Add(stcKlient, stcServer);
+                            Clients.Add(stcServer, stcKlient);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -352,7 +361,10 @@ namespace ac.aControl.Classes.PrinterObject
                 {
                     Name = name
                 };
-                ProxyServer.ConnectionThreads.Add(_thread, this);
+                lock (ProxyServer.ConnectionThreads)
+                {
+                    ProxyServer.ConnectionThreads.Add(_thread, this);
+                }
                 _thread.Start();
             }
 
