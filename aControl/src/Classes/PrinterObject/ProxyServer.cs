@@ -395,7 +395,7 @@ namespace ac.aControl.Classes.PrinterObject
                             {
                                 hasData = true;
                                 var buffer = new byte[Socket.Available];
-                                var length = ListenNetworkStream.Read(buffer, 0, Socket.Available);
+                                var length = ListenNetworkStream.Read(buffer, 0, buffer.Length);
                                 SendingNetworkStream.Write(buffer, 0, length);
                                 SendingNetworkStream.Flush();
                             }
