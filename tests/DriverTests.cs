@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using ac.NGLibrary;
+using ac.NGLibrary.APModels;
 using ac.NGLibrary.Components;
 using ac.NGLibrary.NGModels;
 using ac.NGLibrary.NWModels;
 using PrinterStandIn;
+using Quavedex.APCAPI.DemoServer;
 using Xunit;
 
 namespace aControl.Tests
@@ -109,6 +111,30 @@ namespace aControl.Tests
             finally
             {
                 driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
+        public void XmlJobFileWithABase64FormatIsAppliedOnAnApcPrinter()
+        {
+            var server = new PacketServer("127.0.0.1", 0);
+            server.StartListening();
+            var driver = new APCPrinterDriver();
+            try
+            {
+                Assert.True(driver.CreateConnection("Netzwerk", "127.0.0.1:" + server.Port));
+                // A job for every printer: a label the printer does not hold yet, given as base64.
+                var job = WriteFile("apc.xml",
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                    "<CMD action=\"LoadFormat\" name=\"new.mli\"><Format><Content base64=\"" +
+                    Convert.ToBase64String(Encoding.ASCII.GetBytes("label")) + "\"/></Format></CMD></Printer></aControl>");
+                using (var parser = new XMLParser(job, driver))
+                    Assert.True(parser.Apply(driver));
+            }
+            finally
+            {
+                driver.DestroyConnection();
+                server.Close();
             }
         }
 

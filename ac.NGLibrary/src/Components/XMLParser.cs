@@ -1124,8 +1124,7 @@ namespace ac.NGLibrary.Components
                         _printerDriver.PrintMode = PrinterDriver.PrinterMode.ReadyToPrint;
                     }
                 }
-
-                if (_printerDriver.GetType() == typeof(LorveNexPrinterDriver))
+                else if (_printerDriver.GetType() == typeof(LorveNexPrinterDriver))
                 {
                     if (!IsConfigured)
                     {
