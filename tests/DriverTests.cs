@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -107,6 +108,29 @@ namespace aControl.Tests
 
                 Assert.Equal("LABEL2", _printer.LoadedFormat);
                 Assert.Equal("X9", _printer.FormatVariables["LABEL2"]["Lot"]);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
+        public void XmlJobFilesForTwoFormatsOfA53PrinterAreBothApplied()
+        {
+            var driver = Connect(new NwPrinterDriver());
+            try
+            {
+                foreach (var name in new[] { "P53A", "P53B" })
+                {
+                    _printer.Formats.Add(new KeyValuePair<string, string>(name, "1000\rA,1,NAME,Hello\r"));
+                    var job = WriteFile(name + ".xml",
+                        "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                        "<CMD action=\"LoadFormat\" name=\"" + name + "\"/></Printer></aControl>");
+                    using (var parser = new XMLParser(job, driver))
+                        Assert.True(parser.Apply(driver));
+                    Assert.Equal(name, _printer.LoadedFormat);
+                }
             }
             finally
             {

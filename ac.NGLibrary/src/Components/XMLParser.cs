@@ -184,6 +184,7 @@ namespace ac.NGLibrary.Components
                             if ((labelNameRemember[0] != null) && (labelNameRemember[1] != null) &&
                                 !(labelNameRemember[0] == labelNameRemember[1]))
                             {
+                                Array.Clear(labelNameRemember, 0, labelNameRemember.Length);
                                 _mutex.ReleaseMutex();
                                 return false;
                             }
@@ -202,6 +203,7 @@ namespace ac.NGLibrary.Components
             {
                 Logger.Log(ex, "", this);
             }
+            Array.Clear(labelNameRemember, 0, labelNameRemember.Length);
             return IsConfigured ? invalidLabels == 0 : false;
         }
 
