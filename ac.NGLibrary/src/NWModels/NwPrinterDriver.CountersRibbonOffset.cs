@@ -365,8 +365,9 @@ namespace ac.NGLibrary.NWModels
                     {
                         var counterObject2 = new CounterProxyObject();
                         // The CO reply gives start in field 2, step in field 3 and duration in
-                        // field 4.
-                        var bla = SendSequence(CreateSequence("CO," + counterNumber), false, true).Replace(Startseq, "").Replace(Endseq, "").Split(new[] {','});
+                        // field 4, and the value in the seven characters from position 28.
+                        strValue = SendSequence(CreateSequence("CO," + counterNumber), false, true);
+                        var bla = strValue.Replace(Startseq, "").Replace(Endseq, "").Split(new[] {','});
                         if (bla.Length > 0)
                         {
 
