@@ -99,6 +99,28 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void DiagnoseScreenStartsAtTheInitialPositionAndEndsTheDiagnosticsOnLeaving()
+        {
+            var driver = new NGPrinterDriver();
+            try
+            {
+                // Service's Diagnose button opens the screen; Back leaves it.
+                var controller = Controller(driver, Printer.TYPE_NG_Series);
+                var screen = new DiagnosePanel(driver, controller);
+                controller.SetFormScreen(screen, false);
+                Application.DoEvents();
+                Assert.Equal("MechanismInitialPosition", _printer.Settings["Diagnostics"]);
+                controller.MoveBack(screen);
+                Application.DoEvents();
+                Assert.Equal("Diagnose_end", _printer.Settings["Diagnostics"]);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
         public void ConfigurationScreenListsThePrintersKeysAndChangesOne()
         {
             // The MLi printer (the project's simulator) serves configuration keys; Hardware's Configuration button opens them all.

@@ -74,7 +74,7 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
         /// <summary>
         /// Brackets the reading between MechanismInitialPosition and Diagnose_end, the same pair
-        /// the Leave and Enter handlers send, so the head ends in the state Enter leaves it in. A
+        /// the Enter and Leave handlers send, so the head ends in the state Leave leaves it in. A
         /// null retVal concatenates as empty, showing just "V".
         /// </summary>
         private void cmdHeadVoltage_Click(object sender, EventArgs e)
@@ -137,20 +137,20 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         }
 
         /// <summary>
-        /// Sends the same command the voltage test ends with, so the panel starts from that state
-        /// whatever an earlier visit left.
+        /// Sends the same command the voltage test sends before it reads, so the panel starts from
+        /// the mechanism's initial position whatever an earlier visit left.
         /// </summary>
         private void DiagnosePanel_Enter(object sender, EventArgs e)
         {
-            PrinterDriver.Diagnostics(PrinterDriver.enumDiagnostics.Diagnose_end);
+            PrinterDriver.Diagnostics(PrinterDriver.enumDiagnostics.MechanismInitialPosition);
         }
 
         /// <summary>
-        /// Sends the same command the voltage test sends before it reads.
+        /// Sends the same command the voltage test ends with, ending the diagnostics.
         /// </summary>
         private void DiagnosePanel_Leave(object sender, EventArgs e)
         {
-            PrinterDriver.Diagnostics(PrinterDriver.enumDiagnostics.MechanismInitialPosition);
+            PrinterDriver.Diagnostics(PrinterDriver.enumDiagnostics.Diagnose_end);
         }
 
         #endregion EVENTS
