@@ -133,6 +133,18 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void DeleteWithTheUsbSourceChosenLeavesThePrintersFormats()
+        {
+            // Format > Delete opens on the printer's list; the USB source is chosen, then Delete on the first row.
+            var delete = (SubPanel)Activator.CreateInstance(typeof(SubPanel).Assembly.GetType("ac.aControl.NGForms.Panels.DeleteFormat"), _driver, _controller);
+            AnsweringYes(() => _controller.SetFormScreen(delete, false));
+            Click(delete, "cmdFormatsUSB_Click");
+            Field<ListBox>(delete, "lstFormats").SelectedIndex = 0;
+            AnsweringYes(() => Click(delete, "cmdDeleteFormat_Click"));
+            Assert.Equal(new[] { "NGVERB" }, _printer.Formats.Select(f => f.Key));
+        }
+
+        [Fact]
         public void FormatDefaultsApplyKeepsThePrintersSettingsWithTheFormat()
         {
             _printer.Settings["Density"] = "7";

@@ -722,7 +722,7 @@ namespace ac.aControl.NGForms.Panels
             {
                 _actualize = true;
 
-                // USB only selects its button, without loading a list or changing deleteTarget. An
+                // USB only selects its button and sets deleteTarget, without loading a list. An
                 // unknown value, or a hidden cloud or USB button, selects nothing here, and the
                 // load handler then falls back to the printer.
                 if (Properties.Settings.Default.LastFormatSelectionScreen == 0)
@@ -736,6 +736,7 @@ namespace ac.aControl.NGForms.Panels
                 else if (Properties.Settings.Default.LastFormatSelectionScreen == 3 && cmdFormatsUSB.Visible)
                 {
                     DoSelect(cmdFormatsUSB);
+                    deleteTarget = DeleteTarget.USB;
                 }
                 else if (Properties.Settings.Default.LastFormatSelectionScreen == 1)
                 {
@@ -758,7 +759,10 @@ namespace ac.aControl.NGForms.Panels
                 cmdFormatsUSB.IsSelected = false;
             }
             else
+            {
                 DoSelect(cmdFormatsUSB);
+                deleteTarget = DeleteTarget.USB;
+            }
         }
 
         /*-----------------------------------------------------------*/
