@@ -145,6 +145,26 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void DeleteAllWithTheHardDiskChosenAndItsFolderMissingLeavesThePrintersFormats()
+        {
+            var path = ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath;
+            ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath = Path.Combine(Path.GetTempPath(), "NgFormatsTests" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                // Format > Delete opens on the printer's list; the hard disk is chosen (its folder is missing), then Delete All.
+                var delete = (SubPanel)Activator.CreateInstance(typeof(SubPanel).Assembly.GetType("ac.aControl.NGForms.Panels.DeleteFormat"), _driver, _controller);
+                AnsweringYes(() => _controller.SetFormScreen(delete, false));
+                AnsweringYes(() => Click(delete, "cmdFormatsHarddisk_Click"));
+                AnsweringYes(() => Click(delete, "cmdDeleteAll_Click"));
+                Assert.Equal(new[] { "NGVERB" }, _printer.Formats.Select(f => f.Key));
+            }
+            finally
+            {
+                ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath = path;
+            }
+        }
+
+        [Fact]
         public void FormatDefaultsApplyKeepsThePrintersSettingsWithTheFormat()
         {
             _printer.Settings["Density"] = "7";

@@ -234,13 +234,15 @@ namespace ac.aControl.NGForms.Panels
 
         private void SetHddFormats()
         {
-            // The button is selected before the path check. If the check fails, the button shows
-            // HDD while deleteTarget and the list stay unchanged.
+            // The button is selected before the path check. If the check fails, deleteTarget
+            // follows the button and the list is emptied, so no other source's items stay to delete.
             DoSelect(cmdFormatsHarddisk);
 
             if (!Directory.Exists(AppConfig.GetInstance.FormatPath) || AppConfig.GetInstance.FormatPath.Length == 0)
             {
                 ErrorMessage.ShowMessage(NGResource.StrMsgFormatPath);
+                deleteTarget = DeleteTarget.Harddrive;
+                lstFormats.Items.Clear();
             }
             else
             {
