@@ -165,6 +165,42 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void RsFieldFileGoesOnPastAnEmptyLine()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "NgFormatsTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "rs.txt"), "\r\nB\r\n");
+            var path = ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath;
+            ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath = dir;
+            var touch = Program.Touch;
+            Program.Touch = true;
+            var back = new Timer { Interval = 1000 };
+            try
+            {
+                // Print loaded > RS field: Open lists the format folder's text files; Continue takes the chosen one and
+                // Continue again offers its lines to the printer in turn while the screen is up. Back after a second ends
+                // a send that no longer goes on.
+                var rs = (SubPanel)Activator.CreateInstance(typeof(SubPanel).Assembly.GetType("ac.aControl.NGForms.Panels.RSFieldPanel"), _driver, _controller);
+                _controller.SetFormScreen(rs, false);
+                Click(rs, "cmdOpen_Click");
+                var list = Field<ListBox>(rs, "lstFormats");
+                list.SelectedItem = list.Items.Cast<LocalPrintFormat>().Single(f => Path.GetFileName(f.FullPath) == "rs.txt");
+                Click(rs, "cmdContinue_Click");
+                back.Tick += (s, e) => { back.Stop(); _controller.MoveBack(rs); };
+                back.Start();
+                Click(rs, "cmdContinue_Click");
+                Assert.Equal("B", Field<ComboBox>(rs, "cboInput").Text);
+            }
+            finally
+            {
+                back.Stop();
+                Program.Touch = touch;
+                ac.aControl.Classes.Config.AppConfig.GetInstance.FormatPath = path;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void FormatDefaultsApplyKeepsThePrintersSettingsWithTheFormat()
         {
             _printer.Settings["Density"] = "7";

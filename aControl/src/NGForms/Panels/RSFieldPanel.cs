@@ -154,8 +154,8 @@ namespace ac.aControl.NGForms.Panels
                 {
                     // Reads and sends one line per pass while the stream has data and this panel
                     // is still the current screen. A new line is taken only after the previous one
-                    // was sent, which ProcessRS marks by setting _processed; until then the same
-                    // text is offered again on the next pass.
+                    // was sent or was empty, which ProcessRS marks by setting _processed; until then
+                    // the same text is offered again on the next pass.
                     while (_sr.Peek() >= 0 && FormController.CurrentScreen == this)
                     {
                         if (_processed)
@@ -234,7 +234,8 @@ namespace ac.aControl.NGForms.Panels
         /// <param name="sValue">The s value.</param>
         private void ProcessRS(FormController formController, string sValue)
         {
-            // An empty resolved value sends nothing and leaves _processed unchanged.
+            // An empty resolved value sends nothing and counts as processed, so the file loop goes
+            // on to the next line.
             if (sValue.Length > 0)
             {
                 cboInput.Text = sValue;
@@ -296,6 +297,8 @@ namespace ac.aControl.NGForms.Panels
 
                 }
             }
+            else
+                _processed = true;
         }
 
         /// <summary>
