@@ -232,7 +232,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
         private void cmdApply_Click(object sender, EventArgs e)
         {
             // Disabled during the apply so a second tap cannot start another write. Any exception
-            // is swallowed and the panel stays open.
+            // is swallowed and the panel stays open; the handlers ApplyToPrinter removed are added
+            // back and stops are no longer suppressed.
             cmdApply.Enabled = false;
             try
             {
@@ -244,6 +245,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
             }
             catch (Exception)
             {
+                PrinterDriver.SuppressStop = false;
+                FormController.AddHandlers(null);
             }
             cmdApply.Enabled = true;
         }
@@ -333,8 +336,8 @@ namespace ac.aControl.NGForms.Panels.ParameterForms
 
         /// <summary>
         /// Writes the pending position only if it differs from the driver's. Handlers are removed
-        /// and stops are suppressed for the duration, and both are restored only when nothing
-        /// throws before the end.
+        /// and stops are suppressed for the duration, and both are restored at the end, or by the
+        /// Apply handler when something throws before it.
         /// </summary>
         private bool ApplyToPrinter()
         {
