@@ -189,5 +189,42 @@ namespace aControl.Tests
             // A logoff (here from another thread, as the inactivity timer's) still reaches the screens after the reconnect.
             Password.Logoff(true, "test");
         }
+
+        /// <summary>
+        /// Logs in to a function only the administrator may use, as typed (or picked from the list); without a user, or
+        /// when OK can't be pressed, the login is cancelled.
+        /// </summary>
+        private static bool LogIn(string user, string password)
+        {
+            var function = Guid.NewGuid();
+            Password.PW.Controls[function] = new List<Guid> { Password.g_Role_ADMIN };
+            Password.Logoff(true, "test");
+            var tries = 0;
+            return OnUi(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<PasswordDialog>().SingleOrDefault(d => d.Visible);
+                    if (dialog == null || Application.OpenForms.OfType<WarningMessage>().Any()) return;
+                    if (user == null || tries++ > 0) { Field<Button>(dialog, "cmdCancel").PerformClick(); return; }
+                    if (Program.ComboboxPasswordNames) dialog.cboPassword.SelectedItem = user;
+                    else Field<TextBox>(dialog, "txtUser").Text = user;
+                    Field<TextBox>(dialog, "txtPassword").Text = password;
+                    dialog.cmdOK.PerformClick();
+                };
+                timer.Start();
+                var result = Password.CheckPassword(function);
+                timer.Stop();
+                return result;
+            });
+        }
+
+        [Fact]
+        public void CancelledLoginIsRefusedAfterAnEarlierLogin()
+        {
+            Assert.True(LogIn("admin", "admin"));
+            Assert.False(LogIn(null, null));
+        }
     }
 }

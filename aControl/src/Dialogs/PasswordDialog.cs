@@ -443,6 +443,7 @@ namespace ac.aControl.Dialogs
 
         internal void Clear()
         {
+            _pWok = false;
             txtChangePW.Text = "";
             txtChangePW_New.Text = "";
             txtChangePW_New2.Text = "";
