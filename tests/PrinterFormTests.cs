@@ -226,5 +226,32 @@ namespace aControl.Tests
             Assert.True(LogIn("admin", "admin"));
             Assert.False(LogIn(null, null));
         }
+
+        [Fact]
+        public void LoginAfterANameThatBeginsWithAMarkerStillChecksThePassword()
+        {
+            var id = Guid.NewGuid();
+            Password.PW.User[id] = Password.GetDefaultUser(id, "#1", "one");
+            Password.PW.Name["#1"] = id;
+            Password.PW.UserRoles[id] = Password.g_Role_ADMIN;
+            try
+            {
+                // A typed name that begins with "#" locks the user field and OK for this login only.
+                Assert.False(LogIn("#1", "wrong"));
+                Assert.True(LogIn("admin", "admin"));
+                // A name picked from the list is checked with its password.
+                Program.ComboboxPasswordNames = true;
+                Assert.False(LogIn("#1", "wrong"));
+                Assert.True(LogIn("#1", "one"));
+            }
+            finally
+            {
+                Program.ComboboxPasswordNames = false;
+                Password.PW.Name.Remove("#1");
+                Password.PW.User.Remove(id);
+                Password.PW.UserRoles.Remove(id);
+                Password.Logoff(true, "test");
+            }
+        }
     }
 }

@@ -300,7 +300,7 @@ namespace ac.aControl.Dialogs
         {
             if (txtUser.Text.Length > 0)
             {
-                txtUser.Enabled = !txtUser.Text.StartsWith("§") && !txtUser.Text.StartsWith("#");
+                txtUser.Enabled = Program.ComboboxPasswordNames || !txtUser.Text.StartsWith("§") && !txtUser.Text.StartsWith("#");
                 if (!txtUser.Enabled)
                     cmdOK.Enabled = false;
                 string name = txtUser.Text.ToLower(System.Globalization.CultureInfo.InvariantCulture).Trim();
@@ -309,6 +309,7 @@ namespace ac.aControl.Dialogs
             }
             else
             {
+                txtUser.Enabled = cmdOK.Enabled = true;
                 btnChangePW.Visible = false;
             }
         }
