@@ -253,5 +253,29 @@ namespace aControl.Tests
                 Password.Logoff(true, "test");
             }
         }
+
+        [Fact]
+        public void LoginInViewModeGivesTheSharedFolderTheLoginPassword()
+        {
+            // The shell's sudo and smbpasswd stand in: sudo runs its command, smbpasswd keeps what it reads.
+            var share = Path.GetTempFileName();
+            var shell = Path.GetTempFileName();
+            File.WriteAllText(shell, "sudo() { \"$@\"; }\nsmbpasswd() { cat > " + share + "; }\n");
+            Environment.SetEnvironmentVariable("BASH_ENV", shell);
+            Program.IVIEWMode = "1";
+            try
+            {
+                Assert.True(LogIn("admin", "admin"));
+                Assert.Equal("admin\nadmin\n", File.ReadAllText(share));
+            }
+            finally
+            {
+                Program.IVIEWMode = "";
+                Environment.SetEnvironmentVariable("BASH_ENV", null);
+                File.Delete(share);
+                File.Delete(shell);
+                Password.Logoff(true, "test");
+            }
+        }
     }
 }

@@ -345,7 +345,7 @@ namespace ac.aControl.Dialogs
                 if (_pWok)
                 {
                     if (Program.IVIEWMode.Length > 0)
-                        Classes.HelpWrappers.ShellScripts.Execute("echo -e \"$" + EscapeForShell(txtPassword.Text) + "\n$" + EscapeForShell(txtPassword.Text) + "\" | smbpasswd -s -a pi", 0);
+                        Classes.HelpWrappers.ShellScripts.Execute("echo '" + EscapeForShell(txtPassword.Text) + "\n" + EscapeForShell(txtPassword.Text) + "' | smbpasswd -s -a pi", 0);
 
                     Cursor.Current = Cursor.Current;
                     return true;
@@ -397,7 +397,8 @@ namespace ac.aControl.Dialogs
         {
             if (string.IsNullOrEmpty(value))
                 return "";
-            return value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("$", "\\$").Replace("`", "\\`");
+            // For the shell's single quotes, then for the double quotes that ShellScripts puts around the command.
+            return value.Replace("'", "'\\''").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("$", "\\$").Replace("`", "\\`");
         }
 
         private bool ChangePassword()
