@@ -97,6 +97,34 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void AFileLargerThanOnePacketIsDownloadedWhole()
+        {
+            Open();
+            string stored;
+            var name = NewLabel(out stored);
+            var content = Enumerable.Range(0, APCAPI.DefaultPacketSize * 2 + 100).Select(i => (byte)(i % 251)).ToArray();
+            try
+            {
+                _api.Commands.FILE_STORAGE_PUT(name, content);
+                // One response per packet: "\0\0", the big-endian total and offset, then the bytes. The same
+                // command under the same sequence number takes the responses one after another.
+                var downloaded = new byte[content.Length];
+                for (var received = 0; received < content.Length;)
+                {
+                    var data = _api.Commands.FILE_STORAGE_GET(name, 4949).GetData();
+                    var offset = BitConverter.ToUInt32(data.Skip(6).Take(4).Reverse().ToArray(), 0);
+                    Array.Copy(data, 10, downloaded, offset, data.Length - 10);
+                    received += data.Length - 10;
+                }
+                Assert.Equal(content, downloaded);
+            }
+            finally
+            {
+                File.Delete(stored);
+            }
+        }
+
+        [Fact]
         public void DriverStoresLoadsAndPrintsALabel()
         {
             string stored;

@@ -778,7 +778,7 @@ namespace Quavedex.APCAPI.DemoServer
                                 returnBufferBytes.AddRange(fileChunk.ToArray());
                                 buffer.DATA = returnBufferBytes.ToArray();
                                 returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
-                                position += buffer.DATA.Length;
+                                position += fileChunk.Count();
                             }
                         }
                         catch (Exception)
