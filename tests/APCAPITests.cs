@@ -125,6 +125,25 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void FreeingTheStorageDeletesEveryFileAndAnswersWhenItIsEmpty()
+        {
+            Open();
+            var folder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "APCAPI")).FullName;
+            var stored = Enumerable.Range(0, 3).Select(i => Path.Combine(folder, "free" + i + Guid.NewGuid().ToString("N").Substring(0, 8) + ".mli")).ToList();
+            stored.ForEach(f => File.WriteAllText(f, "label"));
+            try
+            {
+                Assert.True(_api.Methods.FILE_STORAGE_FREE());
+                Assert.All(stored, f => Assert.False(File.Exists(f)));
+                Assert.Equal(0, ((ResponseMessage)_api.Commands.FILE_STORAGE_FREE("*", 0, 4000)).ErrorID);
+            }
+            finally
+            {
+                stored.ForEach(File.Delete);
+            }
+        }
+
+        [Fact]
         public void DriverStoresLoadsAndPrintsALabel()
         {
             string stored;

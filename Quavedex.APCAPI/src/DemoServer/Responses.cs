@@ -719,9 +719,9 @@ namespace Quavedex.APCAPI.DemoServer
                     var folderName = Encoding.UTF8.GetString(killBytes).Split("\0".ToCharArray()[0])[1];
                     byte result = 0x00;
                     var folderPath = StorageLocation + folderName;
+                    var error = (ushort)APCAPI.ERRORS.SUCCESS;
                     foreach (var file in IsInStorage(folderPath) ? Directory.GetFiles(folderPath) : new string[0])
                     {
-                        var error = (ushort)APCAPI.ERRORS.SUCCESS;
                         try
                         {
                             File.Delete(file);
@@ -730,19 +730,19 @@ namespace Quavedex.APCAPI.DemoServer
                         {
                             error = (ushort)APCAPI.ERRORS.FILE_NOT_FOUND;
                         }
-
-                        var buffer = new RESPONSE
-                                         {
-                                             MESSAGE_TYPE = 0x30,
-                                             COMMAND_ID = commandMessage.Command.COMMAND_ID,
-                                             COMMAND_SEQUENCE_ID = commandMessage.Command.COMMAND_SEQUENCE_ID,
-                                             COMMAND_ERROR = error,
-                                             DATA = new byte[] { result }
-                                         };
-
-                        returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
-                        return returnList;
                     }
+
+                    var buffer = new RESPONSE
+                                     {
+                                         MESSAGE_TYPE = 0x30,
+                                         COMMAND_ID = commandMessage.Command.COMMAND_ID,
+                                         COMMAND_SEQUENCE_ID = commandMessage.Command.COMMAND_SEQUENCE_ID,
+                                         COMMAND_ERROR = error,
+                                         DATA = new byte[] { result }
+                                     };
+
+                    returnList.Add(new ResponseMessage(buffer) { BaseMessage = message });
+                    return returnList;
                 }
                 else if ((decimal)commandMessage.Command.COMMAND_ID == (decimal)APCAPI.COMMAND_IDS.ID_FTP_DOWNLOAD)
                 {
