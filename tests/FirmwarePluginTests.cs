@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using ac.aControl.Plugins.FirmwareUpdate.Classes;
@@ -94,6 +95,31 @@ namespace aControl.Tests
             finally
             {
                 _updater._api.CloseDevice(true);
+                printer.Stop();
+            }
+        }
+
+        [Fact]
+        public void AFoundXluPrinterIsSetToSerial()
+        {
+            var printer = new StandInPrinter();
+            printer.Start(0);
+            // A failed connection is reported in a message box; it is closed so the test goes on.
+            var closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+            closer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                .Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => f.Close());
+            try
+            {
+                // The search lists each printer found as its address and its name.
+                _updater.rbXLU.Checked = true;
+                _updater.lstPrinterIps.Items.Add(new System.Collections.Generic.KeyValuePair<string, string>("127.0.0.1:" + printer.Port, "XLU"));
+                _updater.lstPrinterIps.SelectedIndex = 0;
+                _updater.btnSetPrinterToSerial_Click(_updater.btnSetPrinterToSerial, EventArgs.Empty);
+                Assert.Equal("0", printer.Blocks["PC"][0]);
+            }
+            finally
+            {
+                closer.Dispose();
                 printer.Stop();
             }
         }

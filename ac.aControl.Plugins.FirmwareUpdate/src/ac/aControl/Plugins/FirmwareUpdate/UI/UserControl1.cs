@@ -2584,7 +2584,7 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
                 if (driver != null)
                 {
                     if (driver.CreateConnection("Netzwerk",
-                        lstPrinterIps.SelectedItem + ":" + driver.DefaultPort, false))
+                        ((KeyValuePair<string, string>)lstPrinterIps.SelectedItem).Key + ":" + driver.DefaultPort, false))
                     {
                         driver.NetworkFitted = "0";
                         driver.Reboot();
@@ -2602,7 +2602,7 @@ namespace ac.aControl.Plugins.FirmwareUpdate.UI
                 if (driver != null)
                 {
                     if (driver.CreateConnection("Netzwerk",
-                        lstPrinterIps.SelectedItem + ":" + driver.DefaultPort, false))
+                        ((KeyValuePair<string, string>)lstPrinterIps.SelectedItem).Key + ":" + driver.DefaultPort, false))
                     {
                         driver.NetworkFitted = "0";
                         driver.Reboot();
