@@ -297,5 +297,23 @@ namespace aControl.Tests
                 }
             Assert.True(Program.Running && _run.IsAlive);
         }
+
+        [Fact]
+        public void ProxyPortClosesTheClientsConnectionWhenThePrinterCannotBeReached()
+        {
+            typeof(ProxyServer).GetField("_isStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            var redirect = typeof(ProxyServer).Assembly.GetType("ac.aControl.Classes.PrinterObject.TcpRedirect");
+            redirect.GetField("Shutdown").SetValue(null, false);
+            redirect.GetNestedType("Client").GetField("Shutdown").SetValue(null, false);
+            var port = FreePort();
+            Start(":" + port, "<ProxyPort>" + port + "</ProxyPort>");
+            // The printer is gone: the proxy's connect to it fails, and the client learns so by its connection's end.
+            _printer.Stop();
+            using (var client = new TcpClient("127.0.0.1", port))
+            {
+                client.ReceiveTimeout = 10000;
+                Assert.Equal(0, client.GetStream().Read(new byte[16], 0, 16));
+            }
+        }
     }
 }

@@ -332,7 +332,9 @@ namespace ac.aControl.Classes.PrinterObject
                     }
                     catch (Exception ex)
                     {
-                        ProxyServer.Stop(Address, Port);
+                        ProxyServer.Stop(Address, MappingPort);
+                        _localSocket.Close();
+                        _remoteSocket?.Close();
                         Logger.Log(ex, "", this);
                     }
                 }
