@@ -86,6 +86,18 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void ErrorEventWithoutCodeLeavesTheTileStillWhenThePrinterReportsNoError()
+        {
+            Start("", "<AutoConnect>True</AutoConnect>");
+            var tile = Tile;
+            Assert.True(WaitFor(() => Status(tile).StartsWith(NGResource.StrOK), 30), Status(tile));
+            // The driver's error event with "00"; the printer's error status is "00" as well: there is no error.
+            var driver = tile.FormController.Driver;
+            driver.RaiseOnRaisedError(driver, "00");
+            Assert.False(OnUi(() => tile.IsBlinking));
+        }
+
+        [Fact]
         public void MessageOfAConnectedPrinterReachesItsControllerOnce()
         {
             Start("", "<AutoConnect>True</AutoConnect>");

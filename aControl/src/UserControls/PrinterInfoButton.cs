@@ -634,8 +634,8 @@ namespace ac.aControl.UserControls
                                     FormController.Driver.LastErrorNumber=ErrorNumber;
                                     ShowError(true);
                                 }
+                                IsBlinking=true;
                             }
-                            IsBlinking=true;
                         }
                         else if (FormController.Driver != null && Functions.Val(eventData) > 0)
                         {
