@@ -2557,7 +2557,7 @@ namespace ac.aControl.Classes.Services
 						MemoryStream memoryStream = new MemoryStream(File.ReadAllBytes(tempFileName));
 						Image.FromStream(memoryStream);
 						memoryStream.Close();
-						string fileName = Path.GetFileName(formatName.Substring(0, 14).Trim());
+						string fileName = Path.GetFileName(formatName.Substring(0, Math.Min(14, formatName.Length)).Trim());
 						string tempDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 						Directory.CreateDirectory(tempDir);
 						string formatPath = string.Concat(tempDir, Path.DirectorySeparatorChar, fileName);
@@ -2628,7 +2628,7 @@ namespace ac.aControl.Classes.Services
 							MemoryStream memoryStream = new MemoryStream(File.ReadAllBytes(str));
 							Image.FromStream(memoryStream);
 							memoryStream.Close();
-							string str1 = formatName.Substring(0, 14).Trim();
+							string str1 = formatName.Substring(0, Math.Min(14, formatName.Length)).Trim();
 							string str2 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 							Directory.CreateDirectory(str2);
 							string str3 = string.Concat(str2, Path.DirectorySeparatorChar, str1);
