@@ -116,6 +116,34 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void XmlJobFileSetsTheVariableOfTheConfigurationItsCommandNames()
+        {
+            var driver = Connect(new NGPrinterDriver());
+            try
+            {
+                var body = Esc + "FLABEL3    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
+                Assert.Equal(1, driver.SendDocument(WriteFile("label3.ngt", "~1" + body.Length.ToString("000000") + body)));
+                // LoadFormat names a configuration that gives the variable Lot its value.
+                var config = Guid.NewGuid().ToString();
+                var job = WriteFile("config.xml",
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                    "<CMD action=\"LoadFormat\" name=\"LABEL3\" configuration=\"" + config + "\"/></Printer>" +
+                    "<Configuration><CMD action=\"Configuration\" id=\"" + config + "\">" +
+                    "<Variables><Variable name=\"Lot\" value=\"C3\"/></Variables></CMD></Configuration></aControl>");
+
+                using (var parser = new XMLParser(job, driver))
+                    Assert.True(parser.Apply(driver));
+
+                Assert.Equal("LABEL3", _printer.LoadedFormat);
+                Assert.Equal("C3", _printer.FormatVariables["LABEL3"]["Lot"]);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
         public void XmlJobFilesForTwoFormatsOfA53PrinterAreBothApplied()
         {
             var driver = Connect(new NwPrinterDriver());

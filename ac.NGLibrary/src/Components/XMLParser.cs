@@ -426,7 +426,8 @@ namespace ac.NGLibrary.Components
 
         private void ReadVariables()
         {
-            var variables = new List<VariableType>();
+            if (_currentConfigVariables == null)
+                _currentConfigVariables = new List<VariableType>();
             //Are there several variable tags
             var v = _currentConfiguration.Variables;
             if (v.Exists && v.First.Variable.Exists)
@@ -446,7 +447,8 @@ namespace ac.NGLibrary.Components
                                 , item.sql.Exists() ? item.sql.Value : "")
                         }
                     };
-                    variables.Add(newvar);
+                    _currentConfigVariables.RemoveAll(x => x.name.Value == newvar.name.Value);
+                    _currentConfigVariables.Add(newvar);
                 }
             }
         }
@@ -457,7 +459,8 @@ namespace ac.NGLibrary.Components
 
         private void ReadParameters()
         {
-            var parameters = new List<ParameterType>();
+            if (_currentConfigParameters == null)
+                _currentConfigParameters = new List<ParameterType>();
             var v = _currentConfiguration.Parameters;
             if (v.Exists && v.First.Parameter.Exists)
             {
@@ -468,7 +471,8 @@ namespace ac.NGLibrary.Components
                         value2 = {Value = item.value2.Exists() ? item.value2.Value : ""},
                         name = item.name
                     };
-                    parameters.Add(newvar);
+                    _currentConfigParameters.RemoveAll(x => x.name.Value == newvar.name.Value);
+                    _currentConfigParameters.Add(newvar);
                 }
             }
         }
