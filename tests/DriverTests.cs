@@ -144,6 +144,32 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void XmlJobFileWithACounterValueThatIsNoNumberFails()
+        {
+            var driver = Connect(new NGPrinterDriver());
+            try
+            {
+                var body = Esc + "FLABEL4    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
+                Assert.Equal(1, driver.SendDocument(WriteFile("label4.ngt", "~1" + body.Length.ToString("000000") + body)));
+                // The counter's value is mistyped: the job cannot be applied, its variable is not set.
+                var job = WriteFile("counter.xml",
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
+                    "<CMD action=\"LoadFormat\" name=\"LABEL4\"/>" +
+                    "<CMD action=\"SetCounter\" name=\"Cnt\" value=\"1O\"/>" +
+                    "<CMD action=\"SetVariable\" name=\"Lot\" value=\"X9\" global=\"false\"/></Printer></aControl>");
+
+                using (var parser = new XMLParser(job, driver))
+                    Assert.False(parser.Apply(driver));
+
+                Assert.Equal("A1", _printer.FormatVariables["LABEL4"]["Lot"]);
+            }
+            finally
+            {
+                driver.DestroyConnection();
+            }
+        }
+
+        [Fact]
         public void XmlJobFilesForTwoFormatsOfA53PrinterAreBothApplied()
         {
             var driver = Connect(new NwPrinterDriver());

@@ -202,6 +202,7 @@ namespace ac.NGLibrary.Components
             catch (Exception ex)
             {
                 Logger.Log(ex, "", this);
+                invalidLabels++;
             }
             Array.Clear(labelNameRemember, 0, labelNameRemember.Length);
             return IsConfigured ? invalidLabels == 0 : false;
