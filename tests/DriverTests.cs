@@ -170,6 +170,29 @@ namespace aControl.Tests
         }
 
         [Fact]
+        public void ExportOfTwoPrintersToAFormatFolderIsNamedAfterTheFormat()
+        {
+            var first = Connect(new NGPrinterDriver());
+            var second = Connect(new NGPrinterDriver());
+            try
+            {
+                var body = Esc + "FLABEL5    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
+                Assert.Equal(1, first.SendDocument(WriteFile("label5.ngt", "~1" + body.Length.ToString("000000") + body)));
+                first.SetSlot(first.GetSlot("LABEL5"));
+                second.SetSlot(second.GetSlot("LABEL5"));
+                // Datei > Formate exportieren into the format folder, both printers holding the same format.
+                var folder = Directory.CreateDirectory(Path.Combine(_dir, "formats")).FullName + Path.DirectorySeparatorChar;
+                Assert.True(XMLParser.SaveParserXml(new List<PrinterDriver> { first, second }, folder + "FileParser.xml", "export", true, false, folder));
+                Assert.Equal(new[] { "LABEL5.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            }
+            finally
+            {
+                first.DestroyConnection();
+                second.DestroyConnection();
+            }
+        }
+
+        [Fact]
         public void XmlJobFilesForTwoFormatsOfA53PrinterAreBothApplied()
         {
             var driver = Connect(new NwPrinterDriver());

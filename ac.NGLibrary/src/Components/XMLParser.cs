@@ -1381,7 +1381,7 @@ namespace ac.NGLibrary.Components
                             action3a.name.Value = printer.SLotAndFormat.Substring(3).Trim();
                             if (addFormat)
                             {
-                                formatFilename = formatFilename + action3a.name.Value + ".xml";
+                                formatFilename = sSaveDirectory + action3a.name.Value + ".xml";
                                 var cont = action3a.Format.Append().Content.Append();
                                 cont.sql.Value = "";
                                 cont.base64.Value = GetBase64Format(printer);
@@ -1394,7 +1394,7 @@ namespace ac.NGLibrary.Components
                             action3a.name.Value = printer.SLotAndFormat.Substring(3).Trim();
                             if (addFormat)
                             {
-                                formatFilename = formatFilename + action3a.name.Value + ".xml";
+                                formatFilename = sSaveDirectory + action3a.name.Value + ".xml";
                                 var cont = action3a.Format.Append().Content.Append();
                                 cont.sql.Value = "";
                                 cont.base64.Value = GetBase64Format(printer);
