@@ -1642,9 +1642,11 @@ namespace ac.NGLibrary.Components
                                         //Take Value from keyfield row with... currentPosition
                                         try
                                         {
-                                            //add where clause
-                                            if ((sSQL != null) && !sSQL.Contains(" where "))
+                                            //add where clause, or join the key condition to the one given
+                                            if ((sSQL != null) && sSQL.IndexOf(" where ", StringComparison.OrdinalIgnoreCase) < 0)
                                                 sSQL = sSQL + " where ";
+                                            else if (sSQL != null)
+                                                sSQL = sSQL + " and ";
                                             //execute statement in database
                                             var keyCommand = new OleDbCommand(sSQL + _databaseKeyField.Substring(1) + "=?", cnn);
                                             keyCommand.Parameters.AddWithValue("@key", _databaseKeys[_currentPrintRelease]);
