@@ -166,9 +166,9 @@ namespace ac.NGLibrary.Components
             {
                 Reason = "";
                 OpenTransaction(myFile, imagePath);
-                bool printed = true;
+                bool printed = false;
                 // Fields are filled and printing happens only once a printer is selected;
-                // otherwise the label is still fed and the method reports the current error flag.
+                // otherwise the label is still fed and the method reports failure.
                 if (SetPrinter())
                 {
                     if (variables != null && variables.Count > 0)
