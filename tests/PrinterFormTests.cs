@@ -191,13 +191,12 @@ namespace aControl.Tests
         }
 
         /// <summary>
-        /// Logs in to a function only the administrator may use, as typed (or picked from the list); without a user, or
+        /// Logs in to a function only the administrator may use (or the one given), as typed (or picked from the list); without a user, or
         /// when OK can't be pressed, the login is cancelled.
         /// </summary>
-        private static bool LogIn(string user, string password)
+        private static bool LogIn(string user, string password, Guid function = default(Guid))
         {
-            var function = Guid.NewGuid();
-            Password.PW.Controls[function] = new List<Guid> { Password.g_Role_ADMIN };
+            if (function == Guid.Empty) Password.PW.Controls[function = Guid.NewGuid()] = new List<Guid> { Password.g_Role_ADMIN };
             Password.Logoff(true, "test");
             var tries = 0;
             return OnUi(() =>
@@ -274,6 +273,25 @@ namespace aControl.Tests
                 Environment.SetEnvironmentVariable("BASH_ENV", null);
                 File.Delete(share);
                 File.Delete(shell);
+                Password.Logoff(true, "test");
+            }
+        }
+
+        [Fact]
+        public void ServiceLoginWithOneOrNoNameInTheListOpensAndCanBeCancelled()
+        {
+            // The list leaves out the automatic user: the standard tables give it one name, without admin it has none.
+            Program.ComboboxPasswordNames = true;
+            try
+            {
+                Assert.False(LogIn(null, null, Password.gITWSERVICE));
+                Password.PW.Name.Remove("admin");
+                Assert.False(LogIn(null, null, Password.gITWSERVICE));
+            }
+            finally
+            {
+                Program.ComboboxPasswordNames = false;
+                Password.PW.Name["admin"] = Password.gADMIN;
                 Password.Logoff(true, "test");
             }
         }

@@ -90,13 +90,13 @@ namespace ac.aControl.Dialogs
                     {
                         if (Program.LinuxOS)
                         {
-                            _defInstance.cboUser2.SelectedIndex = 1;
-                            _defInstance.cboPassword.SelectedIndex = 1;
+                            _defInstance.cboUser2.SelectedIndex = Math.Min(1, _defInstance.cboUser2.Items.Count - 1);
+                            _defInstance.cboPassword.SelectedIndex = Math.Min(1, _defInstance.cboPassword.Items.Count - 1);
                         }
                         else
                         {
-                            _defInstance.cboUser2.SelectedIndex = 0;
-                            _defInstance.cboPassword.SelectedIndex = 0;
+                            _defInstance.cboUser2.SelectedIndex = Math.Min(0, _defInstance.cboUser2.Items.Count - 1);
+                            _defInstance.cboPassword.SelectedIndex = Math.Min(0, _defInstance.cboPassword.Items.Count - 1);
                         }
                     }
                 }
@@ -126,8 +126,8 @@ namespace ac.aControl.Dialogs
                             cboUser2.Items.Add(n);
                         }
                 }
-                cboPassword.SelectedIndex = 0;
-                cboUser2.SelectedIndex = 0;
+                cboPassword.SelectedIndex = Math.Min(0, cboPassword.Items.Count - 1);
+                cboUser2.SelectedIndex = Math.Min(0, cboUser2.Items.Count - 1);
                 if (CurrentGuid == Password.gChangePasswords)
                     btnChangePW_Click(this, null);
             }
