@@ -295,5 +295,62 @@ namespace aControl.Tests
                 Password.Logoff(true, "test");
             }
         }
+
+        /// <summary>Opens the login for a function only the administrator may use; the first time the dialog is free, does what is asked, then closes it; gives the login's result.</summary>
+        private static bool AtLogin(Action<PasswordDialog> action)
+        {
+            var function = Guid.NewGuid();
+            Password.PW.Controls[function] = new List<Guid> { Password.g_Role_ADMIN };
+            Password.Logoff(true, "test");
+            var done = false;
+            return OnUi(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<PasswordDialog>().SingleOrDefault(d => d.Visible);
+                    if (dialog == null || Application.OpenForms.OfType<MessageForm>().Any(m => m.Visible)) return;
+                    if (done) { dialog.Close(); return; }
+                    done = true;
+                    action(dialog);
+                };
+                timer.Start();
+                var result = Password.CheckPassword(function);
+                timer.Stop();
+                return result;
+            });
+        }
+
+        [Fact]
+        public void PasswordChangeInViewModeChangesThePasswordOfTheUserPickedInTheList()
+        {
+            var id = Guid.NewGuid();
+            Password.PW.User[id] = Password.GetDefaultUser(id, "op", "one");
+            Password.PW.Name["op"] = id;
+            Program.ComboboxPasswordNames = true;
+            Program.IVIEWMode = "1";
+            try
+            {
+                AtLogin(dialog =>
+                {
+                    // The change panel opens for the user shown at the login; another one is picked in its list.
+                    Field<Button>(dialog, "btnChangePW").PerformClick();
+                    dialog.cboUser2.SelectedItem = "op";
+                    Field<TextBox>(dialog, "txtChangePW").Text = "one";
+                    Field<TextBox>(dialog, "txtChangePW_New").Text = "two";
+                    Field<TextBox>(dialog, "txtChangePW_New2").Text = "two";
+                    dialog.cmdOK.PerformClick();
+                });
+                Assert.Equal(Password.GetMD5Hash("two"), Password.PW.User[id].Password);
+            }
+            finally
+            {
+                Program.ComboboxPasswordNames = false;
+                Program.IVIEWMode = "";
+                Password.PW.Name.Remove("op");
+                Password.PW.User.Remove(id);
+                Password.Logoff(true, "test");
+            }
+        }
     }
 }

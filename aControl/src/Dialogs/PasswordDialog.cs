@@ -406,7 +406,7 @@ namespace ac.aControl.Dialogs
             bool ok = false;
 
             if (Program.ComboboxPasswordNames)
-                txtUser.Text = cboPassword.Text;
+                lblCurrentUser.Text = txtUser.Text = cboPassword.Text;
 
             string name = lblCurrentUser.Text.ToLower(System.Globalization.CultureInfo.InvariantCulture).Trim();
 
