@@ -352,5 +352,15 @@ namespace aControl.Tests
                 Password.Logoff(true, "test");
             }
         }
+
+        [Fact]
+        public void LoginAfterFourWrongPasswordsInEarlierLoginsIsNotHeldUp()
+        {
+            for (var i = 0; i < 4; i++) Assert.False(LogIn("admin", "wrong"));
+            var start = DateTime.Now;
+            Assert.True(LogIn("admin", "admin"));
+            Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(3));
+            Password.Logoff(true, "test");
+        }
     }
 }

@@ -239,6 +239,7 @@ namespace ac.aControl.Dialogs
                 {
                     _pWok = true;
                     waitTimeSec = 1;
+                    _pWCnt = 0;
                     DoClose();
                 }
                 else
