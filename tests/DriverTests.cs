@@ -48,6 +48,13 @@ namespace aControl.Tests
             return path;
         }
 
+        /// <summary>Sends the printer a format of that name with one variable, Lot, set to A1.</summary>
+        private void SendLabel(PrinterDriver driver, string name)
+        {
+            var body = Esc + "F" + name.PadRight(10) + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
+            Assert.Equal(1, driver.SendDocument(WriteFile(name.ToLowerInvariant() + ".ngt", "~1" + body.Length.ToString("000000") + body)));
+        }
+
         [Fact]
         public void NgDriverChangesSettingsLoadsFormatsSetsVariablesAndPrints()
         {
@@ -95,8 +102,7 @@ namespace aControl.Tests
             var driver = Connect(new NGPrinterDriver());
             try
             {
-                var body = Esc + "FLABEL2    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
-                Assert.Equal(1, driver.SendDocument(WriteFile("label2.ngt", "~1" + body.Length.ToString("000000") + body)));
+                SendLabel(driver, "LABEL2");
                 // A job for every printer (the empty id): load LABEL2, set its variable Lot.
                 var job = WriteFile("job.xml",
                     "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
@@ -121,8 +127,7 @@ namespace aControl.Tests
             var driver = Connect(new NGPrinterDriver());
             try
             {
-                var body = Esc + "FLABEL3    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
-                Assert.Equal(1, driver.SendDocument(WriteFile("label3.ngt", "~1" + body.Length.ToString("000000") + body)));
+                SendLabel(driver, "LABEL3");
                 // LoadFormat names a configuration that gives the variable Lot its value.
                 var config = Guid.NewGuid().ToString();
                 var job = WriteFile("config.xml",
@@ -149,8 +154,7 @@ namespace aControl.Tests
             var driver = Connect(new NGPrinterDriver());
             try
             {
-                var body = Esc + "FLABEL4    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
-                Assert.Equal(1, driver.SendDocument(WriteFile("label4.ngt", "~1" + body.Length.ToString("000000") + body)));
+                SendLabel(driver, "LABEL4");
                 // The counter's value is mistyped: the job cannot be applied, its variable is not set.
                 var job = WriteFile("counter.xml",
                     "<?xml version=\"1.0\" encoding=\"UTF-8\"?><aControl><Printer id=\"" + Guid.Empty + "\" name=\"\">" +
@@ -176,8 +180,7 @@ namespace aControl.Tests
             var second = Connect(new NGPrinterDriver());
             try
             {
-                var body = Esc + "FLABEL5    " + Esc + "VILot" + Vt + "A1" + Vt + "Lot" + Vt + "0 00000099" + Vt + Vt + Esc + "Q00000";
-                Assert.Equal(1, first.SendDocument(WriteFile("label5.ngt", "~1" + body.Length.ToString("000000") + body)));
+                SendLabel(first, "LABEL5");
                 first.SetSlot(first.GetSlot("LABEL5"));
                 second.SetSlot(second.GetSlot("LABEL5"));
                 // Datei > Formate exportieren into the format folder, both printers holding the same format.

@@ -190,33 +190,44 @@ namespace aControl.Tests
             Password.Logoff(true, "test");
         }
 
-        /// <summary>
-        /// Logs in to a function only the administrator may use (or the one given), as typed (or picked from the list); without a user, or
-        /// when OK can't be pressed, the login is cancelled.
-        /// </summary>
-        private static bool LogIn(string user, string password, Guid function = default(Guid))
+        /// <summary>Opens the login for a function only the administrator may use (or the one given); the first time the dialog is free, does what is asked, then cancels it; gives the login's result.</summary>
+        private static bool AtLogin(Action<PasswordDialog> action, Guid function = default(Guid))
         {
             if (function == Guid.Empty) Password.PW.Controls[function = Guid.NewGuid()] = new List<Guid> { Password.g_Role_ADMIN };
             Password.Logoff(true, "test");
-            var tries = 0;
+            var done = false;
             return OnUi(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
                     var dialog = Application.OpenForms.OfType<PasswordDialog>().SingleOrDefault(d => d.Visible);
-                    if (dialog == null || Application.OpenForms.OfType<WarningMessage>().Any()) return;
-                    if (user == null || tries++ > 0) { Field<Button>(dialog, "cmdCancel").PerformClick(); return; }
-                    if (Program.ComboboxPasswordNames) dialog.cboPassword.SelectedItem = user;
-                    else Field<TextBox>(dialog, "txtUser").Text = user;
-                    Field<TextBox>(dialog, "txtPassword").Text = password;
-                    dialog.cmdOK.PerformClick();
+                    if (dialog == null || Application.OpenForms.OfType<MessageForm>().Any(m => m.Visible)) return;
+                    if (done) { Field<Button>(dialog, "cmdCancel").PerformClick(); return; }
+                    done = true;
+                    action(dialog);
                 };
                 timer.Start();
                 var result = Password.CheckPassword(function);
                 timer.Stop();
                 return result;
             });
+        }
+
+        /// <summary>
+        /// Logs in to a function only the administrator may use (or the one given), as typed (or picked from the list); without a user, or
+        /// when OK can't be pressed, the login is cancelled.
+        /// </summary>
+        private static bool LogIn(string user, string password, Guid function = default(Guid))
+        {
+            return AtLogin(dialog =>
+            {
+                if (user == null) { Field<Button>(dialog, "cmdCancel").PerformClick(); return; }
+                if (Program.ComboboxPasswordNames) dialog.cboPassword.SelectedItem = user;
+                else Field<TextBox>(dialog, "txtUser").Text = user;
+                Field<TextBox>(dialog, "txtPassword").Text = password;
+                dialog.cmdOK.PerformClick();
+            }, function);
         }
 
         [Fact]
@@ -294,31 +305,6 @@ namespace aControl.Tests
                 Password.PW.Name["admin"] = Password.gADMIN;
                 Password.Logoff(true, "test");
             }
-        }
-
-        /// <summary>Opens the login for a function only the administrator may use; the first time the dialog is free, does what is asked, then closes it; gives the login's result.</summary>
-        private static bool AtLogin(Action<PasswordDialog> action)
-        {
-            var function = Guid.NewGuid();
-            Password.PW.Controls[function] = new List<Guid> { Password.g_Role_ADMIN };
-            Password.Logoff(true, "test");
-            var done = false;
-            return OnUi(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.OfType<PasswordDialog>().SingleOrDefault(d => d.Visible);
-                    if (dialog == null || Application.OpenForms.OfType<MessageForm>().Any(m => m.Visible)) return;
-                    if (done) { dialog.Close(); return; }
-                    done = true;
-                    action(dialog);
-                };
-                timer.Start();
-                var result = Password.CheckPassword(function);
-                timer.Stop();
-                return result;
-            });
         }
 
         [Fact]

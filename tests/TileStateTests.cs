@@ -288,8 +288,8 @@ namespace aControl.Tests
             finally { Program.Broker = false; }
         }
 
-        [Fact]
-        public void ProxyPortServesThreeClientsInTurnAndTheProgramKeepsRunning()
+        /// <summary>Starts the program with its printer behind a proxy port, and gives the port.</summary>
+        private int StartWithProxy()
         {
             // The proxy of an earlier program in this process was started and shut down: this start starts its own.
             typeof(ProxyServer).GetField("_isStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
@@ -298,6 +298,13 @@ namespace aControl.Tests
             redirect.GetNestedType("Client").GetField("Shutdown").SetValue(null, false);
             var port = FreePort();
             Start(":" + port, "<ProxyPort>" + port + "</ProxyPort>");
+            return port;
+        }
+
+        [Fact]
+        public void ProxyPortServesThreeClientsInTurnAndTheProgramKeepsRunning()
+        {
+            var port = StartWithProxy();
             for (var i = 0; i < 3; i++)
                 using (var client = new TcpClient("127.0.0.1", port))
                 {
@@ -313,12 +320,7 @@ namespace aControl.Tests
         [Fact]
         public void ProxyPortClosesTheClientsConnectionWhenThePrinterCannotBeReached()
         {
-            typeof(ProxyServer).GetField("_isStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            var redirect = typeof(ProxyServer).Assembly.GetType("ac.aControl.Classes.PrinterObject.TcpRedirect");
-            redirect.GetField("Shutdown").SetValue(null, false);
-            redirect.GetNestedType("Client").GetField("Shutdown").SetValue(null, false);
-            var port = FreePort();
-            Start(":" + port, "<ProxyPort>" + port + "</ProxyPort>");
+            var port = StartWithProxy();
             // The printer is gone: the proxy's connect to it fails, and the client learns so by its connection's end.
             _printer.Stop();
             using (var client = new TcpClient("127.0.0.1", port))
